@@ -1,0 +1,9 @@
+namespace VeltaLor
+{
+    public static class Log
+    {        
+        public static void Write(string msg)
+        {
+        }
+    }
+}
