@@ -1,6 +1,6 @@
-using VeltaLor.CustomControls;
 using VeltaLor.CustomObjects;
 using VeltaLor.Tools;
+using X;
 
 using System;
 using System.Collections;
@@ -58,127 +58,125 @@ namespace VeltaLor
     public int ChartHandle = 0;
     public string currentSettingsName = "";
 
-    private System.ComponentModel.IContainer components = null;
-
-    private TabControl tabControl1;
-    private TabPage tabPage1;
-    private TabPage tabPage2;
-    private Button buttonBuyPrice;
-    private Button buttonSellPrice;
-    private Label label06;
-    private NumericUpDown cEditRisk;
-    private CheckBox checkBox1;
-    private Label label07;
-    private Label label1;
-    private NumericUpDown cEditStopLoss;
-    private NumericUpDown numericUpDown1;
-    private CheckBox checkBox2;
-    private NumericUpDown numericUpDown2;
-    private CheckBox checkBox3;
-    private NumericUpDown numericUpDown3;
-    private CheckBox checkBox4;
-    private NumericUpDown cEditTakeProfit;
-    private CheckBox checkBox5;
-    private NumericUpDown numericUpDown4;
-    private ComboBox comboBox1;
-    private ComboBox comboBox2;
-    private ComboBox comboBox3;
-    private Button button1;
-    private Button button2;
-    private Button button3;
-    private Button button4;
-    private Button button5;
-    private Label label03;
-    private CheckBox checkBox6;
-    private ContextMenuStrip contextMenuStrip1;
-    private ToolStripMenuItem toolStripMenuItem1;
-    private ToolStripMenuItem toolStripMenuItem2;
-    private ToolStripMenuItem toolStripMenuItem3;
-    private ToolStripMenuItem toolStripMenuItem4;
-    private ToolStripMenuItem toolStripMenuItem5;
-    private ToolStripMenuItem toolStripMenuItem6;
-    private Label label09;
-    private ToolTip toolTip1;
-    private Label label2;
-    private TrackBar numericalRefresh;
-    private Label label3;
-    private NumericUpDown cEditStopLossP4;
-    private NumericUpDown numericUpDown5;
-    private CheckBox checkBox7;
-    private NumericUpDown numericUpDown6;
-    private CheckBox checkBox8;
-    private NumericUpDown numericUpDown7;
-    private CheckBox checkBox9;
-    private NumericUpDown cEditStopLossP5;
-    private CheckBox checkBox10;
-    private NumericUpDown numericUpDown8;
-    private NumericUpDown numericUpDown9;
-    private CheckBox checkBox11;
-    private Label label63;
-    private ComboBox comboBox4;
-    private ComboBox comboBox5;
-    private ComboBox comboBox6;
-    private Label label4;
-    private NumericUpDown cEditStopLossP2;
-    private NumericUpDown numericUpDown10;
-    private CheckBox checkBox12;
-    private NumericUpDown numericUpDown11;
-    private CheckBox checkBox13;
-    private NumericUpDown numericUpDown12;
-    private CheckBox checkBox14;
-    private NumericUpDown cEditStopLossP3;
-    private CheckBox checkBox15;
-    private NumericUpDown numericUpDown13;
-    private NumericUpDown numericUpDown14;
-    private CheckBox checkBox16;
-    private Label label61;
-    private Label label60;
-    private Button buttonBuyPrice2;
-    private Button buttonSellPrice2;
-    private Button button6;
-    private ToolStripMenuItem toolStripMenuItem7;
-    private ToolStripMenuItem toolStripMenuItem8;
-    private ToolStripMenuItem toolStripMenuItem9;
-    private ToolStripMenuItem toolStripMenuItem10;
-    private ToolStripMenuItem toolStripMenuItem11;
-    private ToolStripMenuItem toolStripMenuItem12;
-    private ToolStripMenuItem toolStripMenuItem13;
-    private ToolStripMenuItem toolStripMenuItem14;
-    private ToolStripMenuItem toolStripMenuItem15;
-    private ToolStripMenuItem toolStripMenuItem16;
-    private ToolStripMenuItem toolStripMenuItem17;
-    private ToolStripMenuItem toolStripMenuItem18;
-    private Button buttonSellBest;
-    private Button buttonBuy;
-    private Button buttonSell;
-    private Button buttonBuyBest;
-    private ToolStripMenuItem toolStripMenuItem19;
-    private ToolStripMenuItem toolStripMenuItem20;
-    private ToolStripMenuItem toolStripMenuItem21;
-    private ContextMenuStrip contextMenuStrip2;
-    private ToolStripMenuItem toolStripMenuItem22;
-    private ToolStripMenuItem toolStripMenuItem23;
-    private ToolStripMenuItem toolStripMenuItem24;
+    private TabControl tcMain;
+    private TabPage tp1;
+    private TabPage tp2;
+    private Button btnBuy;
+    private Button btnSell;
+    private Label lblSpread;
+    private NumericUpDown nudRisk;
+    private CheckBox cbComment;
+    private Label lblSumPL;
+    private Label lblLot;
+    private NumericUpDown nudSL;
+    private NumericUpDown nudMaxSpread;
+    private CheckBox cbPreview;
+    private NumericUpDown nudSlippage;
+    private CheckBox cbMaxSpread;
+    private NumericUpDown nudLot;
+    private CheckBox cbSlippage;
+    private NumericUpDown nudTP;
+    private CheckBox cbTP;
+    private NumericUpDown nudPending;
+    private ComboBox cmbLotMode;
+    private ComboBox cmbTP;
+    private ComboBox cmbSL;
+    private Button btnCloseSell;
+    private Button btnCloseBuy;
+    private Button btnClosePendingSell;
+    private Button btnClosePendingBuy;
+    private Button btnCloseAll;
+    private Label lblLastTick;
+    private CheckBox cbSL;
+    private ContextMenuStrip cmsTab1;
+    private ToolStripMenuItem showPreviewToolStripMenuItem;
+    private ToolStripMenuItem showPendingToolStripMenuItem;
+    private ToolStripMenuItem showLotToolStripMenuItem;
+    private ToolStripMenuItem showRiskToolStripMenuItem;
+    private ToolStripMenuItem showSLToolStripMenuItem;
+    private ToolStripMenuItem showTPToolStripMenuItem;
+    private Label lblSumLots;
+    private ToolTip tt;
+    private Label lblLotBuy;
+    private TrackBar tbSpeed;
+    private Label lblLotSell;
+    private NumericUpDown nudSLSell;
+    private NumericUpDown nudRiskBuy;
+    private CheckBox cbPending;
+    private NumericUpDown nudMaxSpreadBuy;
+    private CheckBox cbCommentSell;
+    private NumericUpDown nudSlippageBuy;
+    private CheckBox cbCommentBuy;
+    private NumericUpDown nudTPSell;
+    private CheckBox cbPreviewBuyTab2;
+    private NumericUpDown nudLotBuy;
+    private NumericUpDown nudPendingBuy;
+    private CheckBox cbPreviewSellTab2;
+    private Label lblSumLotsTab2;
+    private ComboBox cmbPending;
+    private ComboBox cmbLotModeBuy;
+    private ComboBox cmbLotModeSell;
+    private Label lblSpeed;
+    private NumericUpDown nudSLBuy;
+    private NumericUpDown nudRiskSell;
+    private CheckBox cbMaxSpreadBuy;
+    private NumericUpDown nudMaxSpreadSell;
+    private CheckBox cbSlippageBuy;
+    private NumericUpDown nudSlippageSell;
+    private CheckBox cbTPBuy;
+    private NumericUpDown nudTPBuy;
+    private CheckBox cbSLBuy;
+    private NumericUpDown nudLotSell;
+    private NumericUpDown nudPendingSell;
+    private CheckBox cbPendingBuy;
+    private Label lblSumPLTab2;
+    private Label lblSpreadTab2;
+    private Button btnBuyTab2;
+    private Button btnSellTab2;
+    private Button btnOpenBoth;
+    private ToolStripMenuItem showSlippageToolStripMenuItem;
+    private ToolStripMenuItem showMaxSpreadToolStripMenuItem;
+    private ToolStripMenuItem showCommentToolStripMenuItem;
+    private ToolStripMenuItem tsmiShowPreview;
+    private ToolStripMenuItem tsmiShowPending;
+    private ToolStripMenuItem tsmiShowLot;
+    private ToolStripMenuItem tsmiShowSL;
+    private ToolStripMenuItem tsmiShowTP;
+    private ToolStripMenuItem tsmiShowSlippage;
+    private ToolStripMenuItem tsmiShowMaxSpread;
+    private ToolStripMenuItem tsmiShowComment;
+    private ToolStripMenuItem showClosePendingcmsMain;
+    private Button btnView;
+    private Button btnTools;
+    private Button btnHelp;
+    private Button btnScreenshot;
+    private ToolStripMenuItem showCloseMarketcmsMain;
+    private ToolStripMenuItem showCloseAllcmsMain;
+    private ToolStripMenuItem showAlwaysOnTopcmsMain;
+    private ContextMenuStrip cmsHelp;
+    private ToolStripMenuItem showTesterSpeedcmsMain;
+    private ToolStripMenuItem orderTableToolStripMenuItem;
+    private ToolStripMenuItem tradeOptionsToolStripMenuItem;
     public ContextMenuStrip cmsTools;
-    private CheckBox checkBox17;
+    private CheckBox cbMaxSpreadSell;
     public ContextMenuStrip cmsMain;
-    private CheckBox checkBox18;
-    private CheckBox checkBox19;
-    private CheckBox checkBox20;
-    private ToolStripMenuItem toolStripMenuItem25;
-    private ToolStripMenuItem toolStripMenuItem26;
+    private CheckBox cbSlippageSell;
+    private CheckBox cbTPSell;
+    private CheckBox cbSLSell;
+    private ToolStripMenuItem presetsToolStripMenuItem;
+    private ToolStripMenuItem userManualToolStripMenuItem;
     public ContextMenuStrip cmsTab2;
-    private ComboBox comboBox7;
-    private TextBox textBox1;
-    private CheckBox checkBox21;
-    private TextBox textBox2;
-    private TextBox textBox3;
-    private CheckBox checkBox22;
-    private CheckBox checkBox23;
-    private ToolStripMenuItem toolStripMenuItem27;
-    private ToolStripMenuItem toolStripMenuItem28;
-    private ComboBox comboBox8;
-    private ComboBox comboBox9;
+    private ComboBox cmbTPTab2;
+    private TextBox tbComment;
+    private CheckBox cbPendingSell;
+    private TextBox tbCommentBuy;
+    private TextBox tbCommentSell;
+    private CheckBox cbAlwaysOnTop;
+    private CheckBox cbPin;
+    private ToolStripMenuItem sampleVideoToolStripMenuItem;
+    private ToolStripMenuItem aboutToolStripMenuItem;
+    private ComboBox cmbSLTab2;
+    private ComboBox cmbPendingTab2;
 
     public frmMainForm(string instrument, int magic, int digits, double point, double minLot, double maxLot, bool isTesting, double pointValue, int handle, string currSettingsName, double bid, double ask, double equity)
     {
@@ -204,24 +202,24 @@ namespace VeltaLor
 
         fd.SetData(bid, ask, equity);
 
-        cEditStopLoss.TextChanged += new EventHandler(SLTP_TextChanged);
-        cEditTakeProfit.TextChanged += new EventHandler(SLTP_TextChanged);
-        cEditRisk.TextChanged += new EventHandler(SLTP_TextChanged);
-        cEditStopLossP2.TextChanged += new EventHandler(SLTP_TextChanged);
-        cEditStopLossP3.TextChanged += new EventHandler(SLTP_TextChanged);
-        cEditStopLossP4.TextChanged += new EventHandler(SLTP_TextChanged);
-        cEditStopLossP5.TextChanged += new EventHandler(SLTP_TextChanged);
+        nudSL.TextChanged += new EventHandler(SLTP_TextChanged);
+        nudTP.TextChanged += new EventHandler(SLTP_TextChanged);
+        nudRisk.TextChanged += new EventHandler(SLTP_TextChanged);
+        nudSLBuy.TextChanged += new EventHandler(SLTP_TextChanged);
+        nudTPBuy.TextChanged += new EventHandler(SLTP_TextChanged);
+        nudSLSell.TextChanged += new EventHandler(SLTP_TextChanged);
+        nudTPSell.TextChanged += new EventHandler(SLTP_TextChanged);
 
         loadPanelSettings();
-        SetText();
+        SetDisplay();
 
         I++;
 
         I++;
-  			buttonBuy.FlatAppearance.BorderColor = Color.FromArgb(0, 255, 255, 255);  // colors as ARGB 32
-  			buttonBuyBest.FlatAppearance.BorderColor = Color.FromArgb(0, 255, 255, 255);
-  			buttonSell.FlatAppearance.BorderColor = Color.FromArgb(0, 255, 255, 255);
-  			buttonSellBest.FlatAppearance.BorderColor = Color.FromArgb(0, 255, 255, 255);
+  			btnTools.FlatAppearance.BorderColor = Color.FromArgb(0, 255, 255, 255);  // colors as ARGB 32
+  			btnScreenshot.FlatAppearance.BorderColor = Color.FromArgb(0, 255, 255, 255);
+  			btnHelp.FlatAppearance.BorderColor = Color.FromArgb(0, 255, 255, 255);
+  			btnView.FlatAppearance.BorderColor = Color.FromArgb(0, 255, 255, 255);
 
         settingsManager = new SettingsManager();
         settingsManager.Reload();
@@ -289,7 +287,7 @@ namespace VeltaLor
         testingPrice++;
         if (testingPrice > 1000) testingPrice = 0;
 
-        int v = numericalRefresh.Value;
+        int v = tbSpeed.Value;
 
         if (v < 7 && v >= 0) {
           // nothing
@@ -310,21 +308,21 @@ namespace VeltaLor
 
       calculateLotFromRisk(bid, ask, equity);
 
-      if (Activation.State() == 1) SetDisplay();
+      if (TerminalServer.Licence.getLevel() == 1) SetDisplay();
 
-      label03.Text = time;
+      lblLastTick.Text = time;
 
-      if (tabControl1.SelectedIndex == 0) {
-        label06.Text = ((int)Math.Round((ask - bid) / point)).ToString();
-        label07.Text = sumPLinCurrency + " (" + sumPLinPoints + ")";
-        if (sumPLinCurrency > 0) label07.ForeColor = Color.Green; else if (sumPLinCurrency < 0) label07.ForeColor = Color.Red; else label07.ForeColor = Color.Black;
-        label09.Text = sumLot + " (" + positionsNumber + ")";
+      if (tcMain.SelectedIndex == 0) {
+        lblSpread.Text = ((int)Math.Round((ask - bid) / point)).ToString();
+        lblSumPL.Text = sumPLinCurrency + " (" + sumPLinPoints + ")";
+        if (sumPLinCurrency > 0) lblSumPL.ForeColor = Color.Green; else if (sumPLinCurrency < 0) lblSumPL.ForeColor = Color.Red; else lblSumPL.ForeColor = Color.Black;
+        lblSumLots.Text = sumLot + " (" + positionsNumber + ")";
       }
-      else if (tabControl1.SelectedIndex == 1) {
-        label60.Text = ((int)Math.Round((ask - bid) / point)).ToString();
-        label61.Text = sumPLinCurrency + " (" + sumPLinPoints + ")";
-        if (sumPLinCurrency > 0) label61.ForeColor = Color.Green; else if (sumPLinCurrency < 0) label61.ForeColor = Color.Red; else label61.ForeColor = Color.Black;
-        label63.Text = sumLot + " (" + positionsNumber + ")";
+      else if (tcMain.SelectedIndex == 1) {
+        lblSpreadTab2.Text = ((int)Math.Round((ask - bid) / point)).ToString();
+        lblSumPLTab2.Text = sumPLinCurrency + " (" + sumPLinPoints + ")";
+        if (sumPLinCurrency > 0) lblSumPLTab2.ForeColor = Color.Green; else if (sumPLinCurrency < 0) lblSumPLTab2.ForeColor = Color.Red; else lblSumPLTab2.ForeColor = Color.Black;
+        lblSumLotsTab2.Text = sumLot + " (" + positionsNumber + ")";
       }
     }
 		///<summary>
@@ -334,23 +332,23 @@ namespace VeltaLor
     {
       Bitmap bmpBuy, bmpSell;
 
-      if (tabControl1.SelectedIndex == 0) {
-        bmpBuy = new Bitmap(buttonBuyPrice.ClientRectangle.Width, buttonBuyPrice.ClientRectangle.Height);
-        buttonBuyPrice.Image = DrawPriceButton(bmpBuy, fd.ask, "Buy");
-        buttonBuyPrice.ImageAlign = ContentAlignment.MiddleCenter;
+      if (tcMain.SelectedIndex == 0) {
+        bmpBuy = new Bitmap(btnBuy.ClientRectangle.Width, btnBuy.ClientRectangle.Height);
+        btnBuy.Image = DrawComponentOnBitmap(bmpBuy, fd.ask, "Buy");
+        btnBuy.ImageAlign = ContentAlignment.MiddleCenter;
 
-        bmpSell = new Bitmap(buttonSellPrice.ClientRectangle.Width, buttonSellPrice.ClientRectangle.Height);
-        buttonSellPrice.Image = DrawPriceButton(bmpSell, fd.bid, "Sell");
-        buttonSellPrice.ImageAlign = ContentAlignment.MiddleCenter;
+        bmpSell = new Bitmap(btnSell.ClientRectangle.Width, btnSell.ClientRectangle.Height);
+        btnSell.Image = DrawComponentOnBitmap(bmpSell, fd.bid, "Sell");
+        btnSell.ImageAlign = ContentAlignment.MiddleCenter;
       }
-      else if (tabControl1.SelectedIndex == 1) {
-        bmpBuy = new Bitmap(buttonBuyPrice2.ClientRectangle.Width, buttonBuyPrice2.ClientRectangle.Height);
-        buttonBuyPrice2.Image = DrawPriceButton(bmpBuy, fd.ask, "Buy");
-        buttonBuyPrice2.ImageAlign = ContentAlignment.MiddleCenter;
+      else if (tcMain.SelectedIndex == 1) {
+        bmpBuy = new Bitmap(btnBuyTab2.ClientRectangle.Width, btnBuyTab2.ClientRectangle.Height);
+        btnBuyTab2.Image = DrawComponentOnBitmap(bmpBuy, fd.ask, "Buy");
+        btnBuyTab2.ImageAlign = ContentAlignment.MiddleCenter;
 
-        bmpSell = new Bitmap(buttonSellPrice2.ClientRectangle.Width, buttonSellPrice2.ClientRectangle.Height);
-        buttonSellPrice2.Image = DrawPriceButton(bmpSell, fd.bid, "Sell");
-        buttonSellPrice2.ImageAlign = ContentAlignment.MiddleCenter;
+        bmpSell = new Bitmap(btnSellTab2.ClientRectangle.Width, btnSellTab2.ClientRectangle.Height);
+        btnSellTab2.Image = DrawComponentOnBitmap(bmpSell, fd.bid, "Sell");
+        btnSellTab2.ImageAlign = ContentAlignment.MiddleCenter;
       }
     }
   }

@@ -301,6 +301,7 @@ namespace VeltaLor
                 #endregion
 
                 AllSettingsList.Add(NewSettingsArray);
+                AllSettingsList = AllSettingsList;
                 Save();
             }
             catch (System.Exception exception)

@@ -6,7 +6,6 @@ using System.Security.Cryptography;
 using System;
 using System.Security.Cryptography.X509Certificates;
 using System.Linq;
-using ATcs;
 
 namespace VeltaLor
 {
@@ -14,31 +13,31 @@ namespace VeltaLor
     {
         #region Action Methods
         
-        private void cbSL_CheckedChanged(object sender, EventArgs e)
+        private void cmbPendingTab2_SelectedValueChanged(object sender, EventArgs e)
         {
-            if (cmbSL.SelectedItem.ToString() == "Points")
+            if (cmbPendingTab2.SelectedItem.ToString() == "Points")
             {
-                nudSL.DecimalPlaces = 0;
-                nudSL.Increment = 1;
-                nudSL.Minimum = -99999;
-                nudSL.Maximum = 99999;
-                nudSL.Value = 0;
-                nudSLTab2.DecimalPlaces = 0;
-                nudSLTab2.Increment = 1;
-                nudSLTab2.Minimum = -99999;
-                nudSLTab2.Maximum = 99999;
-                nudSLTab2.Value = 0;
+                nudPendingSell.DecimalPlaces = 0;
+                nudPendingSell.Increment = 1;
+                nudPendingSell.Minimum = -99999;
+                nudPendingSell.Maximum = 99999;
+                nudPendingSell.Value = 0;
+                nudPendingBuy.DecimalPlaces = 0;
+                nudPendingBuy.Increment = 1;
+                nudPendingBuy.Minimum = -99999;
+                nudPendingBuy.Maximum = 99999;
+                nudPendingBuy.Value = 0;
             }
             else
             {
-                nudSL.DecimalPlaces = digits;
-                nudSL.Increment = (decimal)point;
-                nudSL.Minimum = 0;
-                nudSL.Value = Convert.ToDecimal(fd.bid);
-                nudSLTab2.DecimalPlaces = digits;
-                nudSLTab2.Increment = (decimal)point;
-                nudSLTab2.Minimum = 0;
-                nudSLTab2.Value = Convert.ToDecimal(fd.bid);
+                nudPendingSell.DecimalPlaces = digits;
+                nudPendingSell.Increment = (decimal)point;
+                nudPendingSell.Minimum = 0;
+                nudPendingSell.Value = Convert.ToDecimal(fd.bid);
+                nudPendingBuy.DecimalPlaces = digits;
+                nudPendingBuy.Increment = (decimal)point;
+                nudPendingBuy.Minimum = 0;
+                nudPendingBuy.Value = Convert.ToDecimal(fd.bid);
             }
         }
 
@@ -59,11 +58,11 @@ namespace VeltaLor
                     nudSLBuy.Value = nudSLBuy.Value/ (Convert.ToDecimal(pointValue * fd.getBaseCurrencyTicker(convertCFD)) * nudLotBuy.Value);
                 }
                 
-                if (!cmbSLBuy.Items.Contains("Percent"))
-                    cmbSLBuy.Items.Add("Percent");
+                if (!cmbLotModeBuy.Items.Contains("Percent"))
+                    cmbLotModeBuy.Items.Add("Percent");
 
-                if (!cmbSLBuy.Items.Contains("Cash"))
-                    cmbSLBuy.Items.Add("Cash");
+                if (!cmbLotModeBuy.Items.Contains("Cash"))
+                    cmbLotModeBuy.Items.Add("Cash");
 
                 var currVal2 = (double)nudSLSell.Value;
                 nudSLSell.DecimalPlaces = 0;
@@ -78,11 +77,11 @@ namespace VeltaLor
                     nudSLSell.Value = nudSLSell.Value / (Convert.ToDecimal(pointValue * fd.getBaseCurrencyTicker(convertCFD)) * nudLotSell.Value);
                 }
                 
-                if (!cmbSLSell.Items.Contains("Percent"))
-                    cmbSLSell.Items.Add("Percent");
+                if (!cmbLotModeSell.Items.Contains("Percent"))
+                    cmbLotModeSell.Items.Add("Percent");
 
-                if (!cmbSLSell.Items.Contains("Cash"))
-                    cmbSLSell.Items.Add("Cash");
+                if (!cmbLotModeSell.Items.Contains("Cash"))
+                    cmbLotModeSell.Items.Add("Cash");
             }
             else if (cmbSLTab2.SelectedItem.ToString() == "Price")
             {
@@ -92,17 +91,17 @@ namespace VeltaLor
                 nudSLSell.DecimalPlaces = digits;
                 nudSLSell.Increment = (decimal)point;
                 nudSLSell.Value = Convert.ToDecimal(fd.bid);
-                if (!cmbSLSell.Items.Contains("Percent"))
-                    cmbSLSell.Items.Add("Percent");
+                if (!cmbLotModeSell.Items.Contains("Percent"))
+                    cmbLotModeSell.Items.Add("Percent");
 
-                if (!cmbSLSell.Items.Contains("Cash"))
-                    cmbSLSell.Items.Add("Cash");
+                if (!cmbLotModeSell.Items.Contains("Cash"))
+                    cmbLotModeSell.Items.Add("Cash");
 
-                if (!cmbSLBuy.Items.Contains("Percent"))
-                    cmbSLBuy.Items.Add("Percent");
+                if (!cmbLotModeBuy.Items.Contains("Percent"))
+                    cmbLotModeBuy.Items.Add("Percent");
 
-                if (!cmbSLBuy.Items.Contains("Cash"))
-                    cmbSLBuy.Items.Add("Cash");
+                if (!cmbLotModeBuy.Items.Contains("Cash"))
+                    cmbLotModeBuy.Items.Add("Cash");
             }
             else if (cmbSLTab2.SelectedIndex == 2)
             {                 
@@ -132,23 +131,23 @@ namespace VeltaLor
                     }
                     nudSLSell.Value = Convert.ToDecimal(tmpVal2 * pointValue * fd.getBaseCurrencyTicker(convertCFD)) * nudLotSell.Value;
 
-                    if (cmbSLBuy.Items.Contains("Percent"))
-                        cmbSLBuy.Items.Remove("Percent");
+                    if (cmbLotModeBuy.Items.Contains("Percent"))
+                        cmbLotModeBuy.Items.Remove("Percent");
 
-                    if (cmbSLBuy.Items.Contains("Cash"))
-                        cmbSLBuy.Items.Remove("Cash");
+                    if (cmbLotModeBuy.Items.Contains("Cash"))
+                        cmbLotModeBuy.Items.Remove("Cash");
 
-                    if (cmbSLSell.Items.Contains("Percent"))
-                        cmbSLSell.Items.Remove("Percent");
+                    if (cmbLotModeSell.Items.Contains("Percent"))
+                        cmbLotModeSell.Items.Remove("Percent");
 
-                    if (cmbSLSell.Items.Contains("Cash"))
-                        cmbSLSell.Items.Remove("Cash");
+                    if (cmbLotModeSell.Items.Contains("Cash"))
+                        cmbLotModeSell.Items.Remove("Cash");
                 }
             }
             Index.tab2SLMode = cmbSLTab2.SelectedIndex;
         }
 
-        private void cmbTPTab2_SelectedValueChanged(object sender, EventArgs e)
+        private void cmbTPTab2_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (cmbTPTab2.SelectedItem.ToString() == "Points")
             {
@@ -197,7 +196,7 @@ namespace VeltaLor
                     }
                     else
                     {
-                        tmpVal = Convert.ToDouble(nudTPPercentSell.Value);
+                        tmpVal = Convert.ToDouble(nudTPSell.Value);
                     }
                     nudTPSell.Value = Convert.ToDecimal(tmpVal * pointValue * fd.getBaseCurrencyTicker(convertCFD)) * nudLotSell.Value;
 
@@ -209,7 +208,7 @@ namespace VeltaLor
                     }
                     else
                     {
-                        tmpVal2 = Convert.ToDouble(nudTPPercentSell.Value);
+                        tmpVal2 = Convert.ToDouble(nudTPBuy.Value);
                     }
                     nudTPBuy.Value = Convert.ToDecimal(tmpVal2 * pointValue * fd.getBaseCurrencyTicker(convertCFD)) * nudLotBuy.Value;
                 }
@@ -224,20 +223,47 @@ namespace VeltaLor
 
         private void btnCloseAll_Click(object sender, EventArgs e)
         {
-            if (!cbTab2.Checked)
+            this.BeginInvoke((MethodInvoker)delegate
             {
-                this.BeginInvoke((MethodInvoker)delegate
-                {
-                    btnCloseAll_Click();
-                });
-            }
-            else
+                closeAll();
+            });
+        }
+
+        private void btnCloseBuy_Click(object sender, EventArgs e)
+        {
+            this.BeginInvoke((MethodInvoker)delegate
             {
-                this.BeginInvoke((MethodInvoker)delegate
-                {
-                    tab2CloseAll();
-                });
-            }
+                closeBuys();
+            });
+        }
+
+        private void btnCloseSell_Click(object sender, EventArgs e)
+        {
+            this.BeginInvoke((MethodInvoker)delegate
+            {
+                closeSells();
+            });
+        }
+
+        private void btnClosePendingBuy_Click(object sender, EventArgs e)
+        {
+            this.BeginInvoke((MethodInvoker)delegate
+            {
+                closePendingBuys();
+            });
+        }
+
+        private void btnClosePendingSell_Click(object sender, EventArgs e)
+        {
+            this.BeginInvoke((MethodInvoker)delegate
+            {
+                closePendingSells();
+            });
+        }
+
+        private void btnOpenBoth_Click(object sender, EventArgs e)
+        {
+            OpenBuySellOrders();
         }
 
         private void btnPresets_Click(object sender, EventArgs e)
@@ -245,14 +271,18 @@ namespace VeltaLor
             new Presets(this) { TopMost = TopMost }.ShowDialog();
         }
 
-        private void Form1_KeyDown(object sender, KeyEventArgs e)
+        private void frmMainForm_KeyDown(object sender, KeyEventArgs e)
         {
             string key = e.KeyCode.ToString().Trim();
             if (key.Length > 1 && key.StartsWith("D"))
                 key = key.Substring(1);
+            if (!lShortcuts[0].useShortcut)
+                return;
             for (int i = 1; i < lShortcuts.Count; i++)
             {
                 Shortcut s = lShortcuts[i];
+                if (!s.useShortcut)
+                    continue;
 
                 //Check if wanted key(set in s.key)  is used, if not, there is no need for futher checking, so skip
                 if (key != s.key)
@@ -265,24 +295,26 @@ namespace VeltaLor
                         continue;
                     if ((s.specialKey == 3 || s.specialKey == 4) && !e.Shift)
                         continue;
-                    if ((s.specialKey == 1 || s.specialKey == 4) && !e.Alt)
+                    if (s.specialKey == 1 && !e.Alt)
                         continue;
                 }
 
-                if (i - 1 == 1)
-                    btnBuy_Click();
-                else if (i - 1 == 0)
-                    btnSell_Click();
+                if (i - 1 == 0)
+                    buy();
+                else if (i - 1 == 1)
+                    sell();
                 else if (i - 1 == 2)
-                    btnPending_Click();
+                    closeAll();
                 else if (i - 1 == 4)
-                    btnCloseSell_Click();
+                    closeSells();
                 else if (i - 1 == 3)
-                    btnCloseBuy_Click();
+                    closeBuys();
                 else if (i - 1 == 6)
-                    btnClosePendingSell_Click();
+                    closePendingSells();
                 else if (i - 1 == 5)
-                    btnClosePendingBuy_Click();
+                    closePendingBuys();
+                else if (i - 1 == 7)
+                    btnScreenshot_Click(this, EventArgs.Empty);
             }
             if(e.KeyCode == Keys.Return)
             {
@@ -290,16 +322,16 @@ namespace VeltaLor
             }
         }
 
-        private void nudRBuy_ValueChanged(object sender, EventArgs e)
+        private void SLTP_TextChanged(object sender, EventArgs e)
         {
             calculateLotFromRisk(fd.bid, fd.ask, fd.equity);
         }
 
         private void btnReset_Click(object sender, EventArgs e)
         {
-            loadSettings();
+            LoadSettings(currentSettingsIndex());
 
-            resetPanels();
+            initDisplayPanels();
         }
         #endregion
         #region Other Methods
@@ -315,7 +347,7 @@ namespace VeltaLor
             pSumPL.show = true;
             pSumPL.controls = new List<controlEnabled>{
                 new controlEnabled("lblSumPL",true),
-                new controlEnabled("lblLots",true)
+                new controlEnabled("lblSumLots",true)
             };
             pSumPL.tabNumber = 0;
             panels.Add(pSumPL);
@@ -498,7 +530,7 @@ namespace VeltaLor
             pSumPLTab2.show = true;
             pSumPLTab2.controls = new List<controlEnabled>{
                 new controlEnabled("lblSumPLTab2",true),
-                new controlEnabled("lblLotsTab2",true)
+                new controlEnabled("lblSumLotsTab2",true)
             };
             pSumPLTab2.tabNumber = 1;
             panels.Add(pSumPLTab2);
@@ -634,212 +666,204 @@ namespace VeltaLor
         }
         #endregion
         
-        private void pbPin_Click(object sender, EventArgs e)
+        private void showAlwaysOnTopcmsMain_Click(object sender, EventArgs e)
         {
-            miAlwaysOnTop.Checked = !miAlwaysOnTop.Checked;
+            showAlwaysOnTopcmsMain.Checked = !showAlwaysOnTopcmsMain.Checked;
 
-            panelSettings.Find(p => p.name == "AlwaysOnTop").show = miAlwaysOnTop.Checked;
+            panelSettings.Find(displayPanelCond_3).show = showAlwaysOnTopcmsMain.Checked;
 
-            resetPanels();
+            initDisplayPanels();
         }
 
-        private void miBar1_Click(object sender, EventArgs e)
+        private void tsmiShowPreview_Click(object sender, EventArgs e)
         {
-            miBar1.Checked = !miBar1.Checked;
+            tsmiShowPreview.Checked = !tsmiShowPreview.Checked;
 
-            panelSettings.Find(p => p.name == "SumPL").show = miBar1.Checked;
+            panelSettings.Find(displayPanelCond_4).show = tsmiShowPreview.Checked;
 
-            resetPanels();
+            initDisplayPanels();
+        }
+        private void tsmiShowPending_Click(object sender, EventArgs e)
+        {
+            tsmiShowPending.Checked = !tsmiShowPending.Checked;
+
+            panelSettings.Find(displayPanelCond_5).show = tsmiShowPending.Checked;
+
+            initDisplayPanels();
         }
 
-        private void miBar2_Click(object sender, EventArgs e)
+        private void tsmiShowLot_Click(object sender, EventArgs e)
         {
-            miBar2.Checked = !miBar2.Checked;
+            tsmiShowLot.Checked = !tsmiShowLot.Checked;
 
-            panelSettings.Find(p => p.name == "Preview").show = miBar2.Checked;
+            panelSettings.Find(displayPanelCond_6).show = tsmiShowLot.Checked;
 
-            resetPanels();
-        }
-        private void miBar3_Click(object sender, EventArgs e)
-        {
-            miBar3.Checked = !miBar3.Checked;
-
-            panelSettings.Find(p => p.name == "Pending").show = miBar3.Checked;
-
-            resetPanels();
+            initDisplayPanels();
         }
 
-        private void miBar4_Click(object sender, EventArgs e)
+        private void tsmiShowSL_Click(object sender, EventArgs e)
         {
-            miBar4.Checked = !miBar4.Checked;
+            tsmiShowSL.Checked = !tsmiShowSL.Checked;
 
-            panelSettings.Find(p => p.name == "Lot").show = miBar4.Checked;
+            panelSettings.Find(displayPanelCond_7).show = tsmiShowSL.Checked;
 
-            resetPanels();
+            initDisplayPanels();
         }
 
-        private void miBar5_Click(object sender, EventArgs e)
+        private void tsmiShowTP_Click(object sender, EventArgs e)
         {
-            miBar5.Checked = !miBar5.Checked;
+            tsmiShowTP.Checked = !tsmiShowTP.Checked;
 
-            panelSettings.Find(p => p.name == "SL").show = miBar5.Checked;
+            panelSettings.Find(displayPanelCond_8).show = tsmiShowTP.Checked;
 
-            resetPanels();
+            initDisplayPanels();
         }
 
-        private void miBar6_Click(object sender, EventArgs e)
+        private void tsmiShowSlippage_Click(object sender, EventArgs e)
         {
-            miBar6.Checked = !miBar6.Checked;
+            tsmiShowSlippage.Checked = !tsmiShowSlippage.Checked;
 
-            panelSettings.Find(p => p.name == "TP").show = miBar6.Checked;
+            panelSettings.Find(displayPanelCond_9).show = tsmiShowSlippage.Checked;
 
-            resetPanels();
+            initDisplayPanels();
         }
 
-        private void miBar7_Click(object sender, EventArgs e)
+        private void tsmiShowMaxSpread_Click(object sender, EventArgs e)
         {
-            miBar7.Checked = !miBar7.Checked;
+            tsmiShowMaxSpread.Checked = !tsmiShowMaxSpread.Checked;
 
-            panelSettings.Find(p => p.name == "Slippage").show = miBar7.Checked;
+            panelSettings.Find(displayPanelCond_10).show = tsmiShowMaxSpread.Checked;
 
-            resetPanels();
+            initDisplayPanels();
         }
 
-        private void miBar8_Click(object sender, EventArgs e)
+        private void tsmiShowComment_Click(object sender, EventArgs e)
         {
-            miBar8.Checked = !miBar8.Checked;
+            tsmiShowComment.Checked = !tsmiShowComment.Checked;
 
-            panelSettings.Find(p => p.name == "MaxSpread").show = miBar8.Checked;
+            panelSettings.Find(displayPanelCond_17).show = tsmiShowComment.Checked;
 
-            resetPanels();
+            initDisplayPanels();
         }
 
-        private void miBar9_Click(object sender, EventArgs e)
+        private void showCloseMarketcmsMain_Click(object sender, EventArgs e)
         {
-            miBar9.Checked = !miBar9.Checked;
+            showCloseMarketcmsMain.Checked = !showCloseMarketcmsMain.Checked;
 
-            panelSettings.Find(p => p.name == "Comment").show = miBar9.Checked;
+            panelSettings.Find(displayPanelCond_1).show = showCloseMarketcmsMain.Checked;
 
-            resetPanels();
+            initDisplayPanels();
         }
 
-        private void miBar11_Click(object sender, EventArgs e)
+        private void showClosePendingcmsMain_Click(object sender, EventArgs e)
         {
-            miBar11.Checked = !miBar11.Checked;
+            showClosePendingcmsMain.Checked = !showClosePendingcmsMain.Checked;
 
-            panelSettings.Find(p => p.name == "TcMain").show = miBar11.Checked;
+            panelSettings.Find(displayPanelCond_0).show = showClosePendingcmsMain.Checked;
 
-            resetPanels();
-        }
-
-        private void miBar12_Click(object sender, EventArgs e)
-        {
-            miBar12.Checked = !miBar12.Checked;
-
-            panelSettings.Find(p => p.name == "CloseOpened").show = miBar12.Checked;
-
-            resetPanels();
-        }
-
-        private void miBar13_Click(object sender, EventArgs e)
-        {
-            miBar13.Checked = !miBar13.Checked;
-
-            panelSettings.Find(p => p.name == "ClosePending").show = miBar13.Checked;
-
-            resetPanels();
+            initDisplayPanels();
         }
         
-        private void miBar15_Click(object sender, EventArgs e)
+        private void showCloseAllcmsMain_Click(object sender, EventArgs e)
         {
-            miBar15.Checked = !miBar15.Checked;
+            showCloseAllcmsMain.Checked = !showCloseAllcmsMain.Checked;
 
-            panelSettings.Find(p => p.name == "CloseAll").show = miBar15.Checked;
+            panelSettings.Find(displayPanelCond_2).show = showCloseAllcmsMain.Checked;
 
-            resetPanels();
+            initDisplayPanels();
         }
 
-        private void miBar18_Click(object sender, EventArgs e)
+        private void showTesterSpeedcmsMain_Click(object sender, EventArgs e)
         {
-            miBar18.Checked = !miBar18.Checked;
+            showTesterSpeedcmsMain.Checked = !showTesterSpeedcmsMain.Checked;
 
-            panelSettings.Find(p => p.name == "TesterSpeed").show = miBar18.Checked;
+            panelSettings.Find(displayPanelCond_35).show = showTesterSpeedcmsMain.Checked;
 
-            resetPanels();
+            initDisplayPanels();
         }
 
-        private void miBar21_Click(object sender, EventArgs e)
+        private void showPreviewToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            miBar21.Checked = !miBar21.Checked;
+            showPreviewToolStripMenuItem.Checked = !showPreviewToolStripMenuItem.Checked;
 
-            panelSettings.Find(p => p.name == "SumPL").show = miBar21.Checked;
+            panelSettings.Find(displayPanelCond_20).show = showPreviewToolStripMenuItem.Checked;
 
-            resetPanels();
+            initDisplayPanels();
         }
 
-        private void miBar22_Click(object sender, EventArgs e)
+        private void showPendingToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            miBar22.Checked = !miBar22.Checked;
+            showPendingToolStripMenuItem.Checked = !showPendingToolStripMenuItem.Checked;
 
-            panelSettings.Find(p => p.name == "Preview").show = miBar22.Checked;
+            panelSettings.Find(displayPanelCond_21).show = showPendingToolStripMenuItem.Checked;
 
-            resetPanels();
+            initDisplayPanels();
         }
 
-        private void miBar23_Click(object sender, EventArgs e)
+        private void showLotToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            miBar23.Checked = !miBar23.Checked;
+            showLotToolStripMenuItem.Checked = !showLotToolStripMenuItem.Checked;
 
-            panelSettings.Find(p => p.name == "Pending").show = miBar23.Checked;
+            panelSettings.Find(displayPanelCond_22).show = showLotToolStripMenuItem.Checked;
 
-            resetPanels();
+            initDisplayPanels();
         }
 
-        private void miBar24_Click(object sender, EventArgs e)
+        private void showRiskToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            miBar24.Checked = !miBar24.Checked;
+            showRiskToolStripMenuItem.Checked = !showRiskToolStripMenuItem.Checked;
 
-            panelSettings.Find(p => p.name == "Lot").show = miBar24.Checked;
+            panelSettings.Find(displayPanelCond_23).show = showRiskToolStripMenuItem.Checked;
 
-            resetPanels();
+            initDisplayPanels();
         }
 
-        private void miBar25_Click(object sender, EventArgs e)
+        private void showSLToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            miBar25.Checked = !miBar25.Checked;
+            showSLToolStripMenuItem.Checked = !showSLToolStripMenuItem.Checked;
 
-            panelSettings.Find(p => p.name == "Risk").show = miBar25.Checked;
+            panelSettings.Find(displayPanelCond_24).show = showSLToolStripMenuItem.Checked;
 
-            resetPanels();
+            initDisplayPanels();
         }
 
-        private void miBar26_Click(object sender, EventArgs e)
+        private void showTPToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            miBar26.Checked = !miBar26.Checked;
+            showTPToolStripMenuItem.Checked = !showTPToolStripMenuItem.Checked;
 
-            panelSettings.Find(p => p.name == "SL").show = miBar26.Checked;
+            panelSettings.Find(displayPanelCond_25).show = showTPToolStripMenuItem.Checked;
 
-            resetPanels();
+            initDisplayPanels();
         }
 
-        private void miBar27_Click(object sender, EventArgs e)
+        private void showSlippageToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            miBar27.Checked = !miBar27.Checked;
+            showSlippageToolStripMenuItem.Checked = !showSlippageToolStripMenuItem.Checked;
 
-            panelSettings.Find(p => p.name == "TP").show = miBar27.Checked;
+            panelSettings.Find(displayPanelCond_26).show = showSlippageToolStripMenuItem.Checked;
 
-            resetPanels();
+            initDisplayPanels();
         }
 
-        private void miBar32_CheckedChanged(object sender, EventArgs e)
+        private void showMaxSpreadToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            panelSettings.Find(p => p.name =="CloseOpened").controls.Find(c => c.name == "btnCloseBuy").enabled = miBar32.Checked;
-            panelSettings.Find(p => p.name == "CloseOpened").controls.Find(c => c.name == "btnCloseSell").enabled = miBar32.Checked;
-            btnCloseBuy.Enabled = miBar32.Checked;
-            btnCloseSell.Enabled = miBar32.Checked;
+            showMaxSpreadToolStripMenuItem.Checked = !showMaxSpreadToolStripMenuItem.Checked;
+
+            panelSettings.Find(displayPanelCond_27).show = showMaxSpreadToolStripMenuItem.Checked;
+
+            initDisplayPanels();
         }
 
-        private void cmbLotMode_SelectedIndexChanged(object sender, EventArgs e)
+        private void showCommentToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            showCommentToolStripMenuItem.Checked = !showCommentToolStripMenuItem.Checked;
+
+            panelSettings.Find(displayPanelCond_34).show = showCommentToolStripMenuItem.Checked;
+
+            initDisplayPanels();
+        }
+
+        private void cmbLotMode_SelectedValueChanged(object sender, EventArgs e)
         {
             var ind = cmbLotMode.SelectedIndex;
             var bol = ind == 0 ? false : true;
@@ -855,11 +879,11 @@ namespace VeltaLor
                 nudRisk.DecimalPlaces = 1;
                 nudRisk.Increment = Convert.ToDecimal(0.1);
                 
-                if (cmbRisk.Items.Contains("Cash"))
-                    cmbRisk.Items.Remove("Cash");
+                if (cmbSL.Items.Contains("Cash"))
+                    cmbSL.Items.Remove("Cash");
 
-                if(cmbRiskBuy.Items.Contains("Cash"))
-                    cmbRiskBuy.Items.Remove("Cash");
+                if(cmbTP.Items.Contains("Cash"))
+                    cmbTP.Items.Remove("Cash");
             }
             else if(ind == 2)
             {
@@ -871,25 +895,25 @@ namespace VeltaLor
                     nudRisk.Value = nudRisk.Value * Convert.ToDecimal(fd.equity) / 100 ;
                 }
 
-                if (cmbRisk.Items.Contains("Cash"))
-                    cmbRisk.Items.Remove("Cash");
+                if (cmbSL.Items.Contains("Cash"))
+                    cmbSL.Items.Remove("Cash");
 
-                if (cmbRiskBuy.Items.Contains("Cash"))
-                    cmbRiskBuy.Items.Remove("Cash");
+                if (cmbTP.Items.Contains("Cash"))
+                    cmbTP.Items.Remove("Cash");
 
 
             }
             else
             {
-               if (!cmbRisk.Items.Contains("Cash"))
-                    cmbRisk.Items.Add("Cash");
+               if (!cmbSL.Items.Contains("Cash"))
+                    cmbSL.Items.Add("Cash");
 
-                if (!cmbRiskBuy.Items.Contains("Cash"))
-                    cmbRiskBuy.Items.Add("Cash");
+                if (!cmbTP.Items.Contains("Cash"))
+                    cmbTP.Items.Add("Cash");
             }
 
-            panelSettings.Find(p => p.name == "Risk").controls.Find(c => c.name == "nudRisk").enabled = bol;
-            panelSettings.Find(p => p.name == "Lot").controls.Find(c => c.name == "nudLot").enabled = !bol;
+            panelSettings.Find(displayPanelCond_38).controls.Find(controlEnabledCond_2).enabled = bol;
+            panelSettings.Find(displayPanelCond_39).controls.Find(controlEnabledCond_3).enabled = !bol;
             nudRisk.Enabled = bol;
             nudLot.Enabled = !bol;
 
@@ -897,23 +921,34 @@ namespace VeltaLor
 
             Index.mainTabLotMode = ind;
         }
-        private void cbSLEnabled_CheckedChanged(object sender, EventArgs e)
+        private void cbSL_CheckedChanged(object sender, EventArgs e)
         {
-            panelSettings.Find(p => p.name == "SL").controls.Find(c => c.name == "nudSL").enabled = cbSLEnabled.Checked;
-            panelSettings.Find(p => p.name == "SL").controls.Find(c => c.name == "cmbSL").enabled = cbSLEnabled.Checked;
+            panelSettings.Find(displayPanelCond_40).controls.Find(controlEnabledCond_4).enabled = cbSL.Checked;
+            panelSettings.Find(displayPanelCond_41).controls.Find(controlEnabledCond_5).enabled = cbSL.Checked;
 
-            nudSLValue.Enabled = cbSLEnabled.Checked;
-            cmbRisk.Enabled = cbSLEnabled.Checked;
+            nudSL.Enabled = cbSL.Checked;
+            cmbSL.Enabled = cbSL.Checked;
 
             calculateLotFromRisk(fd.bid, fd.ask, fd.equity);
         }
-        private void cbTPEnabled_CheckedChanged(object sender, EventArgs e)
-        {
-            panelSettings.Find(p => p.name == "TP").controls.Find(c => c.name == "nudTP").enabled = cbTPEnabled.Checked;
-            panelSettings.Find(p => p.name == "TP").controls.Find(c => c.name == "cmbTP").enabled = cbTPEnabled.Checked;
 
-            nudTPPercentSell.Enabled = cbTPEnabled.Checked;
-            cmbRiskBuy.Enabled = cbTPEnabled.Checked;
+        private void cbPending_CheckedChanged(object sender, EventArgs e)
+        {
+            panelSettings.Find(displayPanelCond_36).controls.Find(controlEnabledCond_0).enabled = cbPending.Checked;
+            panelSettings.Find(displayPanelCond_37).controls.Find(controlEnabledCond_1).enabled = cbPending.Checked;
+
+            nudPending.Enabled = cbPending.Checked;
+            cmbPending.Enabled = cbPending.Checked;
+
+            calculateLotFromRisk(fd.bid, fd.ask, fd.equity);
+        }
+        private void cbTP_CheckedChanged(object sender, EventArgs e)
+        {
+            panelSettings.Find(displayPanelCond_42).controls.Find(controlEnabledCond_6).enabled = cbTP.Checked;
+            panelSettings.Find(displayPanelCond_43).controls.Find(controlEnabledCond_7).enabled = cbTP.Checked;
+
+            nudTP.Enabled = cbTP.Checked;
+            cmbTP.Enabled = cbTP.Checked;
         }
         #endregion
     }

@@ -15,7 +15,7 @@ using RGiesecke.DllExport;
 using X;
 namespace X
 {
-internal class J
+internal class TerminalServer
 {
 public static VeltaLor.LicenseAcceptedManager N;
 [DllExport(CallingConvention = CallingConvention.StdCall)]
@@ -39,8 +39,8 @@ try
 {
 if (isActive)
 {
-if (U.ContainsKey(symbol + magic))
-{if (U[symbol + magic].isClosed){U.Remove(symbol + magic);}else{MessageBox.Show("RalsaNix Trade Manager is already opened on symbol " + symbol + " and with magic number " + magic + ".\nPlease select different symbol or magic number.");
+if (terminals.ContainsKey(symbol + magic))
+{if (terminals[symbol + magic].isClosed){terminals.Remove(symbol + magic);}else{MessageBox.Show("RalsaNix Trade Manager is already opened on symbol " + symbol + " and with magic number " + magic + ".\nPlease select different symbol or magic number.");
 return -1;}
 }
 frmMainForm f = new frmMainForm(symbol, magic, style, riskper, spread_threshold, rr, slTp, gsltsvalue, pnumb,ppips,limitorder1,limitorder2,sltrailing);
@@ -48,7 +48,7 @@ Thread t = new Thread(f.showMyForm);
 FormSet set = new FormSet(f,t);
 set.isClosed=false;
 set.oThread.Start();
-U.Add(symbol+magic,set);
+terminals.Add(symbol+magic,set);
 }
 }
 catch (Exception r)
@@ -63,9 +63,9 @@ private static void setButtonAction([MarshalAs(UnmanagedType.LPWStr)]string symb
 try
 {
 if (isActive)
-if (U.ContainsKey(symbol + magic))
+if (terminals.ContainsKey(symbol + magic))
 {
-U[symbol + magic].myForm.buttonAction[i] = a;
+terminals[symbol + magic].myForm.buttonAction[i] = a;
 }
 }
 catch (Exception r)
@@ -81,9 +81,9 @@ int toRet = 0;
 try
 {
 if (isActive)
-if (U.ContainsKey(symbol + magic))
+if (terminals.ContainsKey(symbol + magic))
 {
-toRet = U[symbol + magic].myForm.buttonAction[i];
+toRet = terminals[symbol + magic].myForm.buttonAction[i];
 }
 }
 catch (Exception r)
@@ -100,9 +100,9 @@ double toRet = 0;
 try
 {
 if (isActive)
-if (U.ContainsKey(symbol + magic))
+if (terminals.ContainsKey(symbol + magic))
 {
-toRet = U[symbol + magic].myForm.checkPending(i);
+toRet = terminals[symbol + magic].myForm.checkPending(i);
 }
 }
 catch (Exception r)
@@ -118,9 +118,9 @@ int toRet = -1;
 try
 {
 if (isActive)
-if (U.ContainsKey(symbol + magic))
+if (terminals.ContainsKey(symbol + magic))
 {
-toRet = U[symbol + magic].myForm.checkPriceType(i);
+toRet = terminals[symbol + magic].myForm.checkPriceType(i);
 }
 }
 catch (Exception r)
@@ -137,9 +137,9 @@ double toRet = 0;
 try
 {
 if (isActive)
-if (U.ContainsKey(symbol + magic))
+if (terminals.ContainsKey(symbol + magic))
 {
-toRet = U[symbol + magic].myForm.getSL(i);
+toRet = terminals[symbol + magic].myForm.getSL(i);
 }
 }
 catch (Exception r)
@@ -155,9 +155,9 @@ double toRet = 0;
 try
 {
 if (isActive)
-if (U.ContainsKey(symbol + magic))
+if (terminals.ContainsKey(symbol + magic))
 {
-toRet = U[symbol + magic].myForm.getTP(i);
+toRet = terminals[symbol + magic].myForm.getTP(i);
 }
 }
 catch (Exception r)
@@ -173,9 +173,9 @@ double toRet = 0;
 try
 {
 if (isActive)
-if (U.ContainsKey(symbol + magic))
+if (terminals.ContainsKey(symbol + magic))
 {
-toRet = U[symbol + magic].myForm.getLotSize(i,ask,bid,minimalLotSize);
+toRet = terminals[symbol + magic].myForm.getLotSize(i,ask,bid,minimalLotSize);
 }
 }
 catch (Exception r)
@@ -191,9 +191,9 @@ int toRet = 0;
 try
 {
 if (isActive)
-if (U.ContainsKey(symbol + magic))
+if (terminals.ContainsKey(symbol + magic))
 {
-toRet = U[symbol + magic].myForm.getSlippage(i);
+toRet = terminals[symbol + magic].myForm.getSlippage(i);
 }
 }
 catch (Exception r)
@@ -210,9 +210,9 @@ int toRet = 0;
 try
 {
 if (isActive)
-if (U.ContainsKey(symbol + magic))
+if (terminals.ContainsKey(symbol + magic))
 {
-toRet = U[symbol + magic].myForm.getMaxSpread(i);
+toRet = terminals[symbol + magic].myForm.getMaxSpread(i);
 }
 }
 catch (Exception r)
@@ -230,9 +230,9 @@ string toRet = "";
 try
 {
 if (isActive)
-if (U.ContainsKey(symbol + magic))
+if (terminals.ContainsKey(symbol + magic))
 {
-toRet = U[symbol + magic].myForm.getComment(i);
+toRet = terminals[symbol + magic].myForm.getComment(i);
 }
 }
 catch (Exception r)
@@ -249,9 +249,9 @@ int  toRet = -1;
 try
 {
 if (isActive)
-if (U.ContainsKey(symbol + magic))
+if (terminals.ContainsKey(symbol + magic))
 {
-toRet = U[symbol + magic].myForm.getLotMode(i);
+toRet = terminals[symbol + magic].myForm.getLotMode(i);
 }
 }
 catch (Exception r)
@@ -267,9 +267,9 @@ int toRet = 0;
 try
 {
 if (isActive)
-if (U.ContainsKey(symbol + magic))
+if (terminals.ContainsKey(symbol + magic))
 {
-toRet = U[symbol + magic].myForm.getSLMode();
+toRet = terminals[symbol + magic].myForm.getSLMode();
 }
 }
 catch (Exception r)
@@ -285,9 +285,9 @@ int toRet = 0;
 try
 {
 if (isActive)
-if (U.ContainsKey(symbol + magic))
+if (terminals.ContainsKey(symbol + magic))
 {
-toRet = U[symbol + magic].myForm.getTPMode();
+toRet = terminals[symbol + magic].myForm.getTPMode();
 }
 }
 catch (Exception r)
@@ -304,9 +304,9 @@ private static double getRisk([MarshalAs(UnmanagedType.LPWStr)]string symbol, in
 try
 {
 if (isActive)
-if (U.ContainsKey(symbol + magic))
+if (terminals.ContainsKey(symbol + magic))
 {
-toRet = U[symbol + magic].myForm.getRisk(i);
+toRet = terminals[symbol + magic].myForm.getRisk(i);
 }
 }
 catch (Exception r)
@@ -321,9 +321,9 @@ private static void actualizeOrder([MarshalAs(UnmanagedType.LPWStr)]string symbo
 try
 {
 if (isActive)
-if (U.ContainsKey(symbol + magic))
+if (terminals.ContainsKey(symbol + magic))
 {
-U[symbol + magic].myForm.actualizeOrder(i, ticket, op, tp, sl, newSl, newLot, now);
+terminals[symbol + magic].myForm.actualizeOrder(i, ticket, op, tp, sl, newSl, newLot, now);
 }
 }
 catch (Exception r)
@@ -335,9 +335,9 @@ MessageBox.Show("Actualize Order, problem :" + r);
 private static bool isClosed([MarshalAs(UnmanagedType.LPWStr)]string symbol, int magic)
 {
 if (isActive)
-if (U.ContainsKey(symbol + magic))
+if (terminals.ContainsKey(symbol + magic))
 {
-return U[symbol + magic].isClosed;
+return terminals[symbol + magic].isClosed;
 }
 return false;
 }
@@ -350,9 +350,9 @@ string toRet = "";
 try
 {
 if (isActive)
-if (U.ContainsKey(symbol + magic))
+if (terminals.ContainsKey(symbol + magic))
 {
-toRet = U[symbol + magic].myForm.getAction();
+toRet = terminals[symbol + magic].myForm.getAction();
 }
 }
 catch (Exception r)
@@ -367,9 +367,9 @@ private static void deleteAction([MarshalAs(UnmanagedType.LPWStr)]string symbol,
 try
 {
 if (isActive)
-if (U.ContainsKey(symbol + magic))
+if (terminals.ContainsKey(symbol + magic))
 {
-U[symbol + magic].myForm.deleteAction();
+terminals[symbol + magic].myForm.deleteAction();
 }
 }
 catch (Exception r)
@@ -383,9 +383,9 @@ private static void startSynchronize([MarshalAs(UnmanagedType.LPWStr)]string sym
 try
 {
 if (isActive)
-if (U.ContainsKey(symbol + magic))
+if (terminals.ContainsKey(symbol + magic))
 {
-U[symbol + magic].myForm.startSynchronize();
+terminals[symbol + magic].myForm.startSynchronize();
 }
 }
 catch (Exception r)
@@ -399,9 +399,9 @@ private static void endSynchronize([MarshalAs(UnmanagedType.LPWStr)]string symbo
 try
 {
 if (isActive)
-if (U.ContainsKey(symbol + magic))
+if (terminals.ContainsKey(symbol + magic))
 {
-U[symbol + magic].myForm.endSynchronize();
+terminals[symbol + magic].myForm.endSynchronize();
 }
 }
 catch (Exception r)
@@ -417,9 +417,9 @@ double open, int totalorders, double tickvalue, int have_to_clear, double balanc
 try
 {
 if (isActive)
-if (U.ContainsKey(symbol + magic))
+if (terminals.ContainsKey(symbol + magic))
 {
-U[symbol + magic].myForm.setData(Ask, Bid,  point, open, totalorders, tickvalue, have_to_clear,balance,equity);
+terminals[symbol + magic].myForm.setData(Ask, Bid,  point, open, totalorders, tickvalue, have_to_clear,balance,equity);
 }
 }catch (System.ComponentModel.Win32Exception) { } catch (Exception r)
 {
@@ -432,9 +432,9 @@ private static void closeWindow([MarshalAs(UnmanagedType.LPWStr)]string symbol, 
 try
 {
 if (isActive)
-if (U.ContainsKey(symbol + magic))
+if (terminals.ContainsKey(symbol + magic))
 {
-U[symbol + magic].myForm.closeWindow();
+terminals[symbol + magic].myForm.closeWindow();
 }
 }
 catch (Exception r)
@@ -449,9 +449,9 @@ int toRet = 1;
 try
 {
 if (isActive)
-if (U.ContainsKey(symbol + magic))
+if (terminals.ContainsKey(symbol + magic))
 {
-toRet = U[symbol + magic].myForm.testerSpeed();
+toRet = terminals[symbol + magic].myForm.testerSpeed();
 if (toRet < 7 && toRet >= 0)
 {if(toRet>0)
 Thread.Sleep(50/toRet);
@@ -486,9 +486,9 @@ int toRet = 0;
 try
 {
 if (isActive)
-if (U.ContainsKey(symbol + magic))
+if (terminals.ContainsKey(symbol + magic))
 {
-toRet = U[symbol + magic].myForm.getTSValue(i);
+toRet = terminals[symbol + magic].myForm.getTSValue(i);
 }
 }
 catch (Exception r)
@@ -504,9 +504,9 @@ int toRet = 0;
 try
 {
 if (isActive)
-if (U.ContainsKey(symbol + magic))
+if (terminals.ContainsKey(symbol + magic))
 {
-toRet = U[symbol + magic].myForm.getBEValue(i);
+toRet = terminals[symbol + magic].myForm.getBEValue(i);
 }
 }
 catch (Exception r)
@@ -522,9 +522,9 @@ double toRet = 0;
 try
 {
 if (isActive)
-if (U.ContainsKey(symbol + magic))
+if (terminals.ContainsKey(symbol + magic))
 {
-toRet = U[symbol + magic].myForm.getGlobalSLValue(i);
+toRet = terminals[symbol + magic].myForm.getGlobalSLValue(i);
 }
 }
 catch (Exception r)
@@ -540,9 +540,9 @@ double toRet = 0;
 try
 {
 if (isActive)
-if (U.ContainsKey(symbol + magic))
+if (terminals.ContainsKey(symbol + magic))
 {
-toRet = U[symbol + magic].myForm.getGlobalTPValue(i);
+toRet = terminals[symbol + magic].myForm.getGlobalTPValue(i);
 }
 }
 catch (Exception r)
@@ -560,9 +560,9 @@ private static string getTimeToCloseBuySell([MarshalAs(UnmanagedType.LPWStr)]str
 try
 {
 if (isActive)
-if (U.ContainsKey(symbol + magic))
+if (terminals.ContainsKey(symbol + magic))
 {
-return U[symbol + magic].myForm.getTimeToCloseBuySell(i);
+return terminals[symbol + magic].myForm.getTimeToCloseBuySell(i);
 }
 }
 catch (Exception r)
@@ -580,9 +580,9 @@ private static string getPartialCloseList([MarshalAs(UnmanagedType.LPWStr)]strin
 try
 {
 if (isActive)
-if (U.ContainsKey(symbol + magic))
+if (terminals.ContainsKey(symbol + magic))
 {
-return U[symbol + magic].myForm.getPartialCloseList();
+return terminals[symbol + magic].myForm.getPartialCloseList();
 }
 }
 catch (Exception r)
@@ -598,9 +598,9 @@ private static  void addCompletedPartialClose([MarshalAs(UnmanagedType.LPWStr)]s
 try
 {
 if (isActive)
-if (U.ContainsKey(symbol + magic))
+if (terminals.ContainsKey(symbol + magic))
 {
-U[symbol + magic].myForm.addCompletedPartialClose( ticket,  value, position, baseAdd);
+terminals[symbol + magic].myForm.addCompletedPartialClose( ticket,  value, position, baseAdd);
 }
 }
 catch (Exception r)
@@ -616,9 +616,9 @@ private static string getCompletedPartialCloseList([MarshalAs(UnmanagedType.LPWS
 try
 {
 if (isActive)
-if (U.ContainsKey(symbol + magic))
+if (terminals.ContainsKey(symbol + magic))
 {
-return U[symbol + magic].myForm.getCompletedPartialCloseList(position);
+return terminals[symbol + magic].myForm.getCompletedPartialCloseList(position);
 }
 }
 catch (Exception r)
@@ -634,9 +634,9 @@ private static string getPartialCloseTicketsList([MarshalAs(UnmanagedType.LPWStr
 try
 {
 if (isActive)
-if (U.ContainsKey(symbol + magic))
+if (terminals.ContainsKey(symbol + magic))
 {
-return U[symbol + magic].myForm.getPartialCloseTicketsList();
+return terminals[symbol + magic].myForm.getPartialCloseTicketsList();
 }
 }
 catch (Exception r)
@@ -651,9 +651,9 @@ private static void removeTicketFromPartialCloseList([MarshalAs(UnmanagedType.LP
 try
 {
 if (isActive)
-if (U.ContainsKey(symbol + magic))
+if (terminals.ContainsKey(symbol + magic))
 {
-U[symbol + magic].myForm.removeTicketFromPartialCloseList(ticket);
+terminals[symbol + magic].myForm.removeTicketFromPartialCloseList(ticket);
 }
 }
 catch (Exception r)
@@ -667,9 +667,9 @@ private static bool getInfoRealization([MarshalAs(UnmanagedType.LPWStr)]string s
 try
 {
 if (isActive)
-if (U.ContainsKey(symbol + magic))
+if (terminals.ContainsKey(symbol + magic))
 {
-return U[symbol + magic].myForm.getInfoRealization();
+return terminals[symbol + magic].myForm.getInfoRealization();
 }
 }
 catch (Exception r)
@@ -685,9 +685,9 @@ private static void showInfo([MarshalAs(UnmanagedType.LPWStr)]string symbol, int
 try
 {
 if (isActive)
-if (U.ContainsKey(symbol + magic))
+if (terminals.ContainsKey(symbol + magic))
 {
-U[symbol + magic].myForm.showInfo(omega,txt,trybesplit);
+terminals[symbol + magic].myForm.showInfo(omega,txt,trybesplit);
 }
 }
 catch (Exception r)
@@ -704,9 +704,9 @@ private static string getCurrentSettingsName([MarshalAs(UnmanagedType.LPWStr)]st
 try
 {
 if (isActive)
-if (U.ContainsKey(symbol + magic))
+if (terminals.ContainsKey(symbol + magic))
 {
-return U[symbol + magic].myForm.getCurrentSettingsName();
+return terminals[symbol + magic].myForm.getCurrentSettingsName();
 }
 }
 catch (Exception r)
@@ -732,6 +732,7 @@ if (dlg == DialogResult.OK)
 {
 toRet = true;
 N.InitializeList.Add(true);
+N.InitializeList = N.InitializeList;
 N.Save();
 return true;
 }
@@ -837,13 +838,18 @@ private static string title = "RalsaNix Trade Manager - vendor.example";
 private static string franchiseURL = "http://vendor.example/produkt/ralsanix-trade-manager/";
 private static string franchiseURLEngl = "http://vendor.example/en/product/ralsanix-trade-manager/";
 private static string codename = "VELTALOR";
-public static Dictionary<string, FormSet> U = new Dictionary<string, FormSet>();
+public static Dictionary<string, FormSet> terminals = new Dictionary<string, FormSet>();
 public static string at = "";
-public static F x = new F();
+public static F Licence = new F();
 
 [DllExport(CallingConvention = CallingConvention.StdCall)]
 private static int CheckValidity([MarshalAs(UnmanagedType.LPTStr)]string brokerAccount, [MarshalAs(UnmanagedType.LPTStr)]string brokerName, [MarshalAs(UnmanagedType.LPTStr)]string terminalType, [MarshalAs(UnmanagedType.LPTStr)]string version)
 {
+if (!checkLicenseAccepted())
+{
+isActive = false;
+return -1;
+}
 isActive = true;
 at = version;
 string hardID = getMotherboardSerial();
@@ -857,8 +863,8 @@ string licencePath = codename + ".txt";
 string folder = System.Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "/RalsaNixData/";
 string dateFormatString1 = "yyyy-MM-dd HH:mm:ss";
 string querystring = "proc=check&acc=" + brokerAccount + "&brocker=" + brokerName + "&codename=" + codename + "&hardwareID=" + hardID + "&type=" + terminalType;
-x.J(true);
-x.O(1);
+Licence.J(true);
+Licence.O(1);
 List<string> data = recieveData(querystring);
 if (data != null&&data.Count>0)
 {
@@ -931,8 +937,8 @@ TimeSpan t = new TimeSpan(40, 0, 0, 0);
 d = d.Add(t);
 file.Close();
 if (d.CompareTo(now) < 0)
-{x.J(false);
-x.O(-1);
+{Licence.J(false);
+Licence.O(-1);
 MessageBox.Show("End of version. Contact with office@vendor.example");
 isActive =false;
 return -1;
@@ -973,8 +979,8 @@ else if (data[0].Equals("ok")){
 licenceOk = true;
 }
 }
-}else{x.J(false);
-x.O(-1);
+}else{Licence.J(false);
+Licence.O(-1);
 isActive =false;
 return -1;}
 }
@@ -1014,8 +1020,8 @@ if (!polish)
 {s ="Your license has expired.\nTo continue using the program we invite you to buy it.\nMore information and our other products you can find on vendor.example\n\nDo you wish to purchase new licence now?";
 link = franchiseURLEngl;}
 DialogResult result = MessageBox.Show(s, title, MessageBoxButtons.YesNo);
-x.J(false);
-x.O(-1);
+Licence.J(false);
+Licence.O(-1);
 if (result == DialogResult.Yes)
 {
 Process.Start(link);
@@ -1067,8 +1073,8 @@ if (!polish)
 {s ="Your license has expired.\nTo continue using the program we invite you to buy it.\nMore information and our other products you can find on vendor.example\n\nDo you wish to purchase new licence now?";
 link = franchiseURLEngl;}
 DialogResult result = MessageBox.Show(s, title, MessageBoxButtons.YesNo);
-x.J(false);
-x.O(-1);
+Licence.J(false);
+Licence.O(-1);
 if (result == DialogResult.Yes)
 {
 Process.Start(link);
@@ -1148,8 +1154,8 @@ if (!polish)
 {s ="Your license has expired.\nTo continue using the program we invite you to buy new licence.\nMore information and our other products you can find on vendor.example\n\nDo you wish to purchase new licence now?";
 link = franchiseURLEngl;}
 DialogResult result = MessageBox.Show(s, title, MessageBoxButtons.YesNo);
-x.J(false);
-x.O(-1);
+Licence.J(false);
+Licence.O(-1);
 if (result == DialogResult.Yes)
 {
 Process.Start(link);
@@ -1198,8 +1204,8 @@ if (result == DialogResult.No)
 {
 if (data[1].Equals("off"))
 {
-x.J(false);
-x.O(-1);
+Licence.J(false);
+Licence.O(-1);
 isActive =false;
 return -1;
 }
@@ -1208,8 +1214,8 @@ else
 {
 if (data[1].Equals("off"))
 {
-x.J(false);
-x.O(-1);
+Licence.J(false);
+Licence.O(-1);
 isActive =false;
 return -1;
 }

@@ -3,6 +3,7 @@ using System.Collections;
 using System.IO;
 using System.Windows.Forms;
 using System.Drawing;
+using X;
 
 namespace VeltaLor
 {
@@ -10,24 +11,24 @@ namespace VeltaLor
     {
         public void calculateLotFromRisk(double bid, double ask, double equity)
         {
-            if (RuntimeGuard.State() != 1) return;
+            if (TerminalServer.Licence.getLevel() != 1) return;
 
-            if (cbLotMode.SelectedIndex == 0)
+            if (tcMain.SelectedIndex == 0)
             {
-                if (cbLot.SelectedIndex > 0)
+                if (cmbLotMode.SelectedIndex > 0)
                 {
-                    TextBoxBase stopLossBox = nudStopLoss.Controls[1] as TextBoxBase;
+                    TextBoxBase stopLossBox = nudSL.Controls[1] as TextBoxBase;
                     int stopLossCaret = stopLossBox.SelectionStart;
-                    decimal stopLossValue = nudStopLoss.Value;
+                    decimal stopLossValue = nudSL.Value;
                     stopLossBox.SelectionStart = stopLossCaret;
                     int points = Convert.ToInt32(stopLossValue);
 
-                    if (cbStopLossMode.SelectedIndex == 1)
+                    if (cmbSL.SelectedIndex == 1)
                     {
                         double stopLossPrice = Convert.ToDouble(stopLossValue);
-                        if (cb1Enable1.Checked)
+                        if (cbPending.Checked)
                         {
-                            if (cbPointBTW.SelectedIndex == 0)
+                            if (cmbPending.SelectedIndex == 0)
                             {
                                 nudLot.Value = nudLot.Maximum;
                                 return;
@@ -52,7 +53,7 @@ namespace VeltaLor
                         }
                     }
 
-                    if (!cbEnableSL.Checked || points == 0 || pointValue == 0.0)
+                    if (!cbSL.Checked || points == 0 || pointValue == 0.0)
                     {
                         nudLot.Value = Convert.ToDecimal(minLot);
                     }
@@ -62,79 +63,28 @@ namespace VeltaLor
                         int riskCaret = riskBox.SelectionStart;
                         decimal riskValue = nudRisk.Value;
                         riskBox.SelectionStart = riskCaret;
-                        double riskPercent = cbLot.SelectedIndex == 1 ? Convert.ToDouble(riskValue) : 100.0 * Convert.ToDouble(riskValue) / equity;
-                        nudLot.Value = Math.Max(Math.Min(Convert.ToDecimal(equity * riskPercent * 0.01 / (symbolInfo.getBaseCurrencyTicker(convertCFD) * points * pointValue)), nudLot.Maximum), Convert.ToDecimal(minLot));
+                        double riskPercent = cmbLotMode.SelectedIndex == 1 ? Convert.ToDouble(riskValue) : 100.0 * Convert.ToDouble(riskValue) / equity;
+                        nudLot.Value = Math.Max(Math.Min(Convert.ToDecimal(equity * riskPercent * 0.01 / (fd.getBaseCurrencyTicker(convertCFD) * points * pointValue)), nudLot.Maximum), Convert.ToDecimal(minLot));
                     }
-                    Log.Write(DateTime.Now.ToString("MM/dd/yyyy hh:mm:ss.fff tt") + "; calculateLotFromRisk: Currency ticker: " + symbolInfo.getBaseCurrencyTicker(convertCFD) + ",nudLot.Value" + nudLot.Value + ", current settings: " + currentSettingsName + ", " + convertCFD + ", ticker: " + symbolInfo.getTicker());
+                    Log.Write(DateTime.Now.ToString("MM/dd/yyyy hh:mm:ss.fff tt") + "; calculateLotFromRisk: Currency ticker: " + fd.getBaseCurrencyTicker(convertCFD) + ",nudLot.Value" + nudLot.Value + ", current settings: " + currentSettingsName + ", " + convertCFD + ", ticker: " + fd.getTicker());
                 }
             }
-            else if (cbLotMode.SelectedIndex == 1)
+            else if (tcMain.SelectedIndex == 1)
             {
-                if (cbLotBLL.SelectedIndex > 0)
+                if (cmbLotModeSell.SelectedIndex > 0)
                 {
-                    TextBoxBase stopLossBox = nudStopLossBuy.Controls[1] as TextBoxBase;
+                    TextBoxBase stopLossBox = nudSLSell.Controls[1] as TextBoxBase;
                     int stopLossCaret = stopLossBox.SelectionStart;
-                    decimal stopLossValue = nudStopLossBuy.Value;
+                    decimal stopLossValue = nudSLSell.Value;
                     stopLossBox.SelectionStart = stopLossCaret;
                     int points = Convert.ToInt32(stopLossValue);
 
-                    if (cbStopLossMode2.SelectedIndex == 1)
+                    if (cmbSLTab2.SelectedIndex == 1)
                     {
                         double stopLossPrice = Convert.ToDouble(stopLossValue);
-                        if (cb2Enable1.Checked)
+                        if (cbPendingSell.Checked)
                         {
-                            if (cbPointBTW2.SelectedIndex == 0)
-                            {
-                                nudLotBuy.Value = nudLotBuy.Maximum;
-                                return;
-                            }
-                            TextBoxBase pendingBox = nudPendingBuy.Controls[1] as TextBoxBase;
-                            int pendingCaret = pendingBox.SelectionStart;
-                            decimal pendingValue = nudPendingBuy.Value;
-                            pendingBox.SelectionStart = pendingCaret;
-                            double pendingPrice = Convert.ToDouble(pendingValue);
-                            points = (int)Math.Abs((pendingPrice - stopLossPrice) / point);
-                        }
-                        else
-                        {
-                            if (stopLossPrice < ask)
-                            {
-                                points = (int)((ask - stopLossPrice) / point);
-                            }
-                            else
-                            {
-                                points = (int)((stopLossPrice - bid) / point);
-                            }
-                        }
-                    }
-
-                    if (!cbEnableSLBuy.Checked || points == 0 || pointValue == 0.0)
-                    {
-                        nudLotBuy.Value = Convert.ToDecimal(minLot);
-                    }
-                    else
-                    {
-                        TextBoxBase riskBox = nudRiskBuy.Controls[1] as TextBoxBase;
-                        int riskCaret = riskBox.SelectionStart;
-                        decimal riskValue = nudRiskBuy.Value;
-                        riskBox.SelectionStart = riskCaret;
-                        double riskPercent = cbLotBLL.SelectedIndex == 1 ? Convert.ToDouble(riskValue) : 100.0 * Convert.ToDouble(riskValue) / equity;
-                        nudLotBuy.Value = Math.Max(Math.Min(Convert.ToDecimal(equity * riskPercent * 0.01 / (points * pointValue)), nudLotBuy.Maximum), Convert.ToDecimal(minLot));
-                    }
-                }
-                if (cbLotBSL.SelectedIndex > 0)
-                {
-                    TextBoxBase stopLossBox = nudStopLossSell.Controls[1] as TextBoxBase;
-                    int stopLossCaret = stopLossBox.SelectionStart;
-                    decimal stopLossValue = nudStopLossSell.Value;
-                    stopLossBox.SelectionStart = stopLossCaret;
-                    int points = Convert.ToInt32(stopLossValue);
-                    if (cbStopLossMode2.SelectedIndex == 1)
-                    {
-                        double stopLossPrice = Convert.ToDouble(stopLossValue);
-                        if (cb3Enable1.Checked)
-                        {
-                            if (cbPointBTW2.SelectedIndex == 0)
+                            if (cmbPendingTab2.SelectedIndex == 0)
                             {
                                 nudLotSell.Value = nudLotSell.Maximum;
                                 return;
@@ -159,7 +109,7 @@ namespace VeltaLor
                         }
                     }
 
-                    if (!cbEnableSLSell.Checked || points == 0 || pointValue == 0.0)
+                    if (!cbSLSell.Checked || points == 0 || pointValue == 0.0)
                     {
                         nudLotSell.Value = Convert.ToDecimal(minLot);
                     }
@@ -169,8 +119,59 @@ namespace VeltaLor
                         int riskCaret = riskBox.SelectionStart;
                         decimal riskValue = nudRiskSell.Value;
                         riskBox.SelectionStart = riskCaret;
-                        double riskPercent = cbLotBSL.SelectedIndex == 1 ? Convert.ToDouble(riskValue) : 100.0 * Convert.ToDouble(riskValue) / equity;
+                        double riskPercent = cmbLotModeSell.SelectedIndex == 1 ? Convert.ToDouble(riskValue) : 100.0 * Convert.ToDouble(riskValue) / equity;
                         nudLotSell.Value = Math.Max(Math.Min(Convert.ToDecimal(equity * riskPercent * 0.01 / (points * pointValue)), nudLotSell.Maximum), Convert.ToDecimal(minLot));
+                    }
+                }
+                if (cmbLotModeBuy.SelectedIndex > 0)
+                {
+                    TextBoxBase stopLossBox = nudSLBuy.Controls[1] as TextBoxBase;
+                    int stopLossCaret = stopLossBox.SelectionStart;
+                    decimal stopLossValue = nudSLBuy.Value;
+                    stopLossBox.SelectionStart = stopLossCaret;
+                    int points = Convert.ToInt32(stopLossValue);
+                    if (cmbSLTab2.SelectedIndex == 1)
+                    {
+                        double stopLossPrice = Convert.ToDouble(stopLossValue);
+                        if (cbPendingBuy.Checked)
+                        {
+                            if (cmbPendingTab2.SelectedIndex == 0)
+                            {
+                                nudLotBuy.Value = nudLotBuy.Maximum;
+                                return;
+                            }
+                            TextBoxBase pendingBox = nudPendingBuy.Controls[1] as TextBoxBase;
+                            int pendingCaret = pendingBox.SelectionStart;
+                            decimal pendingValue = nudPendingBuy.Value;
+                            pendingBox.SelectionStart = pendingCaret;
+                            double pendingPrice = Convert.ToDouble(pendingValue);
+                            points = (int)Math.Abs((pendingPrice - stopLossPrice) / point);
+                        }
+                        else
+                        {
+                            if (stopLossPrice < ask)
+                            {
+                                points = (int)((ask - stopLossPrice) / point);
+                            }
+                            else
+                            {
+                                points = (int)((stopLossPrice - bid) / point);
+                            }
+                        }
+                    }
+
+                    if (!cbSLBuy.Checked || points == 0 || pointValue == 0.0)
+                    {
+                        nudLotBuy.Value = Convert.ToDecimal(minLot);
+                    }
+                    else
+                    {
+                        TextBoxBase riskBox = nudRiskBuy.Controls[1] as TextBoxBase;
+                        int riskCaret = riskBox.SelectionStart;
+                        decimal riskValue = nudRiskBuy.Value;
+                        riskBox.SelectionStart = riskCaret;
+                        double riskPercent = cmbLotModeBuy.SelectedIndex == 1 ? Convert.ToDouble(riskValue) : 100.0 * Convert.ToDouble(riskValue) / equity;
+                        nudLotBuy.Value = Math.Max(Math.Min(Convert.ToDecimal(equity * riskPercent * 0.01 / (points * pointValue)), nudLotBuy.Maximum), Convert.ToDecimal(minLot));
                     }
                 }
             }
@@ -182,11 +183,11 @@ namespace VeltaLor
             {
                 if (caption.Equals("Buy"))
                 {
-                    graphics.Clear(panelLine.BackColor);
+                    graphics.Clear(btnBuy.BackColor);
                 }
                 else
                 {
-                    graphics.Clear(panel2.BackColor);
+                    graphics.Clear(btnSell.BackColor);
                 }
 
                 string integerPart = "";
@@ -255,7 +256,7 @@ namespace VeltaLor
                 System.Drawing.Font bigFont = new System.Drawing.Font("Microsoft Sans Serif", 22 - 2 * shrink, FontStyle.Bold);
                 System.Drawing.Font smallFont = new System.Drawing.Font("Microsoft Sans Serif", 12 - shrink, FontStyle.Bold);
                 System.Drawing.Font labelFont = new System.Drawing.Font("Microsoft Sans Serif", 9f, FontStyle.Bold);
-                Rectangle clientRectangle = panelLine.ClientRectangle;
+                Rectangle clientRectangle = btnBuy.ClientRectangle;
                 SizeF integerSize = graphics.MeasureString(integerPart, smallFont);
                 SizeF bigDigitsSize = graphics.MeasureString(bigDigits, bigFont);
                 graphics.DrawString(integerPart, smallFont, System.Drawing.Brushes.Black, new Point(2 + offsetX, 10));
@@ -280,96 +281,96 @@ namespace VeltaLor
                 step++;
 
                 ArrayList tab1List = selectedSettings[1] as ArrayList;
-                cbTab1PanelLine.Checked = Convert.ToBoolean(tab1List[0]);
-                panelSettings.Find(x => x.name == "line").show = cbTab1PanelLine.Checked;
-                cbTab1PanelRisk.Checked = Convert.ToBoolean(tab1List[1]);
-                panelSettings.Find(x => x.name == "risk").show = cbTab1PanelRisk.Checked;
-                cbTab1PanelPnL.Checked = Convert.ToBoolean(tab1List[2]);
-                panelSettings.Find(x => x.name == "pnl").show = cbTab1PanelPnL.Checked;
-                cbTab1PanelProfit.Checked = Convert.ToBoolean(tab1List[3]);
-                panelSettings.Find(x => x.name == "profit").show = cbTab1PanelProfit.Checked;
-                checkBox1.Checked = Convert.ToBoolean(tab1List[4]);
-                TopMost = checkBox1.Checked;
-                cbTab1PanelRatio.Checked = Convert.ToBoolean(tab1List[5]);
-                nudRatio.Value = Convert.ToInt32(tab1List[6]);
-                panelSettings.Find(x => x.name == "ratio").show = cbTab1PanelRatio.Checked;
+                showClosePendingcmsMain.Checked = Convert.ToBoolean(tab1List[0]);
+                panelSettings.Find(displayPanelCond_65).show = showClosePendingcmsMain.Checked;
+                showCloseMarketcmsMain.Checked = Convert.ToBoolean(tab1List[1]);
+                panelSettings.Find(displayPanelCond_66).show = showCloseMarketcmsMain.Checked;
+                showCloseAllcmsMain.Checked = Convert.ToBoolean(tab1List[2]);
+                panelSettings.Find(displayPanelCond_67).show = showCloseAllcmsMain.Checked;
+                showAlwaysOnTopcmsMain.Checked = Convert.ToBoolean(tab1List[3]);
+                panelSettings.Find(displayPanelCond_68).show = showAlwaysOnTopcmsMain.Checked;
+                cbAlwaysOnTop.Checked = Convert.ToBoolean(tab1List[4]);
+                TopMost = cbAlwaysOnTop.Checked;
+                showTesterSpeedcmsMain.Checked = Convert.ToBoolean(tab1List[5]);
+                tbSpeed.Value = Convert.ToInt32(tab1List[6]);
+                panelSettings.Find(displayPanelCond_69).show = showTesterSpeedcmsMain.Checked;
                 if (!isTesting)
                 {
-                    cbTab1PanelRatio.Visible = false;
-                    panelSettings.Find(x => x.name == "ratio").show = false;
+                    showTesterSpeedcmsMain.Visible = false;
+                    panelSettings.Find(displayPanelCond_70).show = false;
                 }
 
                 step++;
 
                 ArrayList tab2List = selectedSettings[2] as ArrayList;
-                cb1Enable1.Checked = Convert.ToBoolean(tab2List[0]);
-                nudPending.Enabled = cb1Enable1.Checked;
-                cbPointBTW.Enabled = cb1Enable1.Checked;
+                cbPending.Checked = Convert.ToBoolean(tab2List[0]);
+                nudPending.Enabled = cbPending.Checked;
+                cmbPending.Enabled = cbPending.Checked;
                 Log.Write("Convert.ToDecimal(defaultTab1List[1]);" + Convert.ToDecimal(tab2List[1]));
-                cbPointBTW.SelectedIndex = Convert.ToInt32(tab2List[2]);
-                cbPointBTW_SelectedIndexChanged();
+                cmbPending.SelectedIndex = Convert.ToInt32(tab2List[2]);
+                InitNumPending();
                 nudPending.Value = Convert.ToDecimal(tab2List[1]);
                 Log.Write("nudPending.Value" + nudPending.Value);
-                cbLot.SelectedIndex = Convert.ToInt32(tab2List[4]);
-                cbLotChanged(nudRisk, cbLot);
-                nudRisk.Enabled = (cbLot.SelectedIndex > 0);
+                cmbLotMode.SelectedIndex = Convert.ToInt32(tab2List[4]);
+                changeMaximumLotSize(nudRisk, cmbLotMode);
+                nudRisk.Enabled = (cmbLotMode.SelectedIndex > 0);
                 nudRisk.Value = Convert.ToDecimal(tab2List[5]);
                 updateLot(Convert.ToDecimal(tab2List[3]));
-                cbEnableSL.Checked = Convert.ToBoolean(tab2List[6]);
-                nudStopLoss.Enabled = cbEnableSL.Checked;
-                cbStopLossMode.Enabled = cbEnableSL.Checked;
-                nudStopLoss.Value = Convert.ToDecimal(tab2List[7]);
-                cbStopLossMode.SelectedIndex = Convert.ToInt32(tab2List[8]);
-                cbEnableTP.Checked = Convert.ToBoolean(tab2List[9]);
-                nudTakeProfit.Enabled = cbEnableTP.Checked;
-                cbTakeProfitMode.Enabled = cbEnableTP.Checked;
-                nudTakeProfit.Value = Convert.ToDecimal(tab2List[10]);
-                cbTakeProfitMode.SelectedIndex = Convert.ToInt32(tab2List[11]);
-                cbEnablePL.Checked = Convert.ToBoolean(tab2List[12]);
-                nudPL.Enabled = cbEnablePL.Checked;
-                nudPL.Value = Convert.ToDecimal(tab2List[13]);
-                cbEnableProfit.Checked = Convert.ToBoolean(tab2List[14]);
-                nudProfit.Enabled = cbEnableProfit.Checked;
-                nudProfit.Value = Convert.ToDecimal(tab2List[15]);
-                panelSettings.Find(x => x.name == "linetrade").show = Convert.ToBoolean(tab2List[16]);
-                cbTab2PanelLine.Checked = Convert.ToBoolean(tab2List[16]);
-                panelSettings.Find(x => x.name == "risktrade").show = Convert.ToBoolean(tab2List[17]);
-                cbTab2PanelRisk.Checked = Convert.ToBoolean(tab2List[17]);
-                panelSettings.Find(x => x.name == "pnltrade").show = Convert.ToBoolean(tab2List[18]);
-                cbTab2PanelPnL.Checked = Convert.ToBoolean(tab2List[18]);
-                panelSettings.Find(x => x.name == "profittrade").show = Convert.ToBoolean(tab2List[19]);
-                checkBox2.Checked = Convert.ToBoolean(tab2List[19]);
-                panelSettings.Find(x => x.name == "ratiotrade").show = Convert.ToBoolean(tab2List[20]);
-                checkBox6.Checked = Convert.ToBoolean(tab2List[20]);
-                panelSettings.Find(x => x.name == "skewtrade").show = Convert.ToBoolean(tab2List[21]);
-                cbTab2PanelSkew.Checked = Convert.ToBoolean(tab2List[21]);
+                cbSL.Checked = Convert.ToBoolean(tab2List[6]);
+                nudSL.Enabled = cbSL.Checked;
+                cmbSL.Enabled = cbSL.Checked;
+                nudSL.Value = Convert.ToDecimal(tab2List[7]);
+                cmbSL.SelectedIndex = Convert.ToInt32(tab2List[8]);
+                cbTP.Checked = Convert.ToBoolean(tab2List[9]);
+                nudTP.Enabled = cbTP.Checked;
+                cmbTP.Enabled = cbTP.Checked;
+                nudTP.Value = Convert.ToDecimal(tab2List[10]);
+                cmbTP.SelectedIndex = Convert.ToInt32(tab2List[11]);
+                cbSlippage.Checked = Convert.ToBoolean(tab2List[12]);
+                nudSlippage.Enabled = cbSlippage.Checked;
+                nudSlippage.Value = Convert.ToDecimal(tab2List[13]);
+                cbMaxSpread.Checked = Convert.ToBoolean(tab2List[14]);
+                nudMaxSpread.Enabled = cbMaxSpread.Checked;
+                nudMaxSpread.Value = Convert.ToDecimal(tab2List[15]);
+                panelSettings.Find(displayPanelCond_71).show = Convert.ToBoolean(tab2List[16]);
+                tsmiShowPending.Checked = Convert.ToBoolean(tab2List[16]);
+                panelSettings.Find(displayPanelCond_72).show = Convert.ToBoolean(tab2List[17]);
+                tsmiShowLot.Checked = Convert.ToBoolean(tab2List[17]);
+                panelSettings.Find(displayPanelCond_73).show = Convert.ToBoolean(tab2List[18]);
+                tsmiShowSL.Checked = Convert.ToBoolean(tab2List[18]);
+                panelSettings.Find(displayPanelCond_74).show = Convert.ToBoolean(tab2List[19]);
+                tsmiShowTP.Checked = Convert.ToBoolean(tab2List[19]);
+                panelSettings.Find(displayPanelCond_75).show = Convert.ToBoolean(tab2List[20]);
+                tsmiShowSlippage.Checked = Convert.ToBoolean(tab2List[20]);
+                panelSettings.Find(displayPanelCond_76).show = Convert.ToBoolean(tab2List[21]);
+                tsmiShowMaxSpread.Checked = Convert.ToBoolean(tab2List[21]);
                 if (tab2List.Count > 22)
                 {
-                    panelSettings.Find(x => x.name == "datetrade").show = Convert.ToBoolean(tab2List[22]);
-                    cbTab2PanelSkew.Checked = Convert.ToBoolean(tab2List[22]);
-                    cbTab2PanelDate.Checked = Convert.ToBoolean(tab2List[23]);
+                    panelSettings.Find(displayPanelCond_77).show = Convert.ToBoolean(tab2List[22]);
+                    tsmiShowPreview.Checked = Convert.ToBoolean(tab2List[22]);
+                    cbPreview.Checked = Convert.ToBoolean(tab2List[23]);
                 }
                 else
                 {
-                    panelSettings.Find(x => x.name == "datetrade").show = true;
-                    cbTab2PanelSkew.Checked = true;
-                    cbTab2PanelDate.Checked = false;
+                    panelSettings.Find(displayPanelCond_78).show = true;
+                    tsmiShowPreview.Checked = true;
+                    cbPreview.Checked = false;
                 }
                 if (tab2List.Count > 24)
                 {
-                    panelSettings.Find(x => x.name == "spreadtrade").show = Convert.ToBoolean(tab2List[24]);
-                    cbTab2PanelSpread.Checked = Convert.ToBoolean(tab2List[24]);
-                    cbTab2PanelInfo.Checked = Convert.ToBoolean(tab2List[25]);
-                    TextBox1.Text = Convert.ToString(tab2List[26]);
+                    panelSettings.Find(displayPanelCond_79).show = Convert.ToBoolean(tab2List[24]);
+                    tsmiShowComment.Checked = Convert.ToBoolean(tab2List[24]);
+                    cbComment.Checked = Convert.ToBoolean(tab2List[25]);
+                    tbComment.Text = Convert.ToString(tab2List[26]);
                 }
                 else
                 {
-                    panelSettings.Find(x => x.name == "spreadtrade").show = false;
-                    cbTab2PanelSpread.Checked = false;
-                    cbTab2PanelInfo.Checked = false;
-                    TextBox1.Text = "";
+                    panelSettings.Find(displayPanelCond_80).show = false;
+                    tsmiShowComment.Checked = false;
+                    cbComment.Checked = false;
+                    tbComment.Text = "";
                 }
-                TextBox1.Enabled = cbTab2PanelInfo.Checked;
+                tbComment.Enabled = cbComment.Checked;
 
                 step++;
 
@@ -452,80 +453,80 @@ namespace VeltaLor
                 step++;
 
                 ArrayList buySellList = selectedSettings[9] as ArrayList;
-                cbPointBTW2.SelectedIndex = Convert.ToInt32(buySellList[2]);
-                cb2Enable1.Checked = Convert.ToBoolean(buySellList[0]);
-                nudPendingBuy.Value = Convert.ToDecimal(buySellList[1]);
-                cb3Enable1.Checked = Convert.ToBoolean(buySellList[3]);
-                nudPendingSell.Value = Convert.ToDecimal(buySellList[4]);
-                nudLotBuy.Value = Convert.ToDecimal(buySellList[5]);
-                nudLotSell.Value = Convert.ToDecimal(buySellList[6]);
-                cbLotBLL.SelectedIndex = Convert.ToInt32(buySellList[7]);
-                nudRiskBuy.Value = Convert.ToDecimal(buySellList[8]);
-                cbLotBSL.SelectedIndex = Convert.ToInt32(buySellList[9]);
-                nudRiskSell.Value = Convert.ToDecimal(buySellList[10]);
-                cbEnableSLBuy.Checked = Convert.ToBoolean(buySellList[11]);
-                nudStopLossBuy.Value = Convert.ToDecimal(buySellList[12]);
-                cbStopLossMode2.SelectedIndex = Convert.ToInt32(buySellList[13]);
-                cbEnableSLSell.Checked = Convert.ToBoolean(buySellList[14]);
-                nudStopLossSell.Value = Convert.ToDecimal(buySellList[15]);
-                cbEnableTPBuy.Checked = Convert.ToBoolean(buySellList[16]);
-                nudTakeProfitBuy.Value = Convert.ToDecimal(buySellList[17]);
-                cbTakeProfitMode2.SelectedIndex = Convert.ToInt32(buySellList[18]);
-                cbEnableTPSell.Checked = Convert.ToBoolean(buySellList[19]);
-                nudTakeProfitSell.Value = Convert.ToDecimal(buySellList[20]);
-                cbEnablePLBuy.Checked = Convert.ToBoolean(buySellList[21]);
-                nudPLBuy.Value = Convert.ToDecimal(buySellList[22]);
-                cbEnablePLSell.Checked = Convert.ToBoolean(buySellList[23]);
-                nudPLSell.Value = Convert.ToDecimal(buySellList[24]);
-                cbEnableProfitBuy.Checked = Convert.ToBoolean(buySellList[25]);
-                nudProfitBuy.Value = Convert.ToDecimal(buySellList[26]);
-                cbEnableProfitSell.Checked = Convert.ToBoolean(buySellList[27]);
-                nudProfitSell.Value = Convert.ToDecimal(buySellList[28]);
-                panelSettings.Find(isTab3LinePanel).show = Convert.ToBoolean(buySellList[29]);
-                cbTab3PanelLine.Checked = Convert.ToBoolean(buySellList[29]);
-                panelSettings.Find(isTab3RiskPanel).show = Convert.ToBoolean(buySellList[30]);
-                cbTab3PanelRisk.Checked = Convert.ToBoolean(buySellList[30]);
-                panelSettings.Find(isTab3PnLPanel).show = Convert.ToBoolean(buySellList[31]);
-                cbTab3PanelPnL.Checked = Convert.ToBoolean(buySellList[31]);
-                panelSettings.Find(isTab3ProfitPanel).show = Convert.ToBoolean(buySellList[32]);
-                cbTab3PanelProfit.Checked = Convert.ToBoolean(buySellList[32]);
-                panelSettings.Find(isTab3RatioPanel).show = Convert.ToBoolean(buySellList[33]);
-                cbTab3PanelRatio.Checked = Convert.ToBoolean(buySellList[33]);
-                panelSettings.Find(isTab3ExtraPanel).show = Convert.ToBoolean(buySellList[34]);
-                cbTab3PanelExtra.Checked = Convert.ToBoolean(buySellList[34]);
-                panelSettings.Find(isTab3SkewPanel).show = Convert.ToBoolean(buySellList[35]);
-                cbTab3PanelSkew.Checked = Convert.ToBoolean(buySellList[35]);
+                cmbPendingTab2.SelectedIndex = Convert.ToInt32(buySellList[2]);
+                cbPendingSell.Checked = Convert.ToBoolean(buySellList[0]);
+                nudPendingSell.Value = Convert.ToDecimal(buySellList[1]);
+                cbPendingBuy.Checked = Convert.ToBoolean(buySellList[3]);
+                nudPendingBuy.Value = Convert.ToDecimal(buySellList[4]);
+                nudLotSell.Value = Convert.ToDecimal(buySellList[5]);
+                nudLotBuy.Value = Convert.ToDecimal(buySellList[6]);
+                cmbLotModeSell.SelectedIndex = Convert.ToInt32(buySellList[7]);
+                nudRiskSell.Value = Convert.ToDecimal(buySellList[8]);
+                cmbLotModeBuy.SelectedIndex = Convert.ToInt32(buySellList[9]);
+                nudRiskBuy.Value = Convert.ToDecimal(buySellList[10]);
+                cbSLSell.Checked = Convert.ToBoolean(buySellList[11]);
+                nudSLSell.Value = Convert.ToDecimal(buySellList[12]);
+                cmbSLTab2.SelectedIndex = Convert.ToInt32(buySellList[13]);
+                cbSLBuy.Checked = Convert.ToBoolean(buySellList[14]);
+                nudSLBuy.Value = Convert.ToDecimal(buySellList[15]);
+                cbTPSell.Checked = Convert.ToBoolean(buySellList[16]);
+                nudTPSell.Value = Convert.ToDecimal(buySellList[17]);
+                cmbTPTab2.SelectedIndex = Convert.ToInt32(buySellList[18]);
+                cbTPBuy.Checked = Convert.ToBoolean(buySellList[19]);
+                nudTPBuy.Value = Convert.ToDecimal(buySellList[20]);
+                cbSlippageSell.Checked = Convert.ToBoolean(buySellList[21]);
+                nudSlippageSell.Value = Convert.ToDecimal(buySellList[22]);
+                cbSlippageBuy.Checked = Convert.ToBoolean(buySellList[23]);
+                nudSlippageBuy.Value = Convert.ToDecimal(buySellList[24]);
+                cbMaxSpreadSell.Checked = Convert.ToBoolean(buySellList[25]);
+                nudMaxSpreadSell.Value = Convert.ToDecimal(buySellList[26]);
+                cbMaxSpreadBuy.Checked = Convert.ToBoolean(buySellList[27]);
+                nudMaxSpreadBuy.Value = Convert.ToDecimal(buySellList[28]);
+                panelSettings.Find(displayPanelCond_81).show = Convert.ToBoolean(buySellList[29]);
+                showPendingToolStripMenuItem.Checked = Convert.ToBoolean(buySellList[29]);
+                panelSettings.Find(displayPanelCond_82).show = Convert.ToBoolean(buySellList[30]);
+                showLotToolStripMenuItem.Checked = Convert.ToBoolean(buySellList[30]);
+                panelSettings.Find(displayPanelCond_83).show = Convert.ToBoolean(buySellList[31]);
+                showRiskToolStripMenuItem.Checked = Convert.ToBoolean(buySellList[31]);
+                panelSettings.Find(displayPanelCond_84).show = Convert.ToBoolean(buySellList[32]);
+                showSLToolStripMenuItem.Checked = Convert.ToBoolean(buySellList[32]);
+                panelSettings.Find(displayPanelCond_85).show = Convert.ToBoolean(buySellList[33]);
+                showTPToolStripMenuItem.Checked = Convert.ToBoolean(buySellList[33]);
+                panelSettings.Find(displayPanelCond_86).show = Convert.ToBoolean(buySellList[34]);
+                showSlippageToolStripMenuItem.Checked = Convert.ToBoolean(buySellList[34]);
+                panelSettings.Find(displayPanelCond_87).show = Convert.ToBoolean(buySellList[35]);
+                showMaxSpreadToolStripMenuItem.Checked = Convert.ToBoolean(buySellList[35]);
                 if (buySellList.Count > 36)
                 {
-                    panelSettings.Find(isTab3DatePanel).show = Convert.ToBoolean(buySellList[36]);
-                    cbTab3PanelSkew.Checked = Convert.ToBoolean(buySellList[36]);
-                    cbTab3PanelOption.Checked = Convert.ToBoolean(buySellList[38]);
-                    cbTab3PanelDate.Checked = Convert.ToBoolean(buySellList[37]);
+                    panelSettings.Find(displayPanelCond_88).show = Convert.ToBoolean(buySellList[36]);
+                    showPreviewToolStripMenuItem.Checked = Convert.ToBoolean(buySellList[36]);
+                    cbPreviewBuyTab2.Checked = Convert.ToBoolean(buySellList[38]);
+                    cbPreviewSellTab2.Checked = Convert.ToBoolean(buySellList[37]);
                 }
                 else
                 {
-                    panelSettings.Find(isTab3DatePanel).show = true;
-                    cbTab3PanelSkew.Checked = true;
-                    cbTab3PanelOption.Checked = false;
-                    cbTab3PanelDate.Checked = false;
+                    panelSettings.Find(displayPanelCond_89).show = true;
+                    showPreviewToolStripMenuItem.Checked = true;
+                    cbPreviewBuyTab2.Checked = false;
+                    cbPreviewSellTab2.Checked = false;
                 }
                 if (buySellList.Count > 39)
                 {
-                    panelSettings.Find(isTab3SpreadPanel).show = Convert.ToBoolean(buySellList[39]);
-                    cbTab3PanelSpread.Checked = Convert.ToBoolean(buySellList[39]);
-                    cbTab3PanelInfo2.Checked = Convert.ToBoolean(buySellList[42]);
-                    cbTab3PanelInfo.Checked = Convert.ToBoolean(buySellList[40]);
-                    tbTab3Info2.Text = Convert.ToString(buySellList[43]);
-                    tbTab3Info.Text = Convert.ToString(buySellList[41]);
+                    panelSettings.Find(displayPanelCond_90).show = Convert.ToBoolean(buySellList[39]);
+                    showCommentToolStripMenuItem.Checked = Convert.ToBoolean(buySellList[39]);
+                    cbCommentBuy.Checked = Convert.ToBoolean(buySellList[42]);
+                    cbCommentSell.Checked = Convert.ToBoolean(buySellList[40]);
+                    tbCommentBuy.Text = Convert.ToString(buySellList[43]);
+                    tbCommentSell.Text = Convert.ToString(buySellList[41]);
                 }
                 else
                 {
-                    panelSettings.Find(isTab3SpreadPanel).show = false;
-                    cbTab3PanelSpread.Checked = false;
-                    cbTab3PanelInfo2.Checked = false;
-                    cbTab3PanelInfo.Checked = false;
-                    tbTab3Info2.Text = "";
-                    tbTab3Info.Text = "";
+                    panelSettings.Find(displayPanelCond_91).show = false;
+                    showCommentToolStripMenuItem.Checked = false;
+                    cbCommentBuy.Checked = false;
+                    cbCommentSell.Checked = false;
+                    tbCommentBuy.Text = "";
+                    tbCommentSell.Text = "";
                 }
                 step++;
 
@@ -562,7 +563,7 @@ namespace VeltaLor
                 } else convertCFD = true;
                 step++;
 
-                applySettings();
+                initDisplayPanels();
                 step++;
             }
             catch (Exception ex2)
@@ -613,29 +614,29 @@ namespace VeltaLor
 
         public double checkPending(int buySell)
         {
-            if (RuntimeGuard.State() == 1)
+            if (TerminalServer.Licence.getLevel() == 1)
             {
-                if (cbLotMode.SelectedIndex == 0)
+                if (tcMain.SelectedIndex == 0)
                 {
-                    if (!cb1Enable1.Checked)
+                    if (!cbPending.Checked)
                         return 0.0;
 
                     return (double)nudPending.Value;
                 }
-                else if (cbLotMode.SelectedIndex == 1)
+                else if (tcMain.SelectedIndex == 1)
                 {
                     if (buySell == 0)
                     {
-                        if (!cb2Enable1.Checked)
+                        if (!cbPendingSell.Checked)
                             return 0.0;
 
-                        return (double)nudPendingBuy.Value;
+                        return (double)nudPendingSell.Value;
                     }
 
-                    if (!cb3Enable1.Checked)
+                    if (!cbPendingBuy.Checked)
                         return 0.0;
 
-                    return (double)nudPendingSell.Value;
+                    return (double)nudPendingBuy.Value;
                 }
             }
             return 0.0;
@@ -643,29 +644,29 @@ namespace VeltaLor
 
         public double getSL(int buySell)
         {
-            if (RuntimeGuard.IsReady())
+            if (TerminalServer.Licence.isValid())
             {
-                if (cbLotMode.SelectedIndex == 0)
+                if (tcMain.SelectedIndex == 0)
                 {
-                    if (!cbEnableSL.Checked)
+                    if (!cbSL.Checked)
                         return 0.0;
 
-                    return (double)nudStopLoss.Value;
+                    return (double)nudSL.Value;
                 }
-                else if (cbLotMode.SelectedIndex == 1)
+                else if (tcMain.SelectedIndex == 1)
                 {
                     if (buySell == 0)
                     {
-                        if (!cbEnableSLBuy.Checked)
+                        if (!cbSLSell.Checked)
                             return 0.0;
 
-                        return (double)nudStopLossBuy.Value;
+                        return (double)nudSLSell.Value;
                     }
 
-                    if (!cbEnableSLSell.Checked)
+                    if (!cbSLBuy.Checked)
                         return 0.0;
 
-                    return (double)nudStopLossSell.Value;
+                    return (double)nudSLBuy.Value;
                 }
             }
             return 0.0;
@@ -673,28 +674,28 @@ namespace VeltaLor
 
         public double getTP(int buySell)
         {
-            if (RuntimeGuard.IsReady())
+            if (TerminalServer.Licence.isValid())
             {
-                if (cbLotMode.SelectedIndex == 0)
+                if (tcMain.SelectedIndex == 0)
                 {
-                    if (!cbEnableTP.Checked)
+                    if (!cbTP.Checked)
                         return 0.0;
 
-                    return (double)nudTakeProfit.Value;
+                    return (double)nudTP.Value;
                 }
-                else if (cbLotMode.SelectedIndex == 1)
+                else if (tcMain.SelectedIndex == 1)
                 {
                     if (buySell == 0)
                     {
-                        if (!cbEnableTPBuy.Checked)
+                        if (!cbTPSell.Checked)
                             return 0.0;
 
-                        return (double)nudTakeProfitBuy.Value;
+                        return (double)nudTPSell.Value;
                     }
-                    if (!cbEnableTPSell.Checked)
+                    if (!cbTPBuy.Checked)
                         return 0.0;
 
-                    return (double)nudTakeProfitSell.Value;
+                    return (double)nudTPBuy.Value;
                 }
             }
             return 0.0;
@@ -702,46 +703,46 @@ namespace VeltaLor
 
         public int getLotMode(int orderType)
         {
-            if (cbLotMode.SelectedIndex == 0)
+            if (tcMain.SelectedIndex == 0)
             {
-                return cbLot.SelectedIndex;
+                return cmbLotMode.SelectedIndex;
             }
             if (orderType == 1 || orderType == 3 || orderType == 5)
             {
-                return cbLotBLL.SelectedIndex;
+                return cmbLotModeSell.SelectedIndex;
             }
-            return cbLotBSL.SelectedIndex;
+            return cmbLotModeBuy.SelectedIndex;
         }
 
         public int getSLMode()
         {
-            if (cbLotMode.SelectedIndex == 0)
+            if (tcMain.SelectedIndex == 0)
             {
-                return cbStopLossMode.SelectedIndex;
+                return cmbSL.SelectedIndex;
             }
-            return cbStopLossMode2.SelectedIndex;
+            return cmbSLTab2.SelectedIndex;
         }
 
         public int getTPMode()
         {
-            if (cbLotMode.SelectedIndex == 0)
+            if (tcMain.SelectedIndex == 0)
             {
-                return cbTakeProfitMode.SelectedIndex;
+                return cmbTP.SelectedIndex;
             }
-            return cbTakeProfitMode2.SelectedIndex;
+            return cmbTPTab2.SelectedIndex;
         }
 
         public double getRisk(int orderType)
         {
-            if (cbLotMode.SelectedIndex == 0)
+            if (tcMain.SelectedIndex == 0)
             {
                 return (double)nudRisk.Value;
             }
             if (orderType == 1 || orderType == 3 || orderType == 5)
             {
-                return (double)nudRiskBuy.Value;
+                return (double)nudRiskSell.Value;
             }
-            return (double)nudRiskSell.Value;
+            return (double)nudRiskBuy.Value;
         }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
+using VeltaLor.Tools;
 
 namespace VeltaLor
 {
@@ -37,20 +38,20 @@ namespace VeltaLor
         void OpenBuySellOrders()
         {
             bool buttonPressed;
-            buttonPressed = oneClickConfirmationBox("Do you want to open BUY and SELL orders?\nSell position: Lot = " + fm.Value + "\n"
-                + "Buy position: Lot = " + fw.Value, "Open buy and sell orders");
+            buttonPressed = oneClickConfirmationBox("Do you want to open BUY and SELL orders?\nSell position: Lot = " + nudLotSell.Value + "\n"
+                + "Buy position: Lot = " + nudLotBuy.Value, "Open buy and sell orders");
 
             if (buttonPressed == true)
             {
 
 
-                if (hQ.Checked)
+                if (cbPreviewSellTab2.Checked)
                 {
                     buttonAction[0] = -1;
                 }
                 else buttonAction[0] = 1;
 
-                if (he.Checked)
+                if (cbPreviewBuyTab2.Checked)
                 {
                     buttonAction[1] = -1;
                 }
@@ -63,17 +64,17 @@ namespace VeltaLor
         void sell()
         {
             string previewSt;
-            double lots = (double)fo.Value;
+            double lots = (double)nudLot.Value;
             bool previewOn = false;
-            if (oL.SelectedIndex == 1)
+            if (tcMain.SelectedIndex == 1)
             {
-                lots = (double)fm.Value;
+                lots = (double)nudLotSell.Value;
 
-                if (hQ.Checked) previewOn = true;
+                if (cbPreviewSellTab2.Checked) previewOn = true;
             }
             else
             {
-                if (hp.Checked) previewOn = true;
+                if (cbPreview.Checked) previewOn = true;
 
             }
             previewSt = "";
@@ -95,17 +96,17 @@ namespace VeltaLor
         void buy()
         {
             string previewSt;
-            double lots = (double)fo.Value;
+            double lots = (double)nudLot.Value;
             bool previewOn = false;
-            if (oL.SelectedIndex == 1)
+            if (tcMain.SelectedIndex == 1)
             {
-                lots = (double)fw.Value;
+                lots = (double)nudLotBuy.Value;
 
-                if (he.Checked) previewOn = true;
+                if (cbPreviewBuyTab2.Checked) previewOn = true;
             }
             else
             {
-                if (hp.Checked) previewOn = true;
+                if (cbPreview.Checked) previewOn = true;
 
             }
 
@@ -113,7 +114,7 @@ namespace VeltaLor
             if (previewOn) previewSt = " in preview mode";
 
             string str = "Do you want to open (" + lots + " lots) BUY order at market" + previewSt + "?";
-            if (checkPending(0) != 0)
+            if (checkPending(1) != 0)
             {
                 str = "Do you want to open (" + lots + " lots) BUY pending order" + previewSt + "?";
             }
@@ -157,7 +158,7 @@ namespace VeltaLor
                 "Close pending buy orders");
             if (buttonPressed == true) buttonAction[6] = 1;
         }
-        private bool visibleTab(DisplayPanel x) => x.tabNumber == oL.SelectedIndex;
+        private bool visibleTab(DisplayPanel x) => x.tabNumber == tcMain.SelectedIndex;
         private bool invisibleTab(DisplayPanel x) => x.tabNumber == -1;
         void showOrderForm()
         {
@@ -166,14 +167,14 @@ namespace VeltaLor
                 frmOrder = new frmOrderForm(this);
             }
             frmOrder.Show();
-            hT.Checked = true;
+            orderTableToolStripMenuItem.Checked = true;
         }
         void hideOrderForm()
         {
 
             frmOrder.Hide();
 
-            hT.Checked = false;
+            orderTableToolStripMenuItem.Checked = false;
         }
 
         bool displayPanelCond_4(DisplayPanel x) => (x.name == "Preview" && x.tabNumber == 0);
@@ -262,20 +263,20 @@ namespace VeltaLor
             if (frmOrder == null)
             {
                 frmOrder = new frmOrderForm(this);
-                if (hr.Checked)
+                if (cbPin.Checked)
                 {
                     PinWindowClass.PinWindow(frmOrder, ChartHandle, 0, this.Height, frmOrder.Width, frmOrder.Height);
                 }
             }
             frmOrder.Show();
-            hT.Checked = true;
+            orderTableToolStripMenuItem.Checked = true;
         }
         void hideOrderForm_1()
         {
 
             frmOrder.Hide();
 
-            hT.Checked = false;
+            orderTableToolStripMenuItem.Checked = false;
         }
 
         private static bool controlEnabledCond_29(controlEnabled x) => (x.name == "nudRiskSell");

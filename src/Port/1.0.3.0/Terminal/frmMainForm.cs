@@ -10,6 +10,8 @@ using Microsoft.Win32;
 using System.Management;
 using System.Linq;
 using System.Reflection;
+using X;
+using VeltaLor.Tools;
 #endregion
 
 namespace VeltaLor {
@@ -19,7 +21,7 @@ namespace VeltaLor {
         public int checkPriceType(int type) {
             string checkValue = "";
 
-            if (TcMain.SelectedIndex == 0) {
+            if (tcMain.SelectedIndex == 0) {
                 if (type == 0) {
                     checkValue = cmbPending.SelectedItem.ToString();
                 } else if (type == 1) {
@@ -27,13 +29,13 @@ namespace VeltaLor {
                 } else if (type == 2) {
                     checkValue = cmbTP.SelectedItem.ToString();
                 }
-            } else if (TcMain.SelectedIndex == 1) {
+            } else if (tcMain.SelectedIndex == 1) {
                 if (type == 0) {
-                    checkValue = cmbPendingGraph.SelectedItem.ToString();
+                    checkValue = cmbPendingTab2.SelectedItem.ToString();
                 } else if (type == 1) {
-                    checkValue = cmbSLGraph.SelectedItem.ToString();
+                    checkValue = cmbSLTab2.SelectedItem.ToString();
                 } else if (type == 2) {
-                    checkValue = cmbTPGraph.SelectedItem.ToString();
+                    checkValue = cmbTPTab2.SelectedItem.ToString();
                 }
             }
 
@@ -55,25 +57,25 @@ namespace VeltaLor {
                 MessageBox.Show(this, "Stop loss cannot be less than 0!", "Stop loss error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return 0;
             }
-            if (TcMain.SelectedIndex == 0) {
-                if (cmbTradeSizeType.SelectedIndex > 0) {
+            if (tcMain.SelectedIndex == 0) {
+                if (cmbLotMode.SelectedIndex > 0) {
                     if (SLinPoint == 0 || pv == 0) {
                         if (SLinPoint == 0) {
                             MessageBox.Show(this, "Please define StopLoss or use fixed Lot size. \nTo calculate Lot size from Risk there is needed to set SL.", "Stop loss not set", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         }
                         return 0;
                     } else {
-                        if (cmbTradeSizeType.SelectedIndex == 1) {
-                            percentRisk = (double)numTradeSizePercent.Value;
+                        if (cmbLotMode.SelectedIndex == 1) {
+                            percentRisk = (double)nudRisk.Value;
                         } else {
-                            percentRisk = (100 * (double)numTradeSizePercent.Value / marketInfo.equity);
+                            percentRisk = (100 * (double)nudRisk.Value / fd.equity);
                         }
-                        return AccEquity * percentRisk * 0.01 / (marketInfo.getBaseCurrencyTicker(convertCFD) * SLinPoint * pv);
+                        return AccEquity * percentRisk * 0.01 / (fd.getBaseCurrencyTicker(convertCFD) * SLinPoint * pv);
                     }
-                } else return (double)numLot.Value;
-            } else if (TcMain.SelectedIndex == 1) {
+                } else return (double)nudLot.Value;
+            } else if (tcMain.SelectedIndex == 1) {
                 if (buySell == 0) {
-                    if (cmbTradeSizeTypeBuyGraph.SelectedIndex > 0) {
+                    if (cmbLotModeSell.SelectedIndex > 0) {
                         if (SLinPoint == 0 || pv == 0) {
                             if (SLinPoint == 0) {
                                 MessageBox.Show(this, "Please define StopLoss or use fixed Lot size. \nTo calculate Lot size from Risk there is needed to set SL.", "Stop loss not set", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -81,16 +83,16 @@ namespace VeltaLor {
                             return 0;
                         } else {
                             
-                            if (cmbTradeSizeTypeBuyGraph.SelectedIndex == 1) {
-                                percentRisk = (double)numTradeSizePercentBuyGraph.Value;
+                            if (cmbLotModeSell.SelectedIndex == 1) {
+                                percentRisk = (double)nudRiskSell.Value;
                             } else {
-                                percentRisk = 100 * (double)numTradeSizePercentBuyGraph.Value / marketInfo.equity;
+                                percentRisk = 100 * (double)nudRiskSell.Value / fd.equity;
                             }
-                            return AccEquity * percentRisk * 0.01 / (marketInfo.getBaseCurrencyTicker(convertCFD) * SLinPoint * pv);
+                            return AccEquity * percentRisk * 0.01 / (fd.getBaseCurrencyTicker(convertCFD) * SLinPoint * pv);
                         }
-                    } else return (double)numLotBuyGraph.Value;
+                    } else return (double)nudLotSell.Value;
                 } else {
-                    if (cmbTradeSizeTypeSellGraph.SelectedIndex > 0) {
+                    if (cmbLotModeBuy.SelectedIndex > 0) {
                         if (SLinPoint == 0 || pv == 0) {
                             if (SLinPoint == 0) {
                                 MessageBox.Show(this, "Please define StopLoss or use fixed Lot size. \nTo calculate Lot size from Risk there is needed to set SL.", "Stop loss not set", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -98,61 +100,61 @@ namespace VeltaLor {
                             return 0;
                         } else {
                             
-                            if (cmbTradeSizeTypeSellGraph.SelectedIndex == 1) {
-                                percentRisk = (double)numTradeSizePercentSellGraph.Value;
+                            if (cmbLotModeBuy.SelectedIndex == 1) {
+                                percentRisk = (double)nudRiskBuy.Value;
                             } else {
-                                percentRisk = 100 * (double)numTradeSizePercentSellGraph.Value / marketInfo.equity;
+                                percentRisk = 100 * (double)nudRiskBuy.Value / fd.equity;
                             }
-                            return AccEquity * percentRisk * 0.01 / (marketInfo.getBaseCurrencyTicker(convertCFD) * SLinPoint * pv);
+                            return AccEquity * percentRisk * 0.01 / (fd.getBaseCurrencyTicker(convertCFD) * SLinPoint * pv);
                         }
-                    } else return (double)numLotSellGraph.Value;
+                    } else return (double)nudLotBuy.Value;
                 }
             } else return 0;
         }
 
         public int getSlippage(int buySell) {
-            if (TcMain.SelectedIndex == 0) {
-                if (!chkSlippage.Checked) return 9999;
-                else return (int)numSlippage.Value;
-            } else if (TcMain.SelectedIndex == 1) {
+            if (tcMain.SelectedIndex == 0) {
+                if (!cbSlippage.Checked) return 9999;
+                else return (int)nudSlippage.Value;
+            } else if (tcMain.SelectedIndex == 1) {
                 if (buySell == 0) {
-                    if (!chkSlippageBuyGraph.Checked) return 9999;
-                    else return (int)numSlippageBuyGraph.Value;
+                    if (!cbSlippageSell.Checked) return 9999;
+                    else return (int)nudSlippageSell.Value;
                 } else {
-                    if (!chkSlippageSellGraph.Checked) return 9999;
-                    else return (int)numSlippageSellGraph.Value;
+                    if (!cbSlippageBuy.Checked) return 9999;
+                    else return (int)nudSlippageBuy.Value;
                 }
             } else return 0;
         }
 
         public int getMaxSpread(int buySell) {
             if (TerminalServer.Licence.getLevel() != 1) return 0;
-            if (TcMain.SelectedIndex == 0) {
-                if (!chkMaxSpread.Checked) return 9999;
-                else return (int)numMaxSpread.Value;
-            } else if (TcMain.SelectedIndex == 1) {
+            if (tcMain.SelectedIndex == 0) {
+                if (!cbMaxSpread.Checked) return 9999;
+                else return (int)nudMaxSpread.Value;
+            } else if (tcMain.SelectedIndex == 1) {
                 if (buySell == 0) {
-                    if (!chkMaxSpreadBuyGraph.Checked) return 9999;
-                    else return (int)numMaxSpreadBuyGraph.Value;
+                    if (!cbMaxSpreadSell.Checked) return 9999;
+                    else return (int)nudMaxSpreadSell.Value;
                 } else {
-                    if (!chkMaxSpreadSellGraph.Checked) return 9999;
-                    else return (int)numMaxSpreadSellGraph.Value;
+                    if (!cbMaxSpreadBuy.Checked) return 9999;
+                    else return (int)nudMaxSpreadBuy.Value;
                 }
             } else return 0;
         }
 
         public string getComment(int buySell) {
             if (TerminalServer.Licence.getLevel() != 1) return "";
-            if (TcMain.SelectedIndex == 0) {
-                if (!chkCommentMarket.Checked) return "";
-                else return txtCommentMarket.Text;
-            } else if (TcMain.SelectedIndex == 1) {
+            if (tcMain.SelectedIndex == 0) {
+                if (!cbComment.Checked) return "";
+                else return tbComment.Text;
+            } else if (tcMain.SelectedIndex == 1) {
                 if (buySell == 0) {
-                    if (!chkCommentBuyGraph.Checked) return "";
-                    else return txtCommentBuyGraph.Text;
+                    if (!cbCommentSell.Checked) return "";
+                    else return tbCommentSell.Text;
                 } else {
-                    if (!chkCommentSellGraph.Checked) return "";
-                    else return txtCommentSellGraph.Text;
+                    if (!cbCommentBuy.Checked) return "";
+                    else return tbCommentBuy.Text;
                 }
             } else return "";
         }
@@ -165,8 +167,8 @@ namespace VeltaLor {
 
             if(TerminalServer.Licence.getLevel() != 1) return;
             try {
-                actParametres ap = new actParametres();
-                actParametres ap2;
+                channelingTab_Class ap = new channelingTab_Class();
+                channelingTab2_Class ap2;
                 ap.ticket = ticket;
                 ap.lot = lot;
                 ap.openPrice = openPrice;
@@ -176,8 +178,8 @@ namespace VeltaLor {
                 ap.profitPips = profitPips;
                 ap.form = this;
                 if (frmOrder == null || !frmOrder.IsHandleCreated) return;
-                ap2 = new actParametres();
-                ap2.values = ap;
+                ap2 = new channelingTab2_Class();
+                ap2.orderData = ap;
                 ap2.Type = (OrderType)type;
                 ap2.dgv = (DataGridView)frmOrder.Controls.Find("dgvOrders", true)[0];
                 foreach (DataGridViewRow dgvr in ap2.dgv.Rows) {
@@ -217,15 +219,15 @@ namespace VeltaLor {
                         return;
                     }
                 }
-                ap2.dgv.BeginInvoke(new MethodInvoker(ap2.addRow));
+                ap2.dgv.BeginInvoke(new MethodInvoker(ap2.addOrderRow));
             } catch (IndexOutOfRangeException e) {
                 MessageBox.Show("IndexOutOfRangeException: "+e);
             }
         }        
         public double price(OrderType type) {
             if (new[] { OrderType.Buy, OrderType.SellStop, OrderType.SellLimit }.Contains(type))
-                return marketInfo.bid;
-            else return marketInfo.ask;
+                return fd.bid;
+            else return fd.ask;
         }
         
         public string getAction() {
@@ -252,14 +254,14 @@ namespace VeltaLor {
                 int om;
                 if (frmOrder == null || !frmOrder.IsHandleCreated) return;
 
-                esParametres ep = new esParametres();
+                channelingTab3_Class ep = new channelingTab3_Class();
                 ep.dgv = (DataGridView)frmOrder.Controls.Find("dgvOrders", true)[0];
                 for (int i = 0; i < lOrders.Count; i++) {
                     if (lOrders[i].isClose) {
                         frmOrder.Enabled = false;
                         foreach (DataGridViewRow dgvr in ep.dgv.Rows) {
-                            esParametres ep2 = new esParametres();
-                            ep2.parent = ep;
+                            channelingTab4_Class ep2 = new channelingTab4_Class();
+                            ep2.gridHolder = ep;
                             ep2.dgvr = dgvr;
                             om = Convert.ToInt32(ep2.dgvr.Cells[ep.dgv.Columns["columnTicket"].Index].Value);
                             if (om == lOrders[i].Ticket) {
@@ -287,7 +289,7 @@ namespace VeltaLor {
         }
 
         public int testerSpeed() {
-            return tbTesterSpeed.Value;
+            return tbSpeed.Value;
         }
 
         public int getTSValue(int type) {
@@ -376,6 +378,7 @@ namespace VeltaLor {
             al2.Add(newTicket);
             if (addLevel) al2.Add(level);
             ptcl.Add(al2);
+            settingsManager.TicketPartialCloseList = ptcl;
             settingsManager.Save();
         }
 
@@ -433,59 +436,59 @@ namespace VeltaLor {
 
         private void InitNumPending() {
             if (cmbPending.SelectedItem.ToString() == "Points") {
-                numPending.DecimalPlaces = 0;
-                numPending.Increment = 1;
-                numPending.Minimum = -99999;
-                numPending.Maximum = 99999;
-                numPending.Value = 0;
+                nudPending.DecimalPlaces = 0;
+                nudPending.Increment = 1;
+                nudPending.Minimum = -99999;
+                nudPending.Maximum = 99999;
+                nudPending.Value = 0;
                 Log.Write("cmbPending_SelectedValueChanged");
             } else {
-                numPending.DecimalPlaces = digits;
-                numPending.Increment = (decimal)point;
-                numPending.Minimum = 0;
-                numPending.Maximum = 99999;
-                numPending.Value = Convert.ToDecimal(marketInfo.bid);
+                nudPending.DecimalPlaces = digits;
+                nudPending.Increment = (decimal)point;
+                nudPending.Minimum = 0;
+                nudPending.Maximum = 99999;
+                nudPending.Value = Convert.ToDecimal(fd.bid);
             }
         }
         
         private void cmbSL_SelectedValueChanged(object sender, EventArgs e) {
             double value;
             if (cmbSL.SelectedItem.ToString() == "Points") {
-                value = (double)numSL.Value;
-                numSL.DecimalPlaces = 0;
-                numSL.Increment = 1;
+                value = (double)nudSL.Value;
+                nudSL.DecimalPlaces = 0;
+                nudSL.Increment = 1;
                 if (Index.mainTabSLMode == 1) {
-                    if (value < marketInfo.ask) {
-                        numSL.Value = (int)((marketInfo.ask - value) / point);
+                    if (value < fd.ask) {
+                        nudSL.Value = (int)((fd.ask - value) / point);
                     } else {
-                        numSL.Value = (int)((value - marketInfo.bid) / point);
+                        nudSL.Value = (int)((value - fd.bid) / point);
                     }
                 } else if (Index.mainTabSLMode == 2) {
-                    numSL.Value = numSL.Value / (Convert.ToDecimal(pointValue * marketInfo.getBaseCurrencyTicker(convertCFD)) * numLot.Value);
+                    nudSL.Value = nudSL.Value / (Convert.ToDecimal(pointValue * fd.getBaseCurrencyTicker(convertCFD)) * nudLot.Value);
                 }
-                if (!cmbTradeSizeType.Items.Contains("Percent")) cmbTradeSizeType.Items.Add("Percent");
-                if (!cmbTradeSizeType.Items.Contains("Cash")) cmbTradeSizeType.Items.Add("Cash");
+                if (!cmbLotMode.Items.Contains("Percent")) cmbLotMode.Items.Add("Percent");
+                if (!cmbLotMode.Items.Contains("Cash")) cmbLotMode.Items.Add("Cash");
             } else if (cmbSL.SelectedItem.ToString() == "Price") {
-                numSL.DecimalPlaces = digits;
-                numSL.Increment = (decimal)point;
-                numSL.Value = Convert.ToDecimal(marketInfo.bid);
-                if (!cmbTradeSizeType.Items.Contains("Percent")) cmbTradeSizeType.Items.Add("Percent");
-                if (!cmbTradeSizeType.Items.Contains("Cash")) cmbTradeSizeType.Items.Add("Cash");
+                nudSL.DecimalPlaces = digits;
+                nudSL.Increment = (decimal)point;
+                nudSL.Value = Convert.ToDecimal(fd.bid);
+                if (!cmbLotMode.Items.Contains("Percent")) cmbLotMode.Items.Add("Percent");
+                if (!cmbLotMode.Items.Contains("Cash")) cmbLotMode.Items.Add("Cash");
             } else if (cmbSL.SelectedIndex == 2 && Index.mainTabSLMode != 2) {
                 double slPoints = 0;
-                value = (double)numSL.Value;
+                value = (double)nudSL.Value;
                 if (Index.mainTabSLMode == 1) {
-                    if (value < marketInfo.ask) {
-                        slPoints = (int)((marketInfo.ask - value) / point);
+                    if (value < fd.ask) {
+                        slPoints = (int)((fd.ask - value) / point);
                     } else {
-                        slPoints = (int)((value - marketInfo.bid) / point);
+                        slPoints = (int)((value - fd.bid) / point);
                     }
                 } else {
-                    slPoints = Convert.ToDouble(numSL.Value);
+                    slPoints = Convert.ToDouble(nudSL.Value);
                 }
-                numSL.Value = Convert.ToDecimal(slPoints * pointValue * marketInfo.getBaseCurrencyTicker(convertCFD)) * numLot.Value;
-                if (cmbTradeSizeType.Items.Contains("Percent")) cmbTradeSizeType.Items.Remove("Percent");
-                if (cmbTradeSizeType.Items.Contains("Cash")) cmbTradeSizeType.Items.Remove("Cash");
+                nudSL.Value = Convert.ToDecimal(slPoints * pointValue * fd.getBaseCurrencyTicker(convertCFD)) * nudLot.Value;
+                if (cmbLotMode.Items.Contains("Percent")) cmbLotMode.Items.Remove("Percent");
+                if (cmbLotMode.Items.Contains("Cash")) cmbLotMode.Items.Remove("Cash");
             }
             Index.mainTabSLMode = cmbSL.SelectedIndex;
         }
@@ -493,35 +496,35 @@ namespace VeltaLor {
         private void cmbTP_SelectedValueChanged(object sender, EventArgs e) {
             double value;
             if (cmbTP.SelectedItem.ToString() == "Points") {
-                value = (double)numTP.Value;
-                numTP.DecimalPlaces = 0;
-                numTP.Increment = 1;
+                value = (double)nudTP.Value;
+                nudTP.DecimalPlaces = 0;
+                nudTP.Increment = 1;
                 if (Index.mainTabTPMode == 1) {
-                    if (value > marketInfo.ask) {
-                        numTP.Value = (int)((value - marketInfo.ask) / point);
+                    if (value > fd.ask) {
+                        nudTP.Value = (int)((value - fd.ask) / point);
                     } else {
-                        numTP.Value = (int)((marketInfo.bid - value) / point);
+                        nudTP.Value = (int)((fd.bid - value) / point);
                     }
                 } else if (Index.mainTabTPMode == 2) {
-                    numTP.Value = numTP.Value / (Convert.ToDecimal(pointValue * marketInfo.getBaseCurrencyTicker(convertCFD)) * numLot.Value);
+                    nudTP.Value = nudTP.Value / (Convert.ToDecimal(pointValue * fd.getBaseCurrencyTicker(convertCFD)) * nudLot.Value);
                 }
             } else if (cmbTP.SelectedItem.ToString() == "Price") {
-                numTP.DecimalPlaces = digits;
-                numTP.Increment = (decimal)point;
-                numTP.Value = Convert.ToDecimal(marketInfo.bid);
+                nudTP.DecimalPlaces = digits;
+                nudTP.Increment = (decimal)point;
+                nudTP.Value = Convert.ToDecimal(fd.bid);
             } else if (cmbTP.SelectedIndex == 2 && Index.mainTabTPMode != 2) {
                 double tpPoints = 0;
-                value = (double)numTP.Value;
+                value = (double)nudTP.Value;
                 if (Index.mainTabTPMode == 1) {
-                    if (value > marketInfo.ask) {
-                        tpPoints = (int)((value - marketInfo.ask) / point);
+                    if (value > fd.ask) {
+                        tpPoints = (int)((value - fd.ask) / point);
                     } else {
-                        tpPoints = (int)((marketInfo.bid - value) / point);
+                        tpPoints = (int)((fd.bid - value) / point);
                     }
                 } else {
-                    tpPoints = Convert.ToDouble(numTP.Value);
+                    tpPoints = Convert.ToDouble(nudTP.Value);
                 }
-                numTP.Value = Convert.ToDecimal(tpPoints * pointValue * marketInfo.getBaseCurrencyTicker(convertCFD)) * numLot.Value;
+                nudTP.Value = Convert.ToDecimal(tpPoints * pointValue * fd.getBaseCurrencyTicker(convertCFD)) * nudLot.Value;
             }
             Index.mainTabTPMode = cmbTP.SelectedIndex;
         }
@@ -535,81 +538,43 @@ namespace VeltaLor {
             if(frmOrder != null) frmOrder.Dispose();
         }
 
-        private void btnOpenBuyMarket_Click(object sender, EventArgs e) {
+        private void frmMainForm_Load(object sender, EventArgs e) {
+            initDisplayPanels();
+            if (cbPin.Checked) {
+                PinWindowClass.PinWindows(this, frmOrder, ChartHandle);
+            }
+        }
+
+        private void tcMain_SelectedIndexChanged(object sender, EventArgs e) {
+            initDisplayPanels();
+            calculateLotFromRisk(fd.bid, fd.ask, fd.equity);
+        }
+
+        private void btnBuy_Click(object sender, EventArgs e) {
             openBuyMarket();
         }
 
-        private void btnOpenSellMarket_Click(object sender, EventArgs e) {
+        private void btnSell_Click(object sender, EventArgs e) {
             openSellMarket();
         }
 
-        private void btnBuyStopPending_Click(object sender, EventArgs e) {
-            openBuyStopPending();
-        }
-
-        private void btnSellStopPending_Click(object sender, EventArgs e) {
-            openSellStopPending();
-        }
-
-        private void btnBuyLimitPending_Click(object sender, EventArgs e) {
-            openBuyLimitPending();
-        }
-
-        private void btnSellLimitPending_Click(object sender, EventArgs e) {
-            openSellLimitPending();
-        }
-
-        private void btnOpenTime_Click(object sender, EventArgs e) {
-            openTime();
-        }
-
-        private void btnOpenBuyGraph_Click(object sender, EventArgs e) {
+        private void btnBuyTab2_Click(object sender, EventArgs e) {
             openBuyMarket();
         }
 
-        private void btnOpenSellGraph_Click(object sender, EventArgs e) {
+        private void btnSellTab2_Click(object sender, EventArgs e) {
             openSellMarket();
-        }
-
-        private void btnClosePartial_Click(object sender, EventArgs e) {
-            System.Threading.Thread thr = new System.Threading.Thread(new System.Threading.ThreadStart(actClosePartial));
-            thr.Start();
         }
 
         private void openBuyMarket() {
             if(TerminalServer.Licence.getLevel() != 1) return;
-            System.Threading.Thread thr = new System.Threading.Thread(new System.Threading.ThreadStart(actOpenBuyMarket));
+            System.Threading.Thread thr = new System.Threading.Thread(new System.Threading.ThreadStart(buy));
             thr.Start();
         }
 
         private void openSellMarket() {
             if(!TerminalServer.Licence.isValid()) return;
-            System.Threading.Thread thr = new System.Threading.Thread(new System.Threading.ThreadStart(actOpenSellMarket));
-            thr.Start();
-        }
-
-        private void openBuyStopPending() {
-            System.Threading.Thread thr = new System.Threading.Thread(new System.Threading.ThreadStart(actOpenBuyStopPending));
-            thr.Start();
-        }
-
-        private void openSellStopPending() {
-            System.Threading.Thread thr = new System.Threading.Thread(new System.Threading.ThreadStart(actOpenSellStopPending));
-            thr.Start();
-        }
-
-        private void openBuyLimitPending() {
-            System.Threading.Thread thr = new System.Threading.Thread(new System.Threading.ThreadStart(actOpenBuyLimitPending));
-            thr.Start();
-        }
-
-        private void openSellLimitPending() {
-            System.Threading.Thread thr = new System.Threading.Thread(new System.Threading.ThreadStart(actOpenSellLimitPending));
-            thr.Start();
-        }
-
-        private void openTime() {
-            System.Threading.Thread thr = new System.Threading.Thread(new System.Threading.ThreadStart(actOpenTime));
+            System.Threading.Thread thr = new System.Threading.Thread(new System.Threading.ThreadStart(sell));
             thr.Start();
         }
         #endregion
@@ -652,14 +617,14 @@ namespace VeltaLor {
         }
         
         private void initDisplayPanels() {
-            TcMain.ItemSize = new Size(TcMain.Width / TcMain.TabCount, 0);
+            tcMain.ItemSize = new Size(tcMain.Width / tcMain.TabCount, 0);
             DisplayPanelComparer dpc = new DisplayPanelComparer();
             panelSettings.Sort(dpc);
 
-            List<DisplayPanel> lPanels = panelSettings.FindAll(x => x.name != "TcMain");
+            List<DisplayPanel> lPanels = panelSettings.FindAll(visibleTab);
             lPanels.Sort(dpc);
 
-            List<DisplayPanel> lTcMain = panelSettings.FindAll(x => x.name == "TcMain");
+            List<DisplayPanel> lTcMain = panelSettings.FindAll(invisibleTab);
             lTcMain.Sort(dpc);
 
             for (int i = 1; i < lPanels.Count; i++) {
@@ -679,7 +644,7 @@ namespace VeltaLor {
 
             for (int i = 0; i < lTcMain.Count; i++) {
                 if (lTcMain[i].name == "TcMain") {
-                    TcMain.Size = new Size(TcMain.Size.Width, locationOfPreviousPanelInList(lPanels, lPanels[lPanels.Count - 1], true) + 30);
+                    tcMain.Size = new Size(tcMain.Size.Width, locationOfPreviousPanelInList(lPanels, lPanels[lPanels.Count - 1], true) + 30);
                 } else {
                     int loc = locationOfPreviousPanelInList(lTcMain, lTcMain[i]);
                     if (loc > 0) {
@@ -694,42 +659,8 @@ namespace VeltaLor {
                     }
                 }
             }
-            var size = Size.Width - TcMain.Width;
-            var width = 2*TcMain.Location.X + gbTP.Location.X + gbTP.Width + gbSL.Location.X + size;
-            if (TcMain.SelectedIndex == 1) width = 2 * TcMain.Location.X + gbElementsBE.Location.X + gbElementsBE.Width + gbSLGraph.Location.X + size;
+            Size = new Size(Size.Width, locationOfPreviousPanelInList(lTcMain, lTcMain[lTcMain.Count - 1], true) + 30);
 
-            TcMain.Size = new System.Drawing.Size(width - 3*TcMain.Location.X, TcMain.Height);
-            Size = new Size(width, locationOfPreviousPanelInList(lTcMain, lTcMain[lTcMain.Count - 1], true) + 30);                        
-
-            if (TcMain.SelectedIndex == 0) {
-                gbPartialPriceCurve.Size = new Size(gbSL.Width, gbPartialPriceCurve.Height);
-                gbPartialPriceCurve.Location = new Point(gbSL.Location.X + TcMain.Location.X, gbPartialPriceCurve.Location.Y);
-                gbTSBE.Size = new Size(gbTP.Width, gbTSBE.Height);
-                gbTSBE.Location = new Point(gbTP.Location.X + TcMain.Location.X, gbTSBE.Location.Y);
-                gbPartialTicket.Size = new Size(gbSL.Width, gbPartialTicket.Height);
-                gbPartialTicket.Location = new Point(gbSL.Location.X + TcMain.Location.X, gbPartialTicket.Location.Y);
-                gbTSBETicket.Size = new Size(gbTP.Width, gbTSBETicket.Height);
-                gbTSBETicket.Location = new Point(gbTP.Location.X + TcMain.Location.X, gbTSBETicket.Location.Y);
-                gbTime.Size = new Size(gbSL.Width + gbSL.Width + 5, gbTime.Height);
-                gbTime.Location = new Point(gbSL.Location.X + TcMain.Location.X, gbTime.Location.Y);
-                btnOpenTime.Location = new Point(gbSL.Location.X + TcMain.Location.X, btnOpenTime.Location.Y);
-                lblClosePartial.Location = new Point(gbTP.Location.X + gbTP.Width + TcMain.Location.X - lblClosePartial.Width, lblClosePartial.Location.Y);
-                btnClosePartial.Location = new Point(gbSL.Location.X + TcMain.Location.X, btnClosePartial.Location.Y);
-            } else {
-                gbPartialPriceCurve.Size = new Size(gbSLGraph.Width, gbPartialPriceCurve.Height);
-                gbPartialPriceCurve.Location = new Point(gbSLGraph.Location.X + TcMain.Location.X, gbPartialPriceCurve.Location.Y);
-                gbTSBE.Size = new Size(gbElementsBE.Width, gbTSBE.Height);
-                gbTSBE.Location = new Point(gbElementsBE.Location.X + TcMain.Location.X, gbTSBE.Location.Y);
-                gbPartialTicket.Size = new Size(gbSLGraph.Width, gbPartialTicket.Height);
-                gbPartialTicket.Location = new Point(gbSLGraph.Location.X + TcMain.Location.X, gbPartialTicket.Location.Y);
-                gbTSBETicket.Size = new Size(gbElementsBE.Width, gbTSBETicket.Height);
-                gbTSBETicket.Location = new Point(gbElementsBE.Location.X + TcMain.Location.X, gbTSBETicket.Location.Y);
-                gbTime.Size = new Size(gbElementsBE.Location.X + gbElementsBE.Width - gbSLGraph.Location.X, gbTime.Height);
-                gbTime.Location = new Point(gbSLGraph.Location.X + TcMain.Location.X, gbTime.Location.Y);
-                btnOpenTime.Location = new Point(gbSLGraph.Location.X + TcMain.Location.X, btnOpenTime.Location.Y);
-                lblClosePartial.Location = new Point(gbElementsBE.Location.X + gbElementsBE.Width + TcMain.Location.X - lblClosePartial.Width, lblClosePartial.Location.Y);
-                btnClosePartial.Location = new Point(gbSLGraph.Location.X + TcMain.Location.X, btnClosePartial.Location.Y);
-            }
             Refresh();
         }
     }

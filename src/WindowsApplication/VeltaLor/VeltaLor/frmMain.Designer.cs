@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Resources;
+using VeltaLor.Tools;
 
 namespace VeltaLor
 {
@@ -9,29 +10,29 @@ namespace VeltaLor
     {
         /// <param name="sender">Object sender.</param>
         /// <param name="e">EventArgs e.</param>
-        private void chkTab1EmailAlert_CheckedChanged(object sender, EventArgs e)
+        private void cbSlippage_CheckedChanged(object sender, EventArgs e)
         {
             //Check if checkbox and input control on current display mode are enabled and toggle their disabled status.
-            panelSettings.Find(XH).controls.Find(Xc).enabled = on.Checked;
-            ob.Enabled = on.Checked;
+            panelSettings.Find(displayPanelCond_44).controls.Find(controlEnabledCond_8).enabled = cbSlippage.Checked;
+            nudSlippage.Enabled = cbSlippage.Checked;
         }
 
         /// <param name="sender">Object sender.</param>
         /// <param name="e">EventArgs e.</param>
-        private void chkTab1SoundAlert_CheckedChanged(object sender, EventArgs e)
+        private void cbMaxSpread_CheckedChanged(object sender, EventArgs e)
         {
             //Check if checkbox and input control on current display mode are enabled and toggle their disabled status.
-            panelSettings.Find(XY).controls.Find(XG).enabled = oA.Checked;
-            oY.Enabled = oA.Checked;
+            panelSettings.Find(displayPanelCond_45).controls.Find(controlEnabledCond_9).enabled = cbMaxSpread.Checked;
+            nudMaxSpread.Enabled = cbMaxSpread.Checked;
         }
 
         /// <param name="sender">Object sender.</param>
         /// <param name="e">EventArgs e.</param>
-        private void chkTab2EmailAlert_CheckedChanged(object sender, EventArgs e)
+        private void cbComment_CheckedChanged(object sender, EventArgs e)
         {
             //Check if checkbox and input control on current display mode are enabled and toggle their disabled status.
-            panelSettings.Find(Xb).controls.Find(XA).enabled = h4.Checked;
-            hk.Enabled = h4.Checked;
+            panelSettings.Find(displayPanelCond_46).controls.Find(controlEnabledCond_10).enabled = cbComment.Checked;
+            tbComment.Enabled = cbComment.Checked;
         }
 
         /// <summary>
@@ -39,115 +40,115 @@ namespace VeltaLor
         /// </summary>
         /// <param name="sender">Object sender.</param>
         /// <param name="e">EventArgs e.</param>
-        private void chkTab3Ontop_CheckedChanged(object sender, EventArgs e)
+        private void cbAlwaysOnTop_CheckedChanged(object sender, EventArgs e)
         {
             //Toggles top window of the main user interface control.
-            TopMost = fB.Checked;
+            TopMost = cbAlwaysOnTop.Checked;
 
-            if (frmOrder != null) frmOrder.TopMost = fB.Checked;
+            if (frmOrder != null) frmOrder.TopMost = cbAlwaysOnTop.Checked;
             
         }
 
-        private void chkTab2StopLoss_CheckedChanged(object sender, EventArgs e)
+        private void cbPendingSell_CheckedChanged(object sender, EventArgs e)
         {
 
-            panelSettings.Find(Xz).controls.Find(Xn).enabled = fc.Checked;
-            panelSettings.Find(oC).controls.Find(oE).enabled = fc.Checked || fy.Checked;
+            panelSettings.Find(displayPanelCond_47).controls.Find(controlEnabledCond_11).enabled = cbPendingSell.Checked;
+            panelSettings.Find(displayPanelCond_48).controls.Find(controlEnabledCond_12).enabled = cbPendingSell.Checked || cbPendingBuy.Checked;
 
-            fP.Enabled = fc.Checked;
-            fg.Enabled = fc.Checked || fy.Checked;
+            nudPendingSell.Enabled = cbPendingSell.Checked;
+            cmbPendingTab2.Enabled = cbPendingSell.Checked || cbPendingBuy.Checked;
             
         }
 
-        private void chkTab1StopLoss_CheckedChanged(object sender, EventArgs e)
+        private void cbPendingBuy_CheckedChanged(object sender, EventArgs e)
         {
 
-            panelSettings.Find(oo).controls.Find(oX).enabled = fy.Checked;
-            panelSettings.Find(oh).controls.Find(of).enabled = fc.Checked || fy.Checked;
+            panelSettings.Find(displayPanelCond_49).controls.Find(controlEnabledCond_13).enabled = cbPendingBuy.Checked;
+            panelSettings.Find(displayPanelCond_50).controls.Find(controlEnabledCond_14).enabled = cbPendingSell.Checked || cbPendingBuy.Checked;
 
-            f3.Enabled = fy.Checked;
-            fg.Enabled = fc.Checked || fy.Checked;
+            nudPendingBuy.Enabled = cbPendingBuy.Checked;
+            cmbPendingTab2.Enabled = cbPendingSell.Checked || cbPendingBuy.Checked;
            
         }
 
-        private void chkTab2TakeProfit_CheckedChanged(object sender, EventArgs e)
+        private void cbSLSell_CheckedChanged(object sender, EventArgs e)
         {
-            panelSettings.Find(oF).controls.Find(oJ).enabled = fx.Checked;
-            panelSettings.Find(ol).controls.Find(o1).enabled = fx.Checked || fI.Checked;
+            panelSettings.Find(displayPanelCond_51).controls.Find(controlEnabledCond_15).enabled = cbSLSell.Checked;
+            panelSettings.Find(displayPanelCond_52).controls.Find(controlEnabledCond_16).enabled = cbSLSell.Checked || cbSLBuy.Checked;
 
-            fN.Enabled = fx.Checked;
-            bp.Enabled = fx.Checked || fI.Checked;
+            nudSLSell.Enabled = cbSLSell.Checked;
+            cmbSLTab2.Enabled = cbSLSell.Checked || cbSLBuy.Checked;
 
             calculateLotFromRisk(fd.bid, fd.ask, fd.equity);
         }
 
-        private void chkTab1TakeProfit_CheckedChanged(object sender, EventArgs e)
+        private void cbSLBuy_CheckedChanged(object sender, EventArgs e)
         {
-            panelSettings.Find(ov).controls.Find(oO).enabled = fI.Checked;
-            panelSettings.Find(oB).controls.Find(oZ).enabled = fx.Checked || fI.Checked;
+            panelSettings.Find(displayPanelCond_53).controls.Find(controlEnabledCond_17).enabled = cbSLBuy.Checked;
+            panelSettings.Find(displayPanelCond_54).controls.Find(controlEnabledCond_18).enabled = cbSLSell.Checked || cbSLBuy.Checked;
             
-            fD.Enabled = fI.Checked;
-            bp.Enabled = fx.Checked || fI.Checked;
+            nudSLBuy.Enabled = cbSLBuy.Checked;
+            cmbSLTab2.Enabled = cbSLSell.Checked || cbSLBuy.Checked;
 
             calculateLotFromRisk(fd.bid, fd.ask, fd.equity);
             
         }
 
-        private void chkTab2Trail_CheckedChanged(object sender, EventArgs e)
+        private void cbTPSell_CheckedChanged(object sender, EventArgs e)
         {
-            panelSettings.Find(o8).controls.Find(oT).enabled = f5.Checked;
-            panelSettings.Find(o6).controls.Find(o2).enabled = f5.Checked || ft.Checked;
+            panelSettings.Find(displayPanelCond_55).controls.Find(controlEnabledCond_19).enabled = cbTPSell.Checked;
+            panelSettings.Find(displayPanelCond_56).controls.Find(controlEnabledCond_20).enabled = cbTPSell.Checked || cbTPBuy.Checked;
 
-            fU.Enabled = f5.Checked;
-            fW.Enabled = f5.Checked || ft.Checked;
+            nudTPSell.Enabled = cbTPSell.Checked;
+            cmbTPTab2.Enabled = cbTPSell.Checked || cbTPBuy.Checked;
             
         }
 
-        private void chkTab1Trail_CheckedChanged(object sender, EventArgs e)
+        private void cbTPBuy_CheckedChanged(object sender, EventArgs e)
         {
-            panelSettings.Find(oq).controls.Find(oa).enabled = ft.Checked;
-            panelSettings.Find(@or).controls.Find(oR).enabled = f5.Checked || ft.Checked;
+            panelSettings.Find(displayPanelCond_57).controls.Find(controlEnabledCond_21).enabled = cbTPBuy.Checked;
+            panelSettings.Find(displayPanelCond_58).controls.Find(controlEnabledCond_22).enabled = cbTPSell.Checked || cbTPBuy.Checked;
 
-            fK.Enabled = ft.Checked;
-            fW.Enabled = f5.Checked || ft.Checked;
+            nudTPBuy.Enabled = cbTPBuy.Checked;
+            cmbTPTab2.Enabled = cbTPSell.Checked || cbTPBuy.Checked;
         }
 
-        private void chkTab2MoveToBE_CheckedChanged(object sender, EventArgs e)
+        private void cbSlippageSell_CheckedChanged(object sender, EventArgs e)
         {
-            panelSettings.Find(oe).controls.Find(op).enabled = f7.Checked;
-            fL.Enabled = f7.Checked;
+            panelSettings.Find(displayPanelCond_59).controls.Find(controlEnabledCond_23).enabled = cbSlippageSell.Checked;
+            nudSlippageSell.Enabled = cbSlippageSell.Checked;
         }
 
-        private void chkTab2TrailStart_CheckedChanged(object sender, EventArgs e)
+        private void cbSlippageBuy_CheckedChanged(object sender, EventArgs e)
         {
-            panelSettings.Find(oV).controls.Find(oQ).enabled = fi.Checked;
-            f4.Enabled = fi.Checked;
+            panelSettings.Find(displayPanelCond_60).controls.Find(controlEnabledCond_24).enabled = cbSlippageBuy.Checked;
+            nudSlippageBuy.Enabled = cbSlippageBuy.Checked;
             
         }
 
-        private void chkTab1TrailStart_CheckedChanged(object sender, EventArgs e)
+        private void cbMaxSpreadSell_CheckedChanged(object sender, EventArgs e)
         {
-            panelSettings.Find(os).controls.Find(o9).enabled = fu.Checked;
-            fj.Enabled = fu.Checked;
+            panelSettings.Find(displayPanelCond_61).controls.Find(controlEnabledCond_25).enabled = cbMaxSpreadSell.Checked;
+            nudMaxSpreadSell.Enabled = cbMaxSpreadSell.Checked;
            
         }
 
-        private void chkTab2Partial_CheckedChanged(object sender, EventArgs e)
+        private void cbMaxSpreadBuy_CheckedChanged(object sender, EventArgs e)
         {
-            panelSettings.Find(o4).controls.Find(ok).enabled = fk.Checked;
-            fs.Enabled = fk.Checked;
+            panelSettings.Find(displayPanelCond_62).controls.Find(controlEnabledCond_26).enabled = cbMaxSpreadBuy.Checked;
+            nudMaxSpreadBuy.Enabled = cbMaxSpreadBuy.Checked;
         }
 
-        private void chkTab2TradeComment_CheckedChanged(object sender, EventArgs e)
+        private void cbCommentSell_CheckedChanged(object sender, EventArgs e)
         {
-            panelSettings.Find(oK).controls.Find(oi).enabled = ht.Checked;
-            hK.Enabled = ht.Checked;
+            panelSettings.Find(displayPanelCond_63).controls.Find(controlEnabledCond_27).enabled = cbCommentSell.Checked;
+            tbCommentSell.Enabled = cbCommentSell.Checked;
         }
 
-        private void chkTab1TradeComment_CheckedChanged(object sender, EventArgs e)
+        private void cbCommentBuy_CheckedChanged(object sender, EventArgs e)
         {
-            panelSettings.Find(oD).controls.Find(ot).enabled = hD.Checked;
-            hi.Enabled = hD.Checked;
+            panelSettings.Find(displayPanelCond_64).controls.Find(controlEnabledCond_28).enabled = cbCommentBuy.Checked;
+            tbCommentBuy.Enabled = cbCommentBuy.Checked;
         }
 
         /// <summary>
@@ -156,7 +157,7 @@ namespace VeltaLor
         /// </summary>
         /// <param name="sender">Object sender.</param>
         /// <param name="e">EventArgs e.</param>
-        private void EvTab1PriceLimitSet(object sender, EventArgs e)
+        private void tp2_Click(object sender, EventArgs e)
         {
             this.ActiveControl = null;
         }
@@ -167,7 +168,7 @@ namespace VeltaLor
         /// </summary>
         /// <param name="sender">Object sender.</param>
         /// <param name="e">EventArgs e.</param>
-        private void EvTab1PriceStopSet(object sender, EventArgs e)
+        private void tp1_Click(object sender, EventArgs e)
         {
             this.ActiveControl = null;
         }
@@ -178,7 +179,7 @@ namespace VeltaLor
         /// </summary>
         /// <param name="sender">Object sender.</param>
         /// <param name="e">EventArgs e.</param>
-        private void EvTab1VolumeSet(object sender, EventArgs e)
+        private void frmMainForm_Click(object sender, EventArgs e)
         {
             this.ActiveControl = null;
         }
@@ -189,7 +190,7 @@ namespace VeltaLor
         /// </summary>
         /// <param name="sender">Object sender.</param>
         /// <param name="e">EventArgs e.</param>
-        private void MenuItemAbout_Click(object sender, EventArgs e)
+        private void aboutToolStripMenuItem_Click(object sender, EventArgs e)
         {
             new AboutForm() { TopMost = TopMost }.ShowDialog();
         }
@@ -200,7 +201,7 @@ namespace VeltaLor
         /// </summary>
         /// <param name="sender">Object sender.</param>
         /// <param name="e">EventArgs e.</param>
-        private void MenuItemUserManual_Click(object sender, EventArgs e)
+        private void userManualToolStripMenuItem_Click(object sender, EventArgs e)
         {
             if (System.Globalization.CultureInfo.CurrentCulture.Name == "pl" ||
                 System.Globalization.CultureInfo.CurrentCulture.Name == "pl-PL")
@@ -218,7 +219,7 @@ namespace VeltaLor
         /// </summary>
         /// <param name="sender">Object sender.</param>
         /// <param name="e">EventArgs e.</param>
-        private void MenuItemVideo_Click(object sender, EventArgs e)
+        private void sampleVideoToolStripMenuItem_Click(object sender, EventArgs e)
         {
             System.Diagnostics.Process.Start("https://youtu.be/PSAv9V55MmE");
         }
@@ -228,7 +229,7 @@ namespace VeltaLor
         /// </summary>
         /// <param name="sender">Object sender.</param>
         /// <param name="e">EventArgs e.</param>
-        private void btnCaptureScreen_Click(object sender, EventArgs e)
+        private void btnScreenshot_Click(object sender, EventArgs e)
         {
             try
             {
@@ -284,13 +285,13 @@ namespace VeltaLor
         /// </summary>
         /// <param name="sender">Object sender.</param>
         /// <param name="e">EventArgs e.</param>
-        private void btnAction_Click(object sender, EventArgs e)
+        private void btnView_Click(object sender, EventArgs e)
         {
             //Converts the client location of the button to it's screen coordinates,
             //adds the button height to calculate it's exact coordinates.
             
             
-            cmsMain.Show(new Point(hv.PointToScreen(Point.Empty).X, hv.PointToScreen(Point.Empty).Y + hv.Height));
+            cmsMain.Show(new Point(btnView.PointToScreen(Point.Empty).X, btnView.PointToScreen(Point.Empty).Y + btnView.Height));
         }
 
         /// <summary>
@@ -298,11 +299,11 @@ namespace VeltaLor
         /// </summary>
         /// <param name="sender">Object sender.</param>
         /// <param name="e">EventArgs e.</param>
-        private void btnOptions_Click(object sender, EventArgs e)
+        private void btnTools_Click(object sender, EventArgs e)
         {
             //Converts the client location of the button to it's screen coordinates,
             //adds the button height to calculate it's exact coordinates.
-            cmsTools.Show(new Point(hZ.PointToScreen(Point.Empty).X, hZ.PointToScreen(Point.Empty).Y + hZ.Height));
+            cmsTools.Show(new Point(btnTools.PointToScreen(Point.Empty).X, btnTools.PointToScreen(Point.Empty).Y + btnTools.Height));
         }
 
         /// <summary>
@@ -314,7 +315,7 @@ namespace VeltaLor
         {
             //Converts the client location of the button to it's screen coordinates,
             //adds the button height to calculate it's exact coordinates.
-            h6.Show(new Point(hB.PointToScreen(Point.Empty).X, hB.PointToScreen(Point.Empty).Y + hB.Height));
+            cmsHelp.Show(new Point(btnHelp.PointToScreen(Point.Empty).X, btnHelp.PointToScreen(Point.Empty).Y + btnHelp.Height));
         }
 
         /// <summary>
@@ -322,17 +323,17 @@ namespace VeltaLor
         /// </summary>
         /// <param name="sender">Object sender.</param>
         /// <param name="e">EventArgs e.</param>
-        private void MenuItemHotkeyBehaviour_Click(object sender, EventArgs e)
+        private void orderTableToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (hT.Checked == false)
+            if (orderTableToolStripMenuItem.Checked == false)
             {
                 
-                this.BeginInvoke(new MethodInvoker(oI));
+                this.BeginInvoke(new MethodInvoker(showOrderForm_1));
             }
             else
             {
                 
-                this.BeginInvoke(new MethodInvoker(ow));
+                this.BeginInvoke(new MethodInvoker(hideOrderForm_1));
             }
         }
 
@@ -341,7 +342,7 @@ namespace VeltaLor
         /// </summary>
         /// <param name="sender">Object sender.</param>
         /// <param name="e">EventArgs e.</param>
-        private void MenuItemOptions_Click(object sender, EventArgs e)
+        private void tradeOptionsToolStripMenuItem_Click(object sender, EventArgs e)
         {
 
             new OptionsForm(this) { TopMost = TopMost }.ShowDialog();
@@ -352,7 +353,7 @@ namespace VeltaLor
         /// </summary>
         /// <param name="sender">Object sender.</param>
         /// <param name="e">EventArgs e.</param>
-        private void MenuItemPresetManager_Click(object sender, EventArgs e)
+        private void presetsToolStripMenuItem_Click(object sender, EventArgs e)
         {
             
                 new Presets(this) { TopMost = TopMost }.ShowDialog();
@@ -402,9 +403,9 @@ namespace VeltaLor
         /// </summary> 
         /// <param name="sender">Object sender.</param>
         /// <param name="e">EventArgs e.</param>
-        private void chkPinToChart_CheckedChanged(object sender, EventArgs e)
+        private void cbPin_CheckedChanged(object sender, EventArgs e)
         {
-            if (hr.Checked)
+            if (cbPin.Checked)
             {
                 PinWindowClass.PinWindows(this, frmOrder, ChartHandle);
                
@@ -440,10 +441,10 @@ namespace VeltaLor
         /// </summary>
         /// <param name="sender">Object sender.</param>
         /// <param name="e">EventArgs e.</param>
-        private void cbTab1LotModeSell_SelectedIndexChanged(object sender, EventArgs e)
+        private void cmbLotModeSell_SelectedValueChanged(object sender, EventArgs e)
         {
             
-            int select = hy.SelectedIndex;
+            int select = cmbLotModeSell.SelectedIndex;
             int selectIndex;
             if (select == 0)
                 selectIndex = 0;
@@ -455,48 +456,48 @@ namespace VeltaLor
             {
                 if (Index.tab2LotModeSell == 2)
                 {
-                    decimal calculation = (new decimal(100) * fM.Value) / Convert.ToDecimal(fd.equity);
-                    fM.Value = calculation;
+                    decimal calculation = (new decimal(100) * nudRiskSell.Value) / Convert.ToDecimal(fd.equity);
+                    nudRiskSell.Value = calculation;
                 }
 
-                fM.Maximum = new decimal(100);
-                fM.DecimalPlaces = 1;
-                fM.Increment = Convert.ToDecimal(0.1);
+                nudRiskSell.Maximum = new decimal(100);
+                nudRiskSell.DecimalPlaces = 1;
+                nudRiskSell.Increment = Convert.ToDecimal(0.1);
 
-                if (bp.Items.Contains("Cash")) bp.Items.Remove("Cash");
-                if (fW.Items.Contains("Cash")) fW.Items.Remove("Cash");
+                if (cmbSLTab2.Items.Contains("Cash")) cmbSLTab2.Items.Remove("Cash");
+                if (cmbTPTab2.Items.Contains("Cash")) cmbTPTab2.Items.Remove("Cash");
             }
             else if (select == 2)
             {
-                fM.Maximum = Convert.ToDecimal(fd.equity);
-                fM.DecimalPlaces = 0;
-                fM.Increment = Convert.ToDecimal(10);
+                nudRiskSell.Maximum = Convert.ToDecimal(fd.equity);
+                nudRiskSell.DecimalPlaces = 0;
+                nudRiskSell.Increment = Convert.ToDecimal(10);
 
                 
                 if (Index.tab2LotModeSell == 1)
                 {
                     
-                    fM.Value = (fM.Value * Convert.ToDecimal(fd.equity) ) /  new decimal(100);
+                    nudRiskSell.Value = (nudRiskSell.Value * Convert.ToDecimal(fd.equity) ) /  new decimal(100);
 
                 }
 
-                if (bp.Items.Contains("Cash")) bp.Items.Remove("Cash");
-                if (fW.Items.Contains("Cash")) fW.Items.Remove("Cash");
+                if (cmbSLTab2.Items.Contains("Cash")) cmbSLTab2.Items.Remove("Cash");
+                if (cmbTPTab2.Items.Contains("Cash")) cmbTPTab2.Items.Remove("Cash");
             }
             else
             {
 
-                if (!bp.Items.Contains("Cash") && h3.SelectedIndex == 0) bp.Items.Add("Cash");
+                if (!cmbSLTab2.Items.Contains("Cash") && cmbLotModeBuy.SelectedIndex == 0) cmbSLTab2.Items.Add("Cash");
 
-                if (!fW.Items.Contains("Cash") && h3.SelectedIndex == 0) fW.Items.Add("Cash");
+                if (!cmbTPTab2.Items.Contains("Cash") && cmbLotModeBuy.SelectedIndex == 0) cmbTPTab2.Items.Add("Cash");
               
             }
             
-            panelSettings.Find(oy).controls.Find(o3).enabled = showLotSize;
-            panelSettings.Find(oW).controls.Find(o0).enabled = !showLotSize;
+            panelSettings.Find(displayPanelCond_92).controls.Find(controlEnabledCond_29).enabled = showLotSize;
+            panelSettings.Find(displayPanelCond_93).controls.Find(controlEnabledCond_30).enabled = !showLotSize;
 
-            fM.Enabled = showLotSize;
-            fm.Enabled = !showLotSize;
+            nudRiskSell.Enabled = showLotSize;
+            nudLotSell.Enabled = !showLotSize;
             
             calculateLotFromRisk(fd.bid, fd.ask, fd.equity);
 
@@ -513,9 +514,9 @@ namespace VeltaLor
         /// </summary>
         /// <param name="sender">Object sender.</param>
         /// <param name="e">EventArgs e.</param>
-        private void cbTab1LotModeBuy_SelectedIndexChanged(object sender, EventArgs e)
+        private void cmbLotModeBuy_SelectedValueChanged(object sender, EventArgs e)
         {
-            int select = h3.SelectedIndex;
+            int select = cmbLotModeBuy.SelectedIndex;
             int selectIndex;
             if (select == 0)
                 selectIndex = 0;
@@ -527,45 +528,45 @@ namespace VeltaLor
             {
                 if (Index.tab2LotModeBuy == 2)
                 {
-                    decimal calculation = (new decimal(100) * f9.Value) / Convert.ToDecimal(fd.equity);
-                    f9.Value = calculation;
+                    decimal calculation = (new decimal(100) * nudRiskBuy.Value) / Convert.ToDecimal(fd.equity);
+                    nudRiskBuy.Value = calculation;
                 }
 
-                f9.Maximum = new decimal(100);
-                f9.DecimalPlaces = 1;
-                f9.Increment = Convert.ToDecimal(0.1);
+                nudRiskBuy.Maximum = new decimal(100);
+                nudRiskBuy.DecimalPlaces = 1;
+                nudRiskBuy.Increment = Convert.ToDecimal(0.1);
 
-                if (bp.Items.Contains("Cash")) bp.Items.Remove("Cash");
-                if (fW.Items.Contains("Cash")) fW.Items.Remove("Cash");
+                if (cmbSLTab2.Items.Contains("Cash")) cmbSLTab2.Items.Remove("Cash");
+                if (cmbTPTab2.Items.Contains("Cash")) cmbTPTab2.Items.Remove("Cash");
             }
             else if (select == 2)
             {
-                f9.Maximum = Convert.ToDecimal(fd.equity);
-                f9.DecimalPlaces = 0;
-                f9.Increment = Convert.ToDecimal(10);
+                nudRiskBuy.Maximum = Convert.ToDecimal(fd.equity);
+                nudRiskBuy.DecimalPlaces = 0;
+                nudRiskBuy.Increment = Convert.ToDecimal(10);
 
                 
                 if (Index.tab2LotModeBuy == 1)
                 {
 
-                    f9.Value = (f9.Value * Convert.ToDecimal(fd.equity)) / new decimal(100);
+                    nudRiskBuy.Value = (nudRiskBuy.Value * Convert.ToDecimal(fd.equity)) / new decimal(100);
 
                 }
-                if (bp.Items.Contains("Cash")) bp.Items.Remove("Cash");
-                if (fW.Items.Contains("Cash")) fW.Items.Remove("Cash");
+                if (cmbSLTab2.Items.Contains("Cash")) cmbSLTab2.Items.Remove("Cash");
+                if (cmbTPTab2.Items.Contains("Cash")) cmbTPTab2.Items.Remove("Cash");
             }
             else
             {
 
-                if (!bp.Items.Contains("Cash") && hy.SelectedIndex == 0) bp.Items.Add("Cash");
+                if (!cmbSLTab2.Items.Contains("Cash") && cmbLotModeSell.SelectedIndex == 0) cmbSLTab2.Items.Add("Cash");
 
-                if (!fW.Items.Contains("Cash") && hy.SelectedIndex == 0) fW.Items.Add("Cash");
+                if (!cmbTPTab2.Items.Contains("Cash") && cmbLotModeSell.SelectedIndex == 0) cmbTPTab2.Items.Add("Cash");
             }
             
-            panelSettings.Find(og).controls.Find(od).enabled = showLotSize;
-            panelSettings.Find(oM).controls.Find(oS).enabled = !showLotSize;
-            f9.Enabled = showLotSize;
-            fw.Enabled = !showLotSize;
+            panelSettings.Find(displayPanelCond_94).controls.Find(controlEnabledCond_31).enabled = showLotSize;
+            panelSettings.Find(displayPanelCond_95).controls.Find(controlEnabledCond_32).enabled = !showLotSize;
+            nudRiskBuy.Enabled = showLotSize;
+            nudLotBuy.Enabled = !showLotSize;
             calculateLotFromRisk(fd.bid, fd.ask, fd.equity);
 
             //Store previous value for Percent equity calculation conversion purposes.
@@ -585,9 +586,9 @@ namespace VeltaLor
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing && ou != null)
+            if (disposing && components != null)
             {
-                ou.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

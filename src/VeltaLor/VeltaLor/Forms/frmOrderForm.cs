@@ -1,0 +1,119 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace VeltaLor
+{
+    /// <summary>
+    /// Order table: the open orders of the panel, with their edit, break-even, partial close, close and reverse buttons
+    /// </summary>
+    public class frmOrderForm : Form
+    {
+        private readonly frmMainForm owner;
+        private DataGridView dgvOrders;
+
+        public frmOrderForm(frmMainForm owner)
+        {
+            this.owner = owner;
+
+            dgvOrders = new DataGridView();
+            dgvOrders.Name = "dgvOrders";
+            dgvOrders.Dock = DockStyle.Fill;
+            dgvOrders.AllowUserToAddRows = false;
+            dgvOrders.AllowUserToDeleteRows = false;
+            dgvOrders.RowHeadersVisible = false;
+            dgvOrders.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
+            dgvOrders.Columns.AddRange(new DataGridViewColumn[] {
+                textColumn("columnTicket", "Ticket", true),
+                textColumn("columnType", "Type", true),
+                buttonColumn("columnRev", "Rev"),
+                textColumn("columnLot", "Lot", true),
+                textColumn("columnPrice", "Price", true),
+                buttonColumn("columnEdit", "SL/TP"),
+                textColumn("columnOpenPrice", "Open price", true),
+                textColumn("columnStopLoss", "SL", true),
+                textColumn("columnTakeProfit", "TP", true),
+                textColumn("columnBreakEven", "BE points", false),
+                buttonColumn("columnBreakEvenButton", "BE"),
+                textColumn("columnPartialClosePercent", "Close %", false),
+                buttonColumn("columnPartialClose", "Partial close"),
+                buttonColumn("columnClose", "Close")});
+            dgvOrders.CellContentClick += new DataGridViewCellEventHandler(dgvOrders_CellContentClick);
+            dgvOrders.CellFormatting += new DataGridViewCellFormattingEventHandler(dgvOrders_CellFormatting);
+
+            ClientSize = new Size(760, 160);
+            ControlBox = false;
+            Controls.Add(dgvOrders);
+            Name = "frmOrderForm";
+            ShowInTaskbar = false;
+            Text = owner.instrument + " - " + owner.magic + " orders";
+            TopMost = owner.TopMost;
+        }
+
+        private static DataGridViewColumn textColumn(string name, string header, bool readOnly)
+        {
+            DataGridViewTextBoxColumn column = new DataGridViewTextBoxColumn();
+            column.Name = name;
+            column.HeaderText = header;
+            column.ReadOnly = readOnly;
+            column.SortMode = DataGridViewColumnSortMode.NotSortable;
+            return column;
+        }
+
+        private static DataGridViewColumn buttonColumn(string name, string header)
+        {
+            DataGridViewButtonColumn column = new DataGridViewButtonColumn();
+            column.Name = name;
+            column.HeaderText = header;
+            return column;
+        }
+
+        private void dgvOrders_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            //an order that is not being edited shows Edit on its button
+            if (e.RowIndex >= 0 && e.ColumnIndex == dgvOrders.Columns["columnEdit"].Index && Convert.ToString(e.Value) == "")
+                e.Value = "Edit";
+        }
+
+        private void dgvOrders_CellContentClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex < 0) return;
+            dgvOrders.EndEdit();
+            DataGridViewRow row = dgvOrders.Rows[e.RowIndex];
+            string column = dgvOrders.Columns[e.ColumnIndex].Name;
+
+            if (column == "columnEdit")
+            {
+                bool editing = Convert.ToString(row.Cells["columnEdit"].Value) == "Confirm";
+                if (editing)
+                {
+                    OrderAction modify = queueAction(row, "sl", Convert.ToDouble(row.Cells["columnStopLoss"].Value));
+                    modify.actions.Add("tp", Convert.ToDouble(row.Cells["columnTakeProfit"].Value));
+                }
+                row.Cells["columnEdit"].Value = editing ? "" : "Confirm";
+                row.Cells["columnStopLoss"].ReadOnly = editing;
+                row.Cells["columnTakeProfit"].ReadOnly = editing;
+            }
+            else if (column == "columnBreakEvenButton")
+                queueAction(row, "breakeven", Convert.ToDouble(row.Cells["columnBreakEven"].Value));
+            else if (column == "columnPartialClose")
+                queueAction(row, "partialclose", Convert.ToDouble(row.Cells["columnPartialClosePercent"].Value));
+            else if (column == "columnClose")
+                queueAction(row, "close", 0);
+            else if (column == "columnRev")
+                queueAction(row, "reverse", 0);
+        }
+
+        /// <summary>
+        /// Queue an action on the order of the row for the terminal (getAction)
+        /// </summary>
+        private OrderAction queueAction(DataGridViewRow row, string action, double value)
+        {
+            OrderAction orderAction = new OrderAction();
+            orderAction.ticket = Convert.ToInt32(row.Cells["columnTicket"].Value);
+            orderAction.actions.Add(action, value);
+            owner.lOrderActions.Add(orderAction);
+            return orderAction;
+        }
+    }
+}
