@@ -18,7 +18,7 @@ namespace VeltaLor
             InitializeComponent();
 
             this.owner = frmMainForm;   //get access to main Form
-            tbOptions.ItemSize = new Size(tbOptions.Width / tbOptions.TabCount, 0);
+            tbOptions.ItemSize = new Size(tbOptions.Width / tbOptions.TabCount, tbOptions.ItemSize.Height);
 
             this.loadSLTPManagement(); //load the values from main Form
             loadPartialClose();

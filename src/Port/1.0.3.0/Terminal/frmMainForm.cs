@@ -617,7 +617,7 @@ namespace VeltaLor {
         }
         
         private void initDisplayPanels() {
-            tcMain.ItemSize = new Size(tcMain.Width / tcMain.TabCount, 0);
+            tcMain.ItemSize = new Size(tcMain.Width / tcMain.TabCount, tcMain.ItemSize.Height);
             DisplayPanelComparer dpc = new DisplayPanelComparer();
             panelSettings.Sort(dpc);
 
