@@ -104,6 +104,18 @@ namespace VeltaLor.Tests
             return (T)form.Invoke(read);
         }
 
+        /// <summary>Picks a menu item as a user does; a dialog it opens runs on the panel's thread</summary>
+        public void Menu(ContextMenuStrip menu, string item)
+        {
+            form.BeginInvoke(new Action(() => menu.Items[item].PerformClick()));
+        }
+
+        /// <summary>A key pressed on the panel</summary>
+        public void Key(Keys keys)
+        {
+            Do(() => typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { new KeyEventArgs(keys) }));
+        }
+
         public void Click(string button)
         {
             Do(() => Control<Button>(button).PerformClick());
@@ -115,6 +127,14 @@ namespace VeltaLor.Tests
             if (!thread.IsAlive) return;
             form.BeginInvoke(new Action(() => form.Close()));
             Wait.Until(() => !thread.IsAlive);
+        }
+    }
+
+    static class Find
+    {
+        public static T In<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true)[0];
         }
     }
 

@@ -623,7 +623,6 @@ namespace VeltaLor
             // 
             // dgvPartialClose
             // 
-            this.dgvPartialClose.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
             this.dgvPartialClose.BackgroundColor = System.Drawing.SystemColors.Control;
             this.dgvPartialClose.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dgvPartialClose.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
@@ -631,6 +630,7 @@ namespace VeltaLor
             this.points,
             this.percent,
             this.SLTP});
+            this.dgvPartialClose.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
             this.dgvPartialClose.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dgvPartialClose.Location = new System.Drawing.Point(3, 3);
             this.dgvPartialClose.Name = "dgvPartialClose";

@@ -18,7 +18,7 @@ namespace VeltaLor
             InitializeComponent();
 
             this.owner = frmMainForm;   //get access to main Form
-            tbOptions.ItemSize = new Size(tbOptions.Width / tbOptions.TabCount, tbOptions.ItemSize.Height);
+            tbOptions.ItemSize = new Size(tbOptions.Width / tbOptions.TabCount, tbOptions.Font.Height + 5);
 
             this.loadSLTPManagement(); //load the values from main Form
             loadPartialClose();

@@ -617,7 +617,7 @@ namespace VeltaLor {
         }
         
         private void initDisplayPanels() {
-            tcMain.ItemSize = new Size(tcMain.Width / tcMain.TabCount, tcMain.ItemSize.Height);
+            tcMain.ItemSize = new Size(tcMain.Width / tcMain.TabCount, tcMain.Font.Height + 5);
             DisplayPanelComparer dpc = new DisplayPanelComparer();
             panelSettings.Sort(dpc);
 
