@@ -10,7 +10,7 @@ namespace VeltaLor.Tests
     public class OptionsTests
     {
         /// <summary>Opens Tools > Trade Options, acts in it and saves</summary>
-        static void Options(Panel p, Action<OptionsForm> act)
+        internal static void Options(Panel p, Action<OptionsForm> act)
         {
             Task<Form> dialog = Dialogs.On<OptionsForm>(f =>
             {
