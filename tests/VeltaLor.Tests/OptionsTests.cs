@@ -51,7 +51,13 @@ namespace VeltaLor.Tests
                     tabs.SelectedIndex = 1;
                     DataGridView grid = Find.In<DataGridView>(f, "dgvPartialClose");
                     grid.Rows[0].Cells["use"].Value = true;
-                    grid.Rows[0].Cells["points"].Value = 200;
+                    grid.CurrentCell = grid.Rows[0].Cells["points"];
+                    grid.BeginEdit(true);
+                    NumericUpDown editor = (NumericUpDown)grid.EditingControl;
+                    Assert.Equal(-9999m, editor.Minimum);
+                    Assert.Equal(9999m, editor.Maximum);
+                    editor.Value = 200;
+                    grid.EndEdit();
                     grid.Rows[0].Cells["percent"].Value = 50;
 
                     Find.In<CheckBox>(f, "cbCloseOrders").Checked = true;

@@ -178,7 +178,8 @@ namespace VeltaLor.Tests
                     return found != null;
                 }, milliseconds);
                 Wait.Shown(found);
-                found.Invoke(new Action(() => act(found)));
+                // a failed check closes the dialog, so that the panel behind it can close and the failure shows
+                found.Invoke(new Action(() => { try { act(found); } catch { found.Close(); throw; } }));
                 return found;
             });
         }

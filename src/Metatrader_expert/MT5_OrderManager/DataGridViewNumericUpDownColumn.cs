@@ -26,7 +26,7 @@ namespace DataGridViewNumericUpDownElements
 
         public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
         {
-            base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
+            // not the text box cell's own initialization: Mono's puts a text box in place of the editing control
             NumericUpDown control = (NumericUpDown)DataGridView.EditingControl;
             DataGridViewNumericUpDownColumn column = (DataGridViewNumericUpDownColumn)OwningColumn;
             control.Minimum = column.Minimum;
