@@ -43,11 +43,14 @@ if (terminals.ContainsKey(symbol + magic))
 {if (terminals[symbol + magic].isClosed){terminals.Remove(symbol + magic);}else{MessageBox.Show("RalsaNix Trade Manager is already opened on symbol " + symbol + " and with magic number " + magic + ".\nPlease select different symbol or magic number.");
 return -1;}
 }
-frmMainForm f = new frmMainForm(symbol, magic, style, riskper, spread_threshold, rr, slTp, gsltsvalue, pnumb,ppips,limitorder1,limitorder2,sltrailing);
-Thread t = new Thread(f.showMyForm);
+frmMainForm f = null;
+ManualResetEvent created = new ManualResetEvent(false);
+//the panel is created on the thread that shows it: Mono gives its menus their windows when they are constructed
+Thread t = new Thread(() => { f = new frmMainForm(symbol, magic, style, riskper, spread_threshold, rr, slTp, gsltsvalue, pnumb,ppips,limitorder1,limitorder2,sltrailing); created.Set(); f.showMyForm(); });
+t.Start();
+created.WaitOne();
 FormSet set = new FormSet(f,t);
 set.isClosed=false;
-set.oThread.Start();
 terminals.Add(symbol+magic,set);
 }
 }

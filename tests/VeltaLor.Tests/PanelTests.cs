@@ -243,6 +243,14 @@ namespace VeltaLor.Tests
         {
             using (Panel p = Terminal.Open())
             {
+                // the menus are the panel's own: its thread draws them and takes their clicks
+                foreach (string button in new[] { "btnView", "btnTools", "btnHelp" })
+                    p.Click(button);
+                foreach (string menu in new[] { "cmsMain", "cmsTools", "cmsHelp", "cmsTab1", "cmsTab2" })
+                    Assert.False(p.Get(() => p.Field<ContextMenuStrip>(menu).InvokeRequired), menu);
+                Assert.True(p.Get(() => p.Field<ContextMenuStrip>("cmsHelp").Visible));
+                p.Do(() => p.Field<ContextMenuStrip>("cmsHelp").Close());
+
                 Button closeAll = p.Control<Button>("btnCloseAll");
                 int height = p.Get(() => p.form.Height);
                 p.Do(() => p.form.cmsMain.Items["showCloseAllcmsMain"].PerformClick());
