@@ -25,6 +25,13 @@ namespace VeltaLor.Tests
                 .Invoke(grid, new object[] { new DataGridViewCellEventArgs(grid.Columns[column].Index, row) }));
         }
 
+        /// <summary>A user's F2 on the cell: makes it the current cell and opens its editor</summary>
+        static bool BeginEdit(DataGridView grid, int row, string column)
+        {
+            grid.CurrentCell = grid.Rows[row].Cells[column];
+            return grid.BeginEdit(true);
+        }
+
         static object Cell(Panel p, DataGridView grid, int row, string column)
         {
             return p.Get(() => grid.Rows[row].Cells[column].Value);
@@ -68,11 +75,16 @@ namespace VeltaLor.Tests
                 Assert.Equal(1.101, Convert.ToDouble(Cell(p, grid, 0, "columnPrice")));
                 Assert.Equal(8.0, Convert.ToDouble(Cell(p, grid, 0, "columnClose")));
 
-                // Edit: SL and TP are left alone by the terminal until Confirm
+                // Edit: SL and TP take typed values, and are left alone by the terminal, until Confirm
+                Assert.False(p.Get(() => BeginEdit(grid, 1, "columnStopLoss")));
                 Press(p, grid, 1, "columnEdit");
                 Assert.Equal("Confirm", Cell(p, grid, 1, "columnEdit"));
-                Assert.False(p.Get(() => grid.Rows[1].Cells["columnStopLoss"].ReadOnly));
-                p.Do(() => grid.Rows[1].Cells["columnStopLoss"].Value = 1.10050m);
+                p.Do(() =>
+                {
+                    Assert.True(BeginEdit(grid, 1, "columnStopLoss"));
+                    grid.EditingControl.Text = "1.10050";
+                    Assert.True(grid.EndEdit());
+                });
                 Sync(p, buy, sell);
                 Assert.Equal(1.1005, Convert.ToDouble(Cell(p, grid, 1, "columnStopLoss")));
                 Press(p, grid, 1, "columnEdit");

@@ -31,8 +31,8 @@ namespace VeltaLor
                 textColumn("columnPrice", "Price", true),
                 buttonColumn("columnEdit", "SL/TP"),
                 textColumn("columnOpenPrice", "Open price", true),
-                textColumn("columnStopLoss", "SL", true),
-                textColumn("columnTakeProfit", "TP", true),
+                textColumn("columnStopLoss", "SL", false),
+                textColumn("columnTakeProfit", "TP", false),
                 textColumn("columnBreakEven", "BE points", false),
                 buttonColumn("columnBreakEvenButton", "BE"),
                 textColumn("columnPartialClosePercent", "Close %", false),
@@ -40,6 +40,7 @@ namespace VeltaLor
                 buttonColumn("columnClose", "Close")});
             dgvOrders.CellContentClick += new DataGridViewCellEventHandler(dgvOrders_CellContentClick);
             dgvOrders.CellFormatting += new DataGridViewCellFormattingEventHandler(dgvOrders_CellFormatting);
+            dgvOrders.RowsAdded += new DataGridViewRowsAddedEventHandler(dgvOrders_RowsAdded);
 
             ClientSize = new Size(760, 160);
             ControlBox = false;
@@ -73,6 +74,16 @@ namespace VeltaLor
             //an order that is not being edited shows Edit on its button
             if (e.RowIndex >= 0 && e.ColumnIndex == dgvOrders.Columns["columnEdit"].Index && Convert.ToString(e.Value) == "")
                 e.Value = "Edit";
+        }
+
+        private void dgvOrders_RowsAdded(object sender, DataGridViewRowsAddedEventArgs e)
+        {
+            //SL and TP take typed values only between Edit and Confirm (Mono keeps a cell of a read-only column read-only)
+            for (int i = e.RowIndex; i < e.RowIndex + e.RowCount; i++)
+            {
+                dgvOrders.Rows[i].Cells["columnStopLoss"].ReadOnly = true;
+                dgvOrders.Rows[i].Cells["columnTakeProfit"].ReadOnly = true;
+            }
         }
 
         private void dgvOrders_CellContentClick(object sender, DataGridViewCellEventArgs e)
