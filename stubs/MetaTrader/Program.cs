@@ -2,7 +2,8 @@
 // It loads VeltaLor.dll and calls its exports (the private static methods of X.TerminalServer) by
 // reflection, as MT4 calls them through the DLL's export table, and does the EA's part and no more:
 // quotes in, the panel's buttons polled, orders kept in its own list, order-table actions carried out.
-//   mono MetaTrader.exe [SYMBOL] [MAGIC]          (defaults EURUSD and 1)
+//   mono MetaTrader.exe [SYMBOL] [MAGIC] [tester] (defaults EURUSD and 1; tester: as MT4's Strategy Tester, the panel
+//                                                  is opened with isTesting and testerSpeed is called after each tick)
 // Commands, one a line on standard input:
 //   tick BID ASK                 a new quote
 //   call EXPORT [ARGS...]        calls that export with symbol and magic put first, prints its answer
@@ -31,6 +32,7 @@ static class Program
     static Type server;
     static string symbol = "EURUSD";
     static int magic = 1;
+    static bool testing;
     static double bid = 1.10000, ask = 1.10020;
     static readonly List<SimOrder> orders = new List<SimOrder>();
     static int nextTicket = 1;
@@ -39,13 +41,14 @@ static class Program
     {
         if (args.Length > 0) symbol = args[0];
         if (args.Length > 1) magic = int.Parse(args[1]);
+        testing = args.Length > 2 && args[2] == "tester";
         Assembly dll = Assembly.LoadFrom(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "VeltaLor.dll"));
         server = dll.GetType("X.TerminalServer");
 
         int validity = (int)Invoke("CheckValidity", "12345", "Demo Broker", "demo", "donotUpdate");
         Console.WriteLine("CheckValidity: " + validity);
         if (validity == -1) return 1;
-        Console.WriteLine("openWindow: " + Export("openWindow", digits, point, 0.01, 100.0, false, pointValue, 0, "", bid, ask, balance));
+        Console.WriteLine("openWindow: " + Export("openWindow", digits, point, 0.01, 100.0, testing, pointValue, 0, "", bid, ask, balance));
 
         BlockingCollection<string> input = new BlockingCollection<string>();
         Thread reader = new Thread(() => { string line; while ((line = Console.ReadLine()) != null) input.Add(line); });
@@ -125,6 +128,7 @@ static class Program
         List<SimOrder> market = orders.Where(IsMarket).ToList();
         Export("setData", bid, ask, DateTime.Now.ToString("HH:mm:ss"), market.Sum(Profit), (int)market.Sum(ProfitPoints),
             Math.Round(market.Sum(o => o.lots), 2), market.Count, Equity(), 1.0);
+        if (testing) Console.WriteLine("testerSpeed: " + Export("testerSpeed"));
     }
 
     /// <summary>The EA's timer: buttons, order-table actions, orders fed back to the panel</summary>

@@ -273,5 +273,31 @@ namespace VeltaLor.Tests
                 Assert.False(p.Get(() => p.form.TopMost));
             }
         }
+
+        [Fact]
+        public void TesterSpeedIsOfferedInTheTesterAndPacesItsQuotes()
+        {
+            using (Panel p = Terminal.Open())
+                Assert.False(p.Get(() => p.form.cmsMain.Items["showTesterSpeedcmsMain"].Available));
+
+            using (Panel p = Terminal.Open(true))
+            {
+                TrackBar speed = p.Control<TrackBar>("tbSpeed");
+                Assert.True(p.Get(() => p.form.cmsMain.Items["showTesterSpeedcmsMain"].Available));
+                Assert.True(p.Get(() => speed.Visible));
+                p.Do(() => speed.Value = 10);
+                Assert.Equal(10, p.Export("testerSpeed"));
+
+                // at the highest speed only every 1000th quote is drawn
+                p.Tick(1.10000, 1.10020, time: "12:00:01");
+                Assert.NotEqual("12:00:01", p.Get(() => p.Control<Label>("lblLastTick").Text));
+                p.Do(() => speed.Value = 0);
+                p.Tick(1.10000, 1.10020, time: "12:00:02");
+                Assert.Equal("12:00:02", p.Get(() => p.Control<Label>("lblLastTick").Text));
+
+                p.Do(() => p.form.cmsMain.Items["showTesterSpeedcmsMain"].PerformClick());
+                Assert.False(p.Get(() => speed.Visible));
+            }
+        }
     }
 }

@@ -43,12 +43,12 @@ namespace VeltaLor.Tests
             return (frmMainForm)set.GetType().GetField("myForm").GetValue(set);
         }
 
-        /// <summary>Opens a panel on a new symbol (bid 1.10000, ask 1.10020, equity 10000) and waits until it shows</summary>
-        public static Panel Open()
+        /// <summary>Opens a panel on a new symbol (bid 1.10000, ask 1.10020, equity 10000), in the Strategy Tester when testing, and waits until it shows</summary>
+        public static Panel Open(bool testing = false)
         {
             Licence.Accept();
             string symbol = "SYM" + Interlocked.Increment(ref symbols);
-            Assert.Equal(1, Export(symbol, "openWindow", 5, 0.00001, 0.01, 100.0, false, 1.0, 0, "", 1.10000, 1.10020, 10000.0));
+            Assert.Equal(1, Export(symbol, "openWindow", 5, 0.00001, 0.01, 100.0, testing, 1.0, 0, "", 1.10000, 1.10020, 10000.0));
             frmMainForm form = Form(symbol);
             Wait.Shown(form);
             return new Panel(symbol, form);
