@@ -215,6 +215,18 @@ namespace VeltaLor.Tests
                 Assert.Equal(200m, p.Get(() => risk.Value));
                 p.Do(() => risk.Value = 100);
                 Assert.Equal(0.5m, p.Get(() => lot.Value));
+
+                // quoted in another currency (2 account units to one): each side's lot is converted as the terminal's is
+                p.Do(() => p.Export("setData", 1.10000, 1.10020, "12:00:00", 0.0, 0, 0.0, 0, 10000.0, 2.0));
+                p.Do(() =>
+                {
+                    p.Control<TabControl>("tcMain").SelectedIndex = 1;
+                    p.Control<ComboBox>("cmbLotModeSell").SelectedIndex = 1;
+                    p.Control<ComboBox>("cmbLotModeBuy").SelectedIndex = 1;
+                });
+                Assert.Equal(1.0, p.Export("getLotSize", 100, 10000.0, 1.0, 0));   // 2 % of 10000 over 100 points at 2
+                Assert.Equal(1.0m, p.Get(() => p.Control<NumericUpDown>("nudLotSell").Value));
+                Assert.Equal(1.0m, p.Get(() => p.Control<NumericUpDown>("nudLotBuy").Value));
             }
         }
 

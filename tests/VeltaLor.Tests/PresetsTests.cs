@@ -52,16 +52,28 @@ namespace VeltaLor.Tests
                     p.Control<NumericUpDown>("nudSL").Value = 50;
                     p.Control<TabPage>("tp2").ContextMenuStrip.Items["tsmiShowPreview"].PerformClick();
                 });
+                // pending prices above 100 on the Both sides tab, as on a yen pair
+                p.Tick(150.000, 150.020);
+                p.Do(() =>
+                {
+                    p.Control<ComboBox>("cmbPendingTab2").SelectedIndex = 1;
+                    p.Control<NumericUpDown>("nudPendingSell").Value = 150.5m;
+                    p.Control<NumericUpDown>("nudPendingBuy").Value = 150.7m;
+                });
                 Presets(p, f => Save(f, "Scalp"));
                 Assert.Contains("Scalp", StoredSettings());
                 Assert.Equal("Scalp", p.Export("getCurrentSettingsName"));
                 Assert.Equal(1, p.Export("getButtonAction", 7));
             }
 
+            Task<string> loadFailed = Dialogs.Answer("Ok", 3000);
             using (Panel p = Terminal.Open())
             {
-                // a new panel starts on the preset in use
+                // a new panel starts on the preset in use, all of it loaded
+                Assert.Throws<AggregateException>(() => loadFailed.Result);
                 Assert.Equal(0.5m, p.Get(() => p.Control<NumericUpDown>("nudLot").Value));
+                Assert.Equal(150.5m, p.Get(() => p.Control<NumericUpDown>("nudPendingSell").Value));
+                Assert.Equal(150.7m, p.Get(() => p.Control<NumericUpDown>("nudPendingBuy").Value));
                 Presets(p, f => Load(f, "Default"));
                 Assert.Equal(0.1m, p.Get(() => p.Control<NumericUpDown>("nudLot").Value));
                 Assert.True(p.Get(() => p.Control<CheckBox>("cbPreview").Visible));

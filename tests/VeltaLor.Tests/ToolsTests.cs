@@ -18,6 +18,22 @@ namespace VeltaLor.Tests
             Directory.CreateDirectory(folder);
             using (Panel p = Terminal.Open())
             {
+                // Choose browses on a thread of its own; the folder picked is written into the options on theirs
+                bool? writtenOnItsThread = null;
+                Task<Form> browser = Dialogs.On(f => f.Text == "Browse For Folder", f => f.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick());
+                Task<Form> options = Dialogs.On<OptionsForm>(f =>
+                {
+                    TextBox folderBox = Find.In<TextBox>(f, "tbScreenshotFolderName");
+                    folderBox.TextChanged += (s, e) => writtenOnItsThread = !folderBox.InvokeRequired;
+                    Find.In<TabControl>(f, "tbOptions").SelectedIndex = 4;
+                    Find.In<Button>(f, "btnChooseScreenshotFolder").PerformClick();
+                });
+                p.Menu(p.form.cmsTools, "tradeOptionsToolStripMenuItem");
+                browser.Wait();
+                Wait.Until(() => writtenOnItsThread != null);
+                options.Result.Invoke(new Action(() => options.Result.Close()));
+                Assert.True(writtenOnItsThread);
+
                 OptionsTests.Options(p, f =>
                 {
                     Find.In<RadioButton>(f, "rbScreenshotWindow").Checked = true;

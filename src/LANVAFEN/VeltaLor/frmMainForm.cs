@@ -120,7 +120,7 @@ namespace VeltaLor
                         decimal riskValue = nudRiskSell.Value;
                         riskBox.SelectionStart = riskCaret;
                         double riskPercent = cmbLotModeSell.SelectedIndex == 1 ? Convert.ToDouble(riskValue) : 100.0 * Convert.ToDouble(riskValue) / equity;
-                        nudLotSell.Value = Math.Max(Math.Min(Convert.ToDecimal(equity * riskPercent * 0.01 / (points * pointValue)), nudLotSell.Maximum), Convert.ToDecimal(minLot));
+                        nudLotSell.Value = Math.Max(Math.Min(Convert.ToDecimal(equity * riskPercent * 0.01 / (fd.getBaseCurrencyTicker(convertCFD) * points * pointValue)), nudLotSell.Maximum), Convert.ToDecimal(minLot));
                     }
                 }
                 if (cmbLotModeBuy.SelectedIndex > 0)
@@ -171,7 +171,7 @@ namespace VeltaLor
                         decimal riskValue = nudRiskBuy.Value;
                         riskBox.SelectionStart = riskCaret;
                         double riskPercent = cmbLotModeBuy.SelectedIndex == 1 ? Convert.ToDouble(riskValue) : 100.0 * Convert.ToDouble(riskValue) / equity;
-                        nudLotBuy.Value = Math.Max(Math.Min(Convert.ToDecimal(equity * riskPercent * 0.01 / (points * pointValue)), nudLotBuy.Maximum), Convert.ToDecimal(minLot));
+                        nudLotBuy.Value = Math.Max(Math.Min(Convert.ToDecimal(equity * riskPercent * 0.01 / (fd.getBaseCurrencyTicker(convertCFD) * points * pointValue)), nudLotBuy.Maximum), Convert.ToDecimal(minLot));
                     }
                 }
             }

@@ -431,9 +431,12 @@ namespace VeltaLor
             FolderBrowserDialog choofdlog = new FolderBrowserDialog();            
             DialogResult myresult = choofdlog.ShowDialog();
 
-            if (myresult == DialogResult.OK)
+            if (myresult == DialogResult.OK && this.IsHandleCreated)
             {
-                this.tbScreenshotFolderName.Text = choofdlog.SelectedPath;
+                this.BeginInvoke((MethodInvoker)delegate
+                {
+                    this.tbScreenshotFolderName.Text = choofdlog.SelectedPath;
+                });
             }
         }
     }

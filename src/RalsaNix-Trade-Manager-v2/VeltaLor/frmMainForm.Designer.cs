@@ -995,6 +995,11 @@ namespace VeltaLor
             // 
             this.nudPendingBuy.DecimalPlaces = 5;
             this.nudPendingBuy.Location = new System.Drawing.Point(274, 149);
+            this.nudPendingBuy.Maximum = new decimal(new int[] {
+            99999,
+            0,
+            0,
+            0});
             this.nudPendingBuy.Name = "nudPendingBuy";
             this.nudPendingBuy.Size = new System.Drawing.Size(65, 20);
             this.nudPendingBuy.TabIndex = 63;
@@ -1203,6 +1208,11 @@ namespace VeltaLor
             // 
             this.nudPendingSell.DecimalPlaces = 5;
             this.nudPendingSell.Location = new System.Drawing.Point(69, 150);
+            this.nudPendingSell.Maximum = new decimal(new int[] {
+            99999,
+            0,
+            0,
+            0});
             this.nudPendingSell.Name = "nudPendingSell";
             this.nudPendingSell.Size = new System.Drawing.Size(65, 20);
             this.nudPendingSell.TabIndex = 28;
