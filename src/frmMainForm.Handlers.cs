@@ -13,7 +13,7 @@ namespace VeltaLor
         private void cbSlippage_CheckedChanged(object sender, EventArgs e)
         {
             //Check if checkbox and input control on current display mode are enabled and toggle their disabled status.
-            panelSettings.Find(displayPanelCond_44).controls.Find(controlEnabledCond_8).enabled = cbSlippage.Checked;
+            panelSettings.Find(isSlippagePanel).controls.Find(isNudSlippage).enabled = cbSlippage.Checked;
             nudSlippage.Enabled = cbSlippage.Checked;
         }
 
@@ -22,7 +22,7 @@ namespace VeltaLor
         private void cbMaxSpread_CheckedChanged(object sender, EventArgs e)
         {
             //Check if checkbox and input control on current display mode are enabled and toggle their disabled status.
-            panelSettings.Find(displayPanelCond_45).controls.Find(controlEnabledCond_9).enabled = cbMaxSpread.Checked;
+            panelSettings.Find(isMaxSpreadPanel).controls.Find(isNudMaxSpread).enabled = cbMaxSpread.Checked;
             nudMaxSpread.Enabled = cbMaxSpread.Checked;
         }
 
@@ -31,7 +31,7 @@ namespace VeltaLor
         private void cbComment_CheckedChanged(object sender, EventArgs e)
         {
             //Check if checkbox and input control on current display mode are enabled and toggle their disabled status.
-            panelSettings.Find(displayPanelCond_46).controls.Find(controlEnabledCond_10).enabled = cbComment.Checked;
+            panelSettings.Find(isCommentPanel).controls.Find(isTbComment).enabled = cbComment.Checked;
             tbComment.Enabled = cbComment.Checked;
         }
 
@@ -52,8 +52,8 @@ namespace VeltaLor
         private void cbPendingSell_CheckedChanged(object sender, EventArgs e)
         {
 
-            panelSettings.Find(displayPanelCond_47).controls.Find(controlEnabledCond_11).enabled = cbPendingSell.Checked;
-            panelSettings.Find(displayPanelCond_48).controls.Find(controlEnabledCond_12).enabled = cbPendingSell.Checked || cbPendingBuy.Checked;
+            panelSettings.Find(isPendingPanelTab2).controls.Find(isNudPendingSell).enabled = cbPendingSell.Checked;
+            panelSettings.Find(isPendingPanelTab2).controls.Find(isCmbPendingTab2).enabled = cbPendingSell.Checked || cbPendingBuy.Checked;
 
             nudPendingSell.Enabled = cbPendingSell.Checked;
             cmbPendingTab2.Enabled = cbPendingSell.Checked || cbPendingBuy.Checked;
@@ -63,8 +63,8 @@ namespace VeltaLor
         private void cbPendingBuy_CheckedChanged(object sender, EventArgs e)
         {
 
-            panelSettings.Find(displayPanelCond_49).controls.Find(controlEnabledCond_13).enabled = cbPendingBuy.Checked;
-            panelSettings.Find(displayPanelCond_50).controls.Find(controlEnabledCond_14).enabled = cbPendingSell.Checked || cbPendingBuy.Checked;
+            panelSettings.Find(isPendingPanelTab2).controls.Find(isNudPendingBuy).enabled = cbPendingBuy.Checked;
+            panelSettings.Find(isPendingPanelTab2).controls.Find(isCmbPendingTab2).enabled = cbPendingSell.Checked || cbPendingBuy.Checked;
 
             nudPendingBuy.Enabled = cbPendingBuy.Checked;
             cmbPendingTab2.Enabled = cbPendingSell.Checked || cbPendingBuy.Checked;
@@ -73,8 +73,8 @@ namespace VeltaLor
 
         private void cbSLSell_CheckedChanged(object sender, EventArgs e)
         {
-            panelSettings.Find(displayPanelCond_51).controls.Find(controlEnabledCond_15).enabled = cbSLSell.Checked;
-            panelSettings.Find(displayPanelCond_52).controls.Find(controlEnabledCond_16).enabled = cbSLSell.Checked || cbSLBuy.Checked;
+            panelSettings.Find(isSLPanelTab2).controls.Find(isNudSLSell).enabled = cbSLSell.Checked;
+            panelSettings.Find(isSLPanelTab2).controls.Find(isCmbSLTab2).enabled = cbSLSell.Checked || cbSLBuy.Checked;
 
             nudSLSell.Enabled = cbSLSell.Checked;
             cmbSLTab2.Enabled = cbSLSell.Checked || cbSLBuy.Checked;
@@ -84,8 +84,8 @@ namespace VeltaLor
 
         private void cbSLBuy_CheckedChanged(object sender, EventArgs e)
         {
-            panelSettings.Find(displayPanelCond_53).controls.Find(controlEnabledCond_17).enabled = cbSLBuy.Checked;
-            panelSettings.Find(displayPanelCond_54).controls.Find(controlEnabledCond_18).enabled = cbSLSell.Checked || cbSLBuy.Checked;
+            panelSettings.Find(isSLPanelTab2).controls.Find(isNudSLBuy).enabled = cbSLBuy.Checked;
+            panelSettings.Find(isSLPanelTab2).controls.Find(isCmbSLTab2).enabled = cbSLSell.Checked || cbSLBuy.Checked;
             
             nudSLBuy.Enabled = cbSLBuy.Checked;
             cmbSLTab2.Enabled = cbSLSell.Checked || cbSLBuy.Checked;
@@ -96,8 +96,8 @@ namespace VeltaLor
 
         private void cbTPSell_CheckedChanged(object sender, EventArgs e)
         {
-            panelSettings.Find(displayPanelCond_55).controls.Find(controlEnabledCond_19).enabled = cbTPSell.Checked;
-            panelSettings.Find(displayPanelCond_56).controls.Find(controlEnabledCond_20).enabled = cbTPSell.Checked || cbTPBuy.Checked;
+            panelSettings.Find(isTPPanelTab2).controls.Find(isNudTPSell).enabled = cbTPSell.Checked;
+            panelSettings.Find(isTPPanelTab2).controls.Find(isCmbTPTab2).enabled = cbTPSell.Checked || cbTPBuy.Checked;
 
             nudTPSell.Enabled = cbTPSell.Checked;
             cmbTPTab2.Enabled = cbTPSell.Checked || cbTPBuy.Checked;
@@ -106,8 +106,8 @@ namespace VeltaLor
 
         private void cbTPBuy_CheckedChanged(object sender, EventArgs e)
         {
-            panelSettings.Find(displayPanelCond_57).controls.Find(controlEnabledCond_21).enabled = cbTPBuy.Checked;
-            panelSettings.Find(displayPanelCond_58).controls.Find(controlEnabledCond_22).enabled = cbTPSell.Checked || cbTPBuy.Checked;
+            panelSettings.Find(isTPPanelTab2).controls.Find(isNudTPBuy).enabled = cbTPBuy.Checked;
+            panelSettings.Find(isTPPanelTab2).controls.Find(isCmbTPTab2).enabled = cbTPSell.Checked || cbTPBuy.Checked;
 
             nudTPBuy.Enabled = cbTPBuy.Checked;
             cmbTPTab2.Enabled = cbTPSell.Checked || cbTPBuy.Checked;
@@ -115,39 +115,39 @@ namespace VeltaLor
 
         private void cbSlippageSell_CheckedChanged(object sender, EventArgs e)
         {
-            panelSettings.Find(displayPanelCond_59).controls.Find(controlEnabledCond_23).enabled = cbSlippageSell.Checked;
+            panelSettings.Find(isSlippagePanelTab2).controls.Find(isNudSlippageSell).enabled = cbSlippageSell.Checked;
             nudSlippageSell.Enabled = cbSlippageSell.Checked;
         }
 
         private void cbSlippageBuy_CheckedChanged(object sender, EventArgs e)
         {
-            panelSettings.Find(displayPanelCond_60).controls.Find(controlEnabledCond_24).enabled = cbSlippageBuy.Checked;
+            panelSettings.Find(isSlippagePanelTab2).controls.Find(isNudSlippageBuy).enabled = cbSlippageBuy.Checked;
             nudSlippageBuy.Enabled = cbSlippageBuy.Checked;
             
         }
 
         private void cbMaxSpreadSell_CheckedChanged(object sender, EventArgs e)
         {
-            panelSettings.Find(displayPanelCond_61).controls.Find(controlEnabledCond_25).enabled = cbMaxSpreadSell.Checked;
+            panelSettings.Find(isMaxSpreadPanelTab2).controls.Find(isNudMaxSpreadSell).enabled = cbMaxSpreadSell.Checked;
             nudMaxSpreadSell.Enabled = cbMaxSpreadSell.Checked;
            
         }
 
         private void cbMaxSpreadBuy_CheckedChanged(object sender, EventArgs e)
         {
-            panelSettings.Find(displayPanelCond_62).controls.Find(controlEnabledCond_26).enabled = cbMaxSpreadBuy.Checked;
+            panelSettings.Find(isMaxSpreadPanelTab2).controls.Find(isNudMaxSpreadBuy).enabled = cbMaxSpreadBuy.Checked;
             nudMaxSpreadBuy.Enabled = cbMaxSpreadBuy.Checked;
         }
 
         private void cbCommentSell_CheckedChanged(object sender, EventArgs e)
         {
-            panelSettings.Find(displayPanelCond_63).controls.Find(controlEnabledCond_27).enabled = cbCommentSell.Checked;
+            panelSettings.Find(isCommentPanelTab2).controls.Find(isTbCommentSell).enabled = cbCommentSell.Checked;
             tbCommentSell.Enabled = cbCommentSell.Checked;
         }
 
         private void cbCommentBuy_CheckedChanged(object sender, EventArgs e)
         {
-            panelSettings.Find(displayPanelCond_64).controls.Find(controlEnabledCond_28).enabled = cbCommentBuy.Checked;
+            panelSettings.Find(isCommentPanelTab2).controls.Find(isTbCommentBuy).enabled = cbCommentBuy.Checked;
             tbCommentBuy.Enabled = cbCommentBuy.Checked;
         }
 
@@ -493,8 +493,8 @@ namespace VeltaLor
               
             }
             
-            panelSettings.Find(displayPanelCond_92).controls.Find(controlEnabledCond_29).enabled = showLotSize;
-            panelSettings.Find(displayPanelCond_93).controls.Find(controlEnabledCond_30).enabled = !showLotSize;
+            panelSettings.Find(isRiskPanelTab2).controls.Find(isNudRiskSell).enabled = showLotSize;
+            panelSettings.Find(isLotPanelTab2).controls.Find(isNudLotSell).enabled = !showLotSize;
 
             nudRiskSell.Enabled = showLotSize;
             nudLotSell.Enabled = !showLotSize;
@@ -563,8 +563,8 @@ namespace VeltaLor
                 if (!cmbTPTab2.Items.Contains("Cash") && cmbLotModeSell.SelectedIndex == 0) cmbTPTab2.Items.Add("Cash");
             }
             
-            panelSettings.Find(displayPanelCond_94).controls.Find(controlEnabledCond_31).enabled = showLotSize;
-            panelSettings.Find(displayPanelCond_95).controls.Find(controlEnabledCond_32).enabled = !showLotSize;
+            panelSettings.Find(isRiskPanelTab2).controls.Find(isNudRiskBuy).enabled = showLotSize;
+            panelSettings.Find(isLotPanelTab2).controls.Find(isNudLotBuy).enabled = !showLotSize;
             nudRiskBuy.Enabled = showLotSize;
             nudLotBuy.Enabled = !showLotSize;
             calculateLotFromRisk(fd.bid, fd.ask, fd.equity);

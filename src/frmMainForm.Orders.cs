@@ -7,33 +7,28 @@ namespace VeltaLor
 {
     public partial class frmMainForm : Form
     {
-        private static bool displayPanelCond_65(DisplayPanel x) => (x.name == "ClosePending");
-        private static bool displayPanelCond_66(DisplayPanel x) => (x.name == "CloseOpened");
-        private static bool displayPanelCond_67(DisplayPanel x) => (x.name == "CloseAll");
-        private static bool displayPanelCond_68(DisplayPanel x) => (x.name == "AlwaysOnTop");
-        private static bool displayPanelCond_69(DisplayPanel x) => (x.name == "TesterSpeed");
-        private static bool displayPanelCond_70(DisplayPanel x) => (x.name == "TesterSpeed");
-        private static bool displayPanelCond_71(DisplayPanel x) => (x.name == "Pending" && x.tabNumber == 0);
-        private static bool displayPanelCond_72(DisplayPanel x) => (x.name == "Lot" && x.tabNumber == 0);
-        private static bool displayPanelCond_73(DisplayPanel x) => (x.name == "SL" && x.tabNumber == 0);
-        private static bool displayPanelCond_74(DisplayPanel x) => (x.name == "TP" && x.tabNumber == 0);
-        private static bool displayPanelCond_75(DisplayPanel x) => (x.name == "Slippage" && x.tabNumber == 0);
-        private static bool displayPanelCond_76(DisplayPanel x) => (x.name == "MaxSpread" && x.tabNumber == 0);
-        private static bool displayPanelCond_77(DisplayPanel x) => (x.name == "Preview" && x.tabNumber == 0);
-        private static bool displayPanelCond_78(DisplayPanel x) => (x.name == "Preview" && x.tabNumber == 0);
-        private static bool displayPanelCond_79(DisplayPanel x) => (x.name == "Comment" && x.tabNumber == 0);
-        private static bool displayPanelCond_80(DisplayPanel x) => (x.name == "Comment" && x.tabNumber == 0);
-        private static bool displayPanelCond_81(DisplayPanel x) => (x.name == "Pending" && x.tabNumber == 1);
-        private static bool displayPanelCond_82(DisplayPanel x) => (x.name == "Lot" && x.tabNumber == 1);
-        private static bool displayPanelCond_83(DisplayPanel x) => (x.name == "Risk" && x.tabNumber == 1);
-        private static bool displayPanelCond_84(DisplayPanel x) => (x.name == "SL" && x.tabNumber == 1);
-        private static bool displayPanelCond_85(DisplayPanel x) => (x.name == "TP" && x.tabNumber == 1);
-        private static bool displayPanelCond_86(DisplayPanel x) => (x.name == "Slippage" && x.tabNumber == 1);
-        private static bool displayPanelCond_87(DisplayPanel x) => (x.name == "MaxSpread" && x.tabNumber == 1);
-        private static bool displayPanelCond_88(DisplayPanel x) => (x.name == "Preview" && x.tabNumber == 1);
-        private static bool displayPanelCond_89(DisplayPanel x) => (x.name == "Preview" && x.tabNumber == 1);
-        private static bool displayPanelCond_90(DisplayPanel x) => (x.name == "Comment" && x.tabNumber == 1);
-        private static bool displayPanelCond_91(DisplayPanel x) => (x.name == "Comment" && x.tabNumber == 1);
+        private static bool isClosePendingPanel(DisplayPanel x) => (x.name == "ClosePending");
+        private static bool isCloseOpenedPanel(DisplayPanel x) => (x.name == "CloseOpened");
+        private static bool isCloseAllPanel(DisplayPanel x) => (x.name == "CloseAll");
+        private static bool isAlwaysOnTopPanel(DisplayPanel x) => (x.name == "AlwaysOnTop");
+        private static bool isTesterSpeedPanel(DisplayPanel x) => (x.name == "TesterSpeed");
+        private static bool isPendingPanel(DisplayPanel x) => (x.name == "Pending" && x.tabNumber == 0);
+        private static bool isLotPanel(DisplayPanel x) => (x.name == "Lot" && x.tabNumber == 0);
+        private static bool isSLPanel(DisplayPanel x) => (x.name == "SL" && x.tabNumber == 0);
+        private static bool isTPPanel(DisplayPanel x) => (x.name == "TP" && x.tabNumber == 0);
+        private static bool isSlippagePanel(DisplayPanel x) => (x.name == "Slippage" && x.tabNumber == 0);
+        private static bool isMaxSpreadPanel(DisplayPanel x) => (x.name == "MaxSpread" && x.tabNumber == 0);
+        private static bool isPreviewPanel(DisplayPanel x) => (x.name == "Preview" && x.tabNumber == 0);
+        private static bool isCommentPanel(DisplayPanel x) => (x.name == "Comment" && x.tabNumber == 0);
+        private static bool isPendingPanelTab2(DisplayPanel x) => (x.name == "Pending" && x.tabNumber == 1);
+        private static bool isLotPanelTab2(DisplayPanel x) => (x.name == "Lot" && x.tabNumber == 1);
+        private static bool isRiskPanelTab2(DisplayPanel x) => (x.name == "Risk" && x.tabNumber == 1);
+        private static bool isSLPanelTab2(DisplayPanel x) => (x.name == "SL" && x.tabNumber == 1);
+        private static bool isTPPanelTab2(DisplayPanel x) => (x.name == "TP" && x.tabNumber == 1);
+        private static bool isSlippagePanelTab2(DisplayPanel x) => (x.name == "Slippage" && x.tabNumber == 1);
+        private static bool isMaxSpreadPanelTab2(DisplayPanel x) => (x.name == "MaxSpread" && x.tabNumber == 1);
+        private static bool isPreviewPanelTab2(DisplayPanel x) => (x.name == "Preview" && x.tabNumber == 1);
+        private static bool isCommentPanelTab2(DisplayPanel x) => (x.name == "Comment" && x.tabNumber == 1);
 
         void OpenBuySellOrders()
         {
@@ -177,86 +172,32 @@ namespace VeltaLor
             orderTableToolStripMenuItem.Checked = false;
         }
 
-        bool displayPanelCond_4(DisplayPanel x) => (x.name == "Preview" && x.tabNumber == 0);
-        bool displayPanelCond_5(DisplayPanel x) => (x.name == "Pending" && x.tabNumber == 0);
-        bool displayPanelCond_6(DisplayPanel x) => (x.name == "Lot" && x.tabNumber == 0);
-        bool displayPanelCond_7(DisplayPanel x) => (x.name == "SL" && x.tabNumber == 0);
-        bool displayPanelCond_8(DisplayPanel x) => (x.name == "TP" && x.tabNumber == 0);
-        bool displayPanelCond_9(DisplayPanel x) => (x.name == "Slippage" && x.tabNumber == 0);
-        bool displayPanelCond_10(DisplayPanel x) => (x.name == "MaxSpread" && x.tabNumber == 0);
-        bool displayPanelCond_17(DisplayPanel x) => (x.name == "Comment" && x.tabNumber == 0);
-        bool displayPanelCond_20(DisplayPanel x) => (x.name == "Preview" && x.tabNumber == 1);
-        bool displayPanelCond_21(DisplayPanel x) => (x.name == "Pending" && x.tabNumber == 1);
-        bool displayPanelCond_22(DisplayPanel x) => (x.name == "Lot" && x.tabNumber == 1);
-        bool displayPanelCond_23(DisplayPanel x) => (x.name == "Risk" && x.tabNumber == 1);
-        bool displayPanelCond_24(DisplayPanel x) => (x.name == "SL" && x.tabNumber == 1);
-        bool displayPanelCond_25(DisplayPanel x) => (x.name == "TP" && x.tabNumber == 1);
-        bool displayPanelCond_26(DisplayPanel x) => (x.name == "Slippage" && x.tabNumber == 1);
-        bool displayPanelCond_27(DisplayPanel x) => (x.name == "MaxSpread" && x.tabNumber == 1);
-        bool displayPanelCond_34(DisplayPanel x) => (x.name == "Comment" && x.tabNumber == 1);
-        bool displayPanelCond_0(DisplayPanel x) => (x.name == "ClosePending");
-        bool displayPanelCond_1(DisplayPanel x) => (x.name == "CloseOpened");
-        bool displayPanelCond_2(DisplayPanel x) => (x.name == "CloseAll");
-        bool displayPanelCond_3(DisplayPanel x) => (x.name == "AlwaysOnTop");
-        bool displayPanelCond_35(DisplayPanel x) => (x.name == "TesterSpeed");
-        bool controlEnabledCond_0(controlEnabled x) => (x.name == "nudPending");
-        bool displayPanelCond_36(DisplayPanel x) => (x.name == "Pending" && x.tabNumber == 0);
-        bool controlEnabledCond_1(controlEnabled x) => (x.name == "cmbPending");
-        bool displayPanelCond_37(DisplayPanel x) => (x.name == "Pending" && x.tabNumber == 0);
-        bool controlEnabledCond_2(controlEnabled x) => (x.name == "nudRisk");
-        bool displayPanelCond_38(DisplayPanel x) => (x.name == "Lot" && x.tabNumber == 0);
-        bool controlEnabledCond_3(controlEnabled x) => (x.name == "nudLot");
-        bool displayPanelCond_39(DisplayPanel x) => (x.name == "Lot" && x.tabNumber == 0);
-        bool controlEnabledCond_4(controlEnabled x) => (x.name == "nudSL");
-        bool displayPanelCond_40(DisplayPanel x) => (x.name == "SL" && x.tabNumber == 0);
-        bool controlEnabledCond_5(controlEnabled x) => (x.name == "cmbSL");
-        bool displayPanelCond_41(DisplayPanel x) => (x.name == "SL" && x.tabNumber == 0);
-        bool controlEnabledCond_6(controlEnabled x) => (x.name == "nudTP");
-        bool displayPanelCond_42(DisplayPanel x) => (x.name == "TP" && x.tabNumber == 0);
-        bool controlEnabledCond_7(controlEnabled x) => (x.name == "cmbTP");
-        bool displayPanelCond_43(DisplayPanel x) => (x.name == "TP" && x.tabNumber == 0);
-        bool controlEnabledCond_8(controlEnabled x) => (x.name == "nudSlippage");
-        bool displayPanelCond_44(DisplayPanel x) => (x.name == "Slippage" && x.tabNumber == 0);
-        bool controlEnabledCond_9(controlEnabled x) => (x.name == "nudMaxSpread");
-        bool displayPanelCond_45(DisplayPanel x) => (x.name == "MaxSpread" && x.tabNumber == 0);
-        bool controlEnabledCond_10(controlEnabled x) => (x.name == "tbComment");
-        bool displayPanelCond_46(DisplayPanel x) => (x.name == "Comment" && x.tabNumber == 0);
-        bool controlEnabledCond_11(controlEnabled x) => (x.name == "nudPendingSell");
-        bool displayPanelCond_47(DisplayPanel x) => (x.name == "Pending" && x.tabNumber == 1);
-        bool controlEnabledCond_12(controlEnabled x) => (x.name == "cmbPendingTab2");
-        bool displayPanelCond_48(DisplayPanel x) => (x.name == "Pending" && x.tabNumber == 1);
-        bool controlEnabledCond_13(controlEnabled x) => (x.name == "nudPendingBuy");
-        bool displayPanelCond_49(DisplayPanel x) => (x.name == "Pending" && x.tabNumber == 1);
-        bool controlEnabledCond_14(controlEnabled x) => (x.name == "cmbPendingTab2");
-        bool displayPanelCond_50(DisplayPanel x) => (x.name == "Pending" && x.tabNumber == 1);
-        bool controlEnabledCond_15(controlEnabled x) => (x.name == "nudSLSell");
-        bool displayPanelCond_51(DisplayPanel x) => (x.name == "SL" && x.tabNumber == 1);
-        bool controlEnabledCond_16(controlEnabled x) => (x.name == "cmbSLTab2");
-        bool displayPanelCond_52(DisplayPanel x) => (x.name == "SL" && x.tabNumber == 1);
-        bool controlEnabledCond_17(controlEnabled x) => (x.name == "nudSLBuy");
-        bool displayPanelCond_53(DisplayPanel x) => (x.name == "SL" && x.tabNumber == 1);
-        bool controlEnabledCond_18(controlEnabled x) => (x.name == "cmbSLTab2");
-        bool displayPanelCond_54(DisplayPanel x) => (x.name == "SL" && x.tabNumber == 1);
-        bool controlEnabledCond_19(controlEnabled x) => (x.name == "nudTPSell");
-        bool displayPanelCond_55(DisplayPanel x) => (x.name == "TP" && x.tabNumber == 1);
-        bool controlEnabledCond_20(controlEnabled x) => (x.name == "cmbTPTab2");
-        bool displayPanelCond_56(DisplayPanel x) => (x.name == "TP" && x.tabNumber == 1);
-        bool controlEnabledCond_21(controlEnabled x) => (x.name == "nudTPBuy");
-        bool displayPanelCond_57(DisplayPanel x) => (x.name == "TP" && x.tabNumber == 1);
-        bool controlEnabledCond_22(controlEnabled x) => (x.name == "cmbTPTab2");
-        bool displayPanelCond_58(DisplayPanel x) => (x.name == "TP" && x.tabNumber == 1);
-        bool controlEnabledCond_23(controlEnabled x) => (x.name == "nudSlippageSell");
-        bool displayPanelCond_59(DisplayPanel x) => (x.name == "Slippage" && x.tabNumber == 1);
-        bool controlEnabledCond_24(controlEnabled x) => (x.name == "nudSlippageBuy");
-        bool displayPanelCond_60(DisplayPanel x) => (x.name == "Slippage" && x.tabNumber == 1);
-        bool controlEnabledCond_25(controlEnabled x) => (x.name == "nudMaxSpreadSell");
-        bool displayPanelCond_61(DisplayPanel x) => (x.name == "MaxSpread" && x.tabNumber == 1);
-        bool controlEnabledCond_26(controlEnabled x) => (x.name == "nudMaxSpreadBuy");
-        bool displayPanelCond_62(DisplayPanel x) => (x.name == "MaxSpread" && x.tabNumber == 1);
-        bool controlEnabledCond_27(controlEnabled x) => (x.name == "tbCommentSell");
-        bool displayPanelCond_63(DisplayPanel x) => (x.name == "Comment" && x.tabNumber == 1);
-        bool controlEnabledCond_28(controlEnabled x) => (x.name == "tbCommentBuy");
-        bool displayPanelCond_64(DisplayPanel x) => (x.name == "Comment" && x.tabNumber == 1);
+        bool isNudPending(controlEnabled x) => (x.name == "nudPending");
+        bool isCmbPending(controlEnabled x) => (x.name == "cmbPending");
+        bool isNudRisk(controlEnabled x) => (x.name == "nudRisk");
+        bool isNudLot(controlEnabled x) => (x.name == "nudLot");
+        bool isNudSL(controlEnabled x) => (x.name == "nudSL");
+        bool isCmbSL(controlEnabled x) => (x.name == "cmbSL");
+        bool isNudTP(controlEnabled x) => (x.name == "nudTP");
+        bool isCmbTP(controlEnabled x) => (x.name == "cmbTP");
+        bool isNudSlippage(controlEnabled x) => (x.name == "nudSlippage");
+        bool isNudMaxSpread(controlEnabled x) => (x.name == "nudMaxSpread");
+        bool isTbComment(controlEnabled x) => (x.name == "tbComment");
+        bool isNudPendingSell(controlEnabled x) => (x.name == "nudPendingSell");
+        bool isCmbPendingTab2(controlEnabled x) => (x.name == "cmbPendingTab2");
+        bool isNudPendingBuy(controlEnabled x) => (x.name == "nudPendingBuy");
+        bool isNudSLSell(controlEnabled x) => (x.name == "nudSLSell");
+        bool isCmbSLTab2(controlEnabled x) => (x.name == "cmbSLTab2");
+        bool isNudSLBuy(controlEnabled x) => (x.name == "nudSLBuy");
+        bool isNudTPSell(controlEnabled x) => (x.name == "nudTPSell");
+        bool isCmbTPTab2(controlEnabled x) => (x.name == "cmbTPTab2");
+        bool isNudTPBuy(controlEnabled x) => (x.name == "nudTPBuy");
+        bool isNudSlippageSell(controlEnabled x) => (x.name == "nudSlippageSell");
+        bool isNudSlippageBuy(controlEnabled x) => (x.name == "nudSlippageBuy");
+        bool isNudMaxSpreadSell(controlEnabled x) => (x.name == "nudMaxSpreadSell");
+        bool isNudMaxSpreadBuy(controlEnabled x) => (x.name == "nudMaxSpreadBuy");
+        bool isTbCommentSell(controlEnabled x) => (x.name == "tbCommentSell");
+        bool isTbCommentBuy(controlEnabled x) => (x.name == "tbCommentBuy");
 
         void showOrderForm_1()
         {
@@ -279,14 +220,10 @@ namespace VeltaLor
             orderTableToolStripMenuItem.Checked = false;
         }
 
-        private static bool controlEnabledCond_29(controlEnabled x) => (x.name == "nudRiskSell");
-        private static bool displayPanelCond_92(DisplayPanel x) => (x.name == "Risk" && x.tabNumber == 1);
-        private static bool controlEnabledCond_30(controlEnabled x) => (x.name == "nudLotSell");
-        private static bool displayPanelCond_93(DisplayPanel x) => (x.name == "Lot" && x.tabNumber == 1);
-        private static bool controlEnabledCond_31(controlEnabled x) => (x.name == "nudRiskBuy");
-        private static bool displayPanelCond_94(DisplayPanel x) => (x.name == "Risk" && x.tabNumber == 1);
-        private static bool controlEnabledCond_32(controlEnabled x) => (x.name == "nudLotBuy");
-        private static bool displayPanelCond_95(DisplayPanel x) => (x.name == "Lot" && x.tabNumber == 1);
+        private static bool isNudRiskSell(controlEnabled x) => (x.name == "nudRiskSell");
+        private static bool isNudLotSell(controlEnabled x) => (x.name == "nudLotSell");
+        private static bool isNudRiskBuy(controlEnabled x) => (x.name == "nudRiskBuy");
+        private static bool isNudLotBuy(controlEnabled x) => (x.name == "nudLotBuy");
 
         class channelingTab_Class
         {

@@ -670,7 +670,7 @@ namespace VeltaLor
         {
             showAlwaysOnTopcmsMain.Checked = !showAlwaysOnTopcmsMain.Checked;
 
-            panelSettings.Find(displayPanelCond_3).show = showAlwaysOnTopcmsMain.Checked;
+            panelSettings.Find(isAlwaysOnTopPanel).show = showAlwaysOnTopcmsMain.Checked;
 
             initDisplayPanels();
         }
@@ -679,7 +679,7 @@ namespace VeltaLor
         {
             tsmiShowPreview.Checked = !tsmiShowPreview.Checked;
 
-            panelSettings.Find(displayPanelCond_4).show = tsmiShowPreview.Checked;
+            panelSettings.Find(isPreviewPanel).show = tsmiShowPreview.Checked;
 
             initDisplayPanels();
         }
@@ -687,7 +687,7 @@ namespace VeltaLor
         {
             tsmiShowPending.Checked = !tsmiShowPending.Checked;
 
-            panelSettings.Find(displayPanelCond_5).show = tsmiShowPending.Checked;
+            panelSettings.Find(isPendingPanel).show = tsmiShowPending.Checked;
 
             initDisplayPanels();
         }
@@ -696,7 +696,7 @@ namespace VeltaLor
         {
             tsmiShowLot.Checked = !tsmiShowLot.Checked;
 
-            panelSettings.Find(displayPanelCond_6).show = tsmiShowLot.Checked;
+            panelSettings.Find(isLotPanel).show = tsmiShowLot.Checked;
 
             initDisplayPanels();
         }
@@ -705,7 +705,7 @@ namespace VeltaLor
         {
             tsmiShowSL.Checked = !tsmiShowSL.Checked;
 
-            panelSettings.Find(displayPanelCond_7).show = tsmiShowSL.Checked;
+            panelSettings.Find(isSLPanel).show = tsmiShowSL.Checked;
 
             initDisplayPanels();
         }
@@ -714,7 +714,7 @@ namespace VeltaLor
         {
             tsmiShowTP.Checked = !tsmiShowTP.Checked;
 
-            panelSettings.Find(displayPanelCond_8).show = tsmiShowTP.Checked;
+            panelSettings.Find(isTPPanel).show = tsmiShowTP.Checked;
 
             initDisplayPanels();
         }
@@ -723,7 +723,7 @@ namespace VeltaLor
         {
             tsmiShowSlippage.Checked = !tsmiShowSlippage.Checked;
 
-            panelSettings.Find(displayPanelCond_9).show = tsmiShowSlippage.Checked;
+            panelSettings.Find(isSlippagePanel).show = tsmiShowSlippage.Checked;
 
             initDisplayPanels();
         }
@@ -732,7 +732,7 @@ namespace VeltaLor
         {
             tsmiShowMaxSpread.Checked = !tsmiShowMaxSpread.Checked;
 
-            panelSettings.Find(displayPanelCond_10).show = tsmiShowMaxSpread.Checked;
+            panelSettings.Find(isMaxSpreadPanel).show = tsmiShowMaxSpread.Checked;
 
             initDisplayPanels();
         }
@@ -741,7 +741,7 @@ namespace VeltaLor
         {
             tsmiShowComment.Checked = !tsmiShowComment.Checked;
 
-            panelSettings.Find(displayPanelCond_17).show = tsmiShowComment.Checked;
+            panelSettings.Find(isCommentPanel).show = tsmiShowComment.Checked;
 
             initDisplayPanels();
         }
@@ -750,7 +750,7 @@ namespace VeltaLor
         {
             showCloseMarketcmsMain.Checked = !showCloseMarketcmsMain.Checked;
 
-            panelSettings.Find(displayPanelCond_1).show = showCloseMarketcmsMain.Checked;
+            panelSettings.Find(isCloseOpenedPanel).show = showCloseMarketcmsMain.Checked;
 
             initDisplayPanels();
         }
@@ -759,7 +759,7 @@ namespace VeltaLor
         {
             showClosePendingcmsMain.Checked = !showClosePendingcmsMain.Checked;
 
-            panelSettings.Find(displayPanelCond_0).show = showClosePendingcmsMain.Checked;
+            panelSettings.Find(isClosePendingPanel).show = showClosePendingcmsMain.Checked;
 
             initDisplayPanels();
         }
@@ -768,7 +768,7 @@ namespace VeltaLor
         {
             showCloseAllcmsMain.Checked = !showCloseAllcmsMain.Checked;
 
-            panelSettings.Find(displayPanelCond_2).show = showCloseAllcmsMain.Checked;
+            panelSettings.Find(isCloseAllPanel).show = showCloseAllcmsMain.Checked;
 
             initDisplayPanels();
         }
@@ -777,7 +777,7 @@ namespace VeltaLor
         {
             showTesterSpeedcmsMain.Checked = !showTesterSpeedcmsMain.Checked;
 
-            panelSettings.Find(displayPanelCond_35).show = showTesterSpeedcmsMain.Checked;
+            panelSettings.Find(isTesterSpeedPanel).show = showTesterSpeedcmsMain.Checked;
 
             initDisplayPanels();
         }
@@ -786,7 +786,7 @@ namespace VeltaLor
         {
             showPreviewToolStripMenuItem.Checked = !showPreviewToolStripMenuItem.Checked;
 
-            panelSettings.Find(displayPanelCond_20).show = showPreviewToolStripMenuItem.Checked;
+            panelSettings.Find(isPreviewPanelTab2).show = showPreviewToolStripMenuItem.Checked;
 
             initDisplayPanels();
         }
@@ -795,7 +795,7 @@ namespace VeltaLor
         {
             showPendingToolStripMenuItem.Checked = !showPendingToolStripMenuItem.Checked;
 
-            panelSettings.Find(displayPanelCond_21).show = showPendingToolStripMenuItem.Checked;
+            panelSettings.Find(isPendingPanelTab2).show = showPendingToolStripMenuItem.Checked;
 
             initDisplayPanels();
         }
@@ -804,7 +804,7 @@ namespace VeltaLor
         {
             showLotToolStripMenuItem.Checked = !showLotToolStripMenuItem.Checked;
 
-            panelSettings.Find(displayPanelCond_22).show = showLotToolStripMenuItem.Checked;
+            panelSettings.Find(isLotPanelTab2).show = showLotToolStripMenuItem.Checked;
 
             initDisplayPanels();
         }
@@ -813,7 +813,7 @@ namespace VeltaLor
         {
             showRiskToolStripMenuItem.Checked = !showRiskToolStripMenuItem.Checked;
 
-            panelSettings.Find(displayPanelCond_23).show = showRiskToolStripMenuItem.Checked;
+            panelSettings.Find(isRiskPanelTab2).show = showRiskToolStripMenuItem.Checked;
 
             initDisplayPanels();
         }
@@ -822,7 +822,7 @@ namespace VeltaLor
         {
             showSLToolStripMenuItem.Checked = !showSLToolStripMenuItem.Checked;
 
-            panelSettings.Find(displayPanelCond_24).show = showSLToolStripMenuItem.Checked;
+            panelSettings.Find(isSLPanelTab2).show = showSLToolStripMenuItem.Checked;
 
             initDisplayPanels();
         }
@@ -831,7 +831,7 @@ namespace VeltaLor
         {
             showTPToolStripMenuItem.Checked = !showTPToolStripMenuItem.Checked;
 
-            panelSettings.Find(displayPanelCond_25).show = showTPToolStripMenuItem.Checked;
+            panelSettings.Find(isTPPanelTab2).show = showTPToolStripMenuItem.Checked;
 
             initDisplayPanels();
         }
@@ -840,7 +840,7 @@ namespace VeltaLor
         {
             showSlippageToolStripMenuItem.Checked = !showSlippageToolStripMenuItem.Checked;
 
-            panelSettings.Find(displayPanelCond_26).show = showSlippageToolStripMenuItem.Checked;
+            panelSettings.Find(isSlippagePanelTab2).show = showSlippageToolStripMenuItem.Checked;
 
             initDisplayPanels();
         }
@@ -849,7 +849,7 @@ namespace VeltaLor
         {
             showMaxSpreadToolStripMenuItem.Checked = !showMaxSpreadToolStripMenuItem.Checked;
 
-            panelSettings.Find(displayPanelCond_27).show = showMaxSpreadToolStripMenuItem.Checked;
+            panelSettings.Find(isMaxSpreadPanelTab2).show = showMaxSpreadToolStripMenuItem.Checked;
 
             initDisplayPanels();
         }
@@ -858,7 +858,7 @@ namespace VeltaLor
         {
             showCommentToolStripMenuItem.Checked = !showCommentToolStripMenuItem.Checked;
 
-            panelSettings.Find(displayPanelCond_34).show = showCommentToolStripMenuItem.Checked;
+            panelSettings.Find(isCommentPanelTab2).show = showCommentToolStripMenuItem.Checked;
 
             initDisplayPanels();
         }
@@ -912,8 +912,8 @@ namespace VeltaLor
                     cmbTP.Items.Add("Cash");
             }
 
-            panelSettings.Find(displayPanelCond_38).controls.Find(controlEnabledCond_2).enabled = bol;
-            panelSettings.Find(displayPanelCond_39).controls.Find(controlEnabledCond_3).enabled = !bol;
+            panelSettings.Find(isLotPanel).controls.Find(isNudRisk).enabled = bol;
+            panelSettings.Find(isLotPanel).controls.Find(isNudLot).enabled = !bol;
             nudRisk.Enabled = bol;
             nudLot.Enabled = !bol;
 
@@ -923,8 +923,8 @@ namespace VeltaLor
         }
         private void cbSL_CheckedChanged(object sender, EventArgs e)
         {
-            panelSettings.Find(displayPanelCond_40).controls.Find(controlEnabledCond_4).enabled = cbSL.Checked;
-            panelSettings.Find(displayPanelCond_41).controls.Find(controlEnabledCond_5).enabled = cbSL.Checked;
+            panelSettings.Find(isSLPanel).controls.Find(isNudSL).enabled = cbSL.Checked;
+            panelSettings.Find(isSLPanel).controls.Find(isCmbSL).enabled = cbSL.Checked;
 
             nudSL.Enabled = cbSL.Checked;
             cmbSL.Enabled = cbSL.Checked;
@@ -934,8 +934,8 @@ namespace VeltaLor
 
         private void cbPending_CheckedChanged(object sender, EventArgs e)
         {
-            panelSettings.Find(displayPanelCond_36).controls.Find(controlEnabledCond_0).enabled = cbPending.Checked;
-            panelSettings.Find(displayPanelCond_37).controls.Find(controlEnabledCond_1).enabled = cbPending.Checked;
+            panelSettings.Find(isPendingPanel).controls.Find(isNudPending).enabled = cbPending.Checked;
+            panelSettings.Find(isPendingPanel).controls.Find(isCmbPending).enabled = cbPending.Checked;
 
             nudPending.Enabled = cbPending.Checked;
             cmbPending.Enabled = cbPending.Checked;
@@ -944,8 +944,8 @@ namespace VeltaLor
         }
         private void cbTP_CheckedChanged(object sender, EventArgs e)
         {
-            panelSettings.Find(displayPanelCond_42).controls.Find(controlEnabledCond_6).enabled = cbTP.Checked;
-            panelSettings.Find(displayPanelCond_43).controls.Find(controlEnabledCond_7).enabled = cbTP.Checked;
+            panelSettings.Find(isTPPanel).controls.Find(isNudTP).enabled = cbTP.Checked;
+            panelSettings.Find(isTPPanel).controls.Find(isCmbTP).enabled = cbTP.Checked;
 
             nudTP.Enabled = cbTP.Checked;
             cmbTP.Enabled = cbTP.Checked;

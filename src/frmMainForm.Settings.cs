@@ -282,22 +282,22 @@ namespace VeltaLor
 
                 ArrayList tab1List = selectedSettings[1] as ArrayList;
                 showClosePendingcmsMain.Checked = Convert.ToBoolean(tab1List[0]);
-                panelSettings.Find(displayPanelCond_65).show = showClosePendingcmsMain.Checked;
+                panelSettings.Find(isClosePendingPanel).show = showClosePendingcmsMain.Checked;
                 showCloseMarketcmsMain.Checked = Convert.ToBoolean(tab1List[1]);
-                panelSettings.Find(displayPanelCond_66).show = showCloseMarketcmsMain.Checked;
+                panelSettings.Find(isCloseOpenedPanel).show = showCloseMarketcmsMain.Checked;
                 showCloseAllcmsMain.Checked = Convert.ToBoolean(tab1List[2]);
-                panelSettings.Find(displayPanelCond_67).show = showCloseAllcmsMain.Checked;
+                panelSettings.Find(isCloseAllPanel).show = showCloseAllcmsMain.Checked;
                 showAlwaysOnTopcmsMain.Checked = Convert.ToBoolean(tab1List[3]);
-                panelSettings.Find(displayPanelCond_68).show = showAlwaysOnTopcmsMain.Checked;
+                panelSettings.Find(isAlwaysOnTopPanel).show = showAlwaysOnTopcmsMain.Checked;
                 cbAlwaysOnTop.Checked = Convert.ToBoolean(tab1List[4]);
                 TopMost = cbAlwaysOnTop.Checked;
                 showTesterSpeedcmsMain.Checked = Convert.ToBoolean(tab1List[5]);
                 tbSpeed.Value = Convert.ToInt32(tab1List[6]);
-                panelSettings.Find(displayPanelCond_69).show = showTesterSpeedcmsMain.Checked;
+                panelSettings.Find(isTesterSpeedPanel).show = showTesterSpeedcmsMain.Checked;
                 if (!isTesting)
                 {
                     showTesterSpeedcmsMain.Visible = false;
-                    panelSettings.Find(displayPanelCond_70).show = false;
+                    panelSettings.Find(isTesterSpeedPanel).show = false;
                 }
 
                 step++;
@@ -332,40 +332,40 @@ namespace VeltaLor
                 cbMaxSpread.Checked = Convert.ToBoolean(tab2List[14]);
                 nudMaxSpread.Enabled = cbMaxSpread.Checked;
                 nudMaxSpread.Value = Convert.ToDecimal(tab2List[15]);
-                panelSettings.Find(displayPanelCond_71).show = Convert.ToBoolean(tab2List[16]);
+                panelSettings.Find(isPendingPanel).show = Convert.ToBoolean(tab2List[16]);
                 tsmiShowPending.Checked = Convert.ToBoolean(tab2List[16]);
-                panelSettings.Find(displayPanelCond_72).show = Convert.ToBoolean(tab2List[17]);
+                panelSettings.Find(isLotPanel).show = Convert.ToBoolean(tab2List[17]);
                 tsmiShowLot.Checked = Convert.ToBoolean(tab2List[17]);
-                panelSettings.Find(displayPanelCond_73).show = Convert.ToBoolean(tab2List[18]);
+                panelSettings.Find(isSLPanel).show = Convert.ToBoolean(tab2List[18]);
                 tsmiShowSL.Checked = Convert.ToBoolean(tab2List[18]);
-                panelSettings.Find(displayPanelCond_74).show = Convert.ToBoolean(tab2List[19]);
+                panelSettings.Find(isTPPanel).show = Convert.ToBoolean(tab2List[19]);
                 tsmiShowTP.Checked = Convert.ToBoolean(tab2List[19]);
-                panelSettings.Find(displayPanelCond_75).show = Convert.ToBoolean(tab2List[20]);
+                panelSettings.Find(isSlippagePanel).show = Convert.ToBoolean(tab2List[20]);
                 tsmiShowSlippage.Checked = Convert.ToBoolean(tab2List[20]);
-                panelSettings.Find(displayPanelCond_76).show = Convert.ToBoolean(tab2List[21]);
+                panelSettings.Find(isMaxSpreadPanel).show = Convert.ToBoolean(tab2List[21]);
                 tsmiShowMaxSpread.Checked = Convert.ToBoolean(tab2List[21]);
                 if (tab2List.Count > 22)
                 {
-                    panelSettings.Find(displayPanelCond_77).show = Convert.ToBoolean(tab2List[22]);
+                    panelSettings.Find(isPreviewPanel).show = Convert.ToBoolean(tab2List[22]);
                     tsmiShowPreview.Checked = Convert.ToBoolean(tab2List[22]);
                     cbPreview.Checked = Convert.ToBoolean(tab2List[23]);
                 }
                 else
                 {
-                    panelSettings.Find(displayPanelCond_78).show = true;
+                    panelSettings.Find(isPreviewPanel).show = true;
                     tsmiShowPreview.Checked = true;
                     cbPreview.Checked = false;
                 }
                 if (tab2List.Count > 24)
                 {
-                    panelSettings.Find(displayPanelCond_79).show = Convert.ToBoolean(tab2List[24]);
+                    panelSettings.Find(isCommentPanel).show = Convert.ToBoolean(tab2List[24]);
                     tsmiShowComment.Checked = Convert.ToBoolean(tab2List[24]);
                     cbComment.Checked = Convert.ToBoolean(tab2List[25]);
                     tbComment.Text = Convert.ToString(tab2List[26]);
                 }
                 else
                 {
-                    panelSettings.Find(displayPanelCond_80).show = false;
+                    panelSettings.Find(isCommentPanel).show = false;
                     tsmiShowComment.Checked = false;
                     cbComment.Checked = false;
                     tbComment.Text = "";
@@ -482,37 +482,37 @@ namespace VeltaLor
                 nudMaxSpreadSell.Value = Convert.ToDecimal(buySellList[26]);
                 cbMaxSpreadBuy.Checked = Convert.ToBoolean(buySellList[27]);
                 nudMaxSpreadBuy.Value = Convert.ToDecimal(buySellList[28]);
-                panelSettings.Find(displayPanelCond_81).show = Convert.ToBoolean(buySellList[29]);
+                panelSettings.Find(isPendingPanelTab2).show = Convert.ToBoolean(buySellList[29]);
                 showPendingToolStripMenuItem.Checked = Convert.ToBoolean(buySellList[29]);
-                panelSettings.Find(displayPanelCond_82).show = Convert.ToBoolean(buySellList[30]);
+                panelSettings.Find(isLotPanelTab2).show = Convert.ToBoolean(buySellList[30]);
                 showLotToolStripMenuItem.Checked = Convert.ToBoolean(buySellList[30]);
-                panelSettings.Find(displayPanelCond_83).show = Convert.ToBoolean(buySellList[31]);
+                panelSettings.Find(isRiskPanelTab2).show = Convert.ToBoolean(buySellList[31]);
                 showRiskToolStripMenuItem.Checked = Convert.ToBoolean(buySellList[31]);
-                panelSettings.Find(displayPanelCond_84).show = Convert.ToBoolean(buySellList[32]);
+                panelSettings.Find(isSLPanelTab2).show = Convert.ToBoolean(buySellList[32]);
                 showSLToolStripMenuItem.Checked = Convert.ToBoolean(buySellList[32]);
-                panelSettings.Find(displayPanelCond_85).show = Convert.ToBoolean(buySellList[33]);
+                panelSettings.Find(isTPPanelTab2).show = Convert.ToBoolean(buySellList[33]);
                 showTPToolStripMenuItem.Checked = Convert.ToBoolean(buySellList[33]);
-                panelSettings.Find(displayPanelCond_86).show = Convert.ToBoolean(buySellList[34]);
+                panelSettings.Find(isSlippagePanelTab2).show = Convert.ToBoolean(buySellList[34]);
                 showSlippageToolStripMenuItem.Checked = Convert.ToBoolean(buySellList[34]);
-                panelSettings.Find(displayPanelCond_87).show = Convert.ToBoolean(buySellList[35]);
+                panelSettings.Find(isMaxSpreadPanelTab2).show = Convert.ToBoolean(buySellList[35]);
                 showMaxSpreadToolStripMenuItem.Checked = Convert.ToBoolean(buySellList[35]);
                 if (buySellList.Count > 36)
                 {
-                    panelSettings.Find(displayPanelCond_88).show = Convert.ToBoolean(buySellList[36]);
+                    panelSettings.Find(isPreviewPanelTab2).show = Convert.ToBoolean(buySellList[36]);
                     showPreviewToolStripMenuItem.Checked = Convert.ToBoolean(buySellList[36]);
                     cbPreviewBuyTab2.Checked = Convert.ToBoolean(buySellList[38]);
                     cbPreviewSellTab2.Checked = Convert.ToBoolean(buySellList[37]);
                 }
                 else
                 {
-                    panelSettings.Find(displayPanelCond_89).show = true;
+                    panelSettings.Find(isPreviewPanelTab2).show = true;
                     showPreviewToolStripMenuItem.Checked = true;
                     cbPreviewBuyTab2.Checked = false;
                     cbPreviewSellTab2.Checked = false;
                 }
                 if (buySellList.Count > 39)
                 {
-                    panelSettings.Find(displayPanelCond_90).show = Convert.ToBoolean(buySellList[39]);
+                    panelSettings.Find(isCommentPanelTab2).show = Convert.ToBoolean(buySellList[39]);
                     showCommentToolStripMenuItem.Checked = Convert.ToBoolean(buySellList[39]);
                     cbCommentBuy.Checked = Convert.ToBoolean(buySellList[42]);
                     cbCommentSell.Checked = Convert.ToBoolean(buySellList[40]);
@@ -521,7 +521,7 @@ namespace VeltaLor
                 }
                 else
                 {
-                    panelSettings.Find(displayPanelCond_91).show = false;
+                    panelSettings.Find(isCommentPanelTab2).show = false;
                     showCommentToolStripMenuItem.Checked = false;
                     cbCommentBuy.Checked = false;
                     cbCommentSell.Checked = false;
