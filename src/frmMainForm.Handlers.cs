@@ -328,12 +328,12 @@ namespace VeltaLor
             if (orderTableToolStripMenuItem.Checked == false)
             {
                 
-                this.BeginInvoke(new MethodInvoker(showOrderForm_1));
+                this.BeginInvoke(new MethodInvoker(showOrderForm));
             }
             else
             {
                 
-                this.BeginInvoke(new MethodInvoker(hideOrderForm_1));
+                this.BeginInvoke(new MethodInvoker(hideOrderForm));
             }
         }
 

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Windows.Forms;
 using VeltaLor.Tools;
 
@@ -155,23 +154,6 @@ namespace VeltaLor
         }
         private bool visibleTab(DisplayPanel x) => x.tabNumber == tcMain.SelectedIndex;
         private bool invisibleTab(DisplayPanel x) => x.tabNumber == -1;
-        void showOrderForm()
-        {
-            if (frmOrder == null)
-            {
-                frmOrder = new frmOrderForm(this);
-            }
-            frmOrder.Show();
-            orderTableToolStripMenuItem.Checked = true;
-        }
-        void hideOrderForm()
-        {
-
-            frmOrder.Hide();
-
-            orderTableToolStripMenuItem.Checked = false;
-        }
-
         bool isNudPending(controlEnabled x) => (x.name == "nudPending");
         bool isCmbPending(controlEnabled x) => (x.name == "cmbPending");
         bool isNudRisk(controlEnabled x) => (x.name == "nudRisk");
@@ -199,7 +181,7 @@ namespace VeltaLor
         bool isTbCommentSell(controlEnabled x) => (x.name == "tbCommentSell");
         bool isTbCommentBuy(controlEnabled x) => (x.name == "tbCommentBuy");
 
-        void showOrderForm_1()
+        void showOrderForm()
         {
             if (frmOrder == null)
             {
@@ -212,7 +194,7 @@ namespace VeltaLor
             frmOrder.Show();
             orderTableToolStripMenuItem.Checked = true;
         }
-        void hideOrderForm_1()
+        void hideOrderForm()
         {
 
             frmOrder.Hide();
@@ -225,7 +207,7 @@ namespace VeltaLor
         private static bool isNudRiskBuy(controlEnabled x) => (x.name == "nudRiskBuy");
         private static bool isNudLotBuy(controlEnabled x) => (x.name == "nudLotBuy");
 
-        class channelingTab_Class
+        class OrderValues
         {
 
             public frmMainForm form;
@@ -240,9 +222,9 @@ namespace VeltaLor
 
         }
 
-        class channelingTab2_Class
+        class NewOrderRow
         {
-            public channelingTab_Class orderData;
+            public OrderValues orderData;
             public OrderType Type;
             public DataGridView dgv;
 
@@ -256,14 +238,14 @@ namespace VeltaLor
             }
         }
 
-        class channelingTab3_Class
+        class OrderGrid
         {
             public DataGridView dgv;
         }
 
-        class channelingTab4_Class
+        class ClosedOrderRow
         {
-            public channelingTab3_Class gridHolder;
+            public OrderGrid gridHolder;
 
             internal void removeRow()
             {
@@ -271,55 +253,6 @@ namespace VeltaLor
             }
 
             public DataGridViewRow dgvr;
-        }
-
-        class showBoxx_Class
-        {
-
-            public string text;
-            public string title;
-            public frmMainForm owner;
-            internal void MessageBox_WriteLine()
-            {
-
-                DialogResult mb = MessageBox.Show(owner, text, title, MessageBoxButtons.OK, MessageBoxIcon.Information);
-
-            }
-
-        }
-        internal class dOpening_Class
-        {
-            public int i;
-
-            internal bool matchesNumber(DisplayPanel x) => x.number == i;
-        }
-        internal class names_Class
-        {
-
-            public List<string> lNames;
-
-            internal void addName(controlEnabled x) => lNames.Add(x.name);
-        }
-        internal class nameMatch_Class
-        {
-            public names_Class names;
-            public string str;
-
-            internal bool isMatch(controlEnabled x) => x.name == str;
-        }
-        internal class names_Class1
-        {
-
-            public List<string> lNames;
-
-            internal void addName(controlEnabled x) => lNames.Add(x.name);
-        }
-        internal class nameMatch_Class1
-        {
-            public names_Class1 names;
-            public string str;
-
-            internal bool isMatch(controlEnabled x) => x.name == str;
         }
     }
 }

@@ -163,63 +163,63 @@ namespace VeltaLor {
         /// Open order window - control values
         /// </summary>
         public void actualizeOrder(int ticket, int type, double lot, double openPrice, double stopLoss, double takeProfit, double profit, int profitPips) {
-            int th;
+            int rowTicket;
 
             if(TerminalServer.Licence.getLevel() != 1) return;
             try {
-                channelingTab_Class ap = new channelingTab_Class();
-                channelingTab2_Class ap2;
-                ap.ticket = ticket;
-                ap.lot = lot;
-                ap.openPrice = openPrice;
-                ap.stopLoss = stopLoss;
-                ap.takeProfit = takeProfit;
-                ap.profit = profit;
-                ap.profitPips = profitPips;
-                ap.form = this;
+                OrderValues orderValues = new OrderValues();
+                NewOrderRow newRow;
+                orderValues.ticket = ticket;
+                orderValues.lot = lot;
+                orderValues.openPrice = openPrice;
+                orderValues.stopLoss = stopLoss;
+                orderValues.takeProfit = takeProfit;
+                orderValues.profit = profit;
+                orderValues.profitPips = profitPips;
+                orderValues.form = this;
                 if (frmOrder == null || !frmOrder.IsHandleCreated) return;
-                ap2 = new channelingTab2_Class();
-                ap2.orderData = ap;
-                ap2.Type = (OrderType)type;
-                ap2.dgv = (DataGridView)frmOrder.Controls.Find("dgvOrders", true)[0];
-                foreach (DataGridViewRow dgvr in ap2.dgv.Rows) {
-                    th = Convert.ToInt32(dgvr.Cells[ap2.dgv.Columns["columnTicket"].Index].Value);
-                    if (th.Equals(ap.ticket)) {
+                newRow = new NewOrderRow();
+                newRow.orderData = orderValues;
+                newRow.Type = (OrderType)type;
+                newRow.dgv = (DataGridView)frmOrder.Controls.Find("dgvOrders", true)[0];
+                foreach (DataGridViewRow dgvr in newRow.dgv.Rows) {
+                    rowTicket = Convert.ToInt32(dgvr.Cells[newRow.dgv.Columns["columnTicket"].Index].Value);
+                    if (rowTicket.Equals(orderValues.ticket)) {
                         foreach (Order o in lOrders) {
-                            if (o.Ticket == th) {
+                            if (o.Ticket == rowTicket) {
                                 o.isClose = false;
                                 break;
                             }
                         }
 
-                        if (((OrderType)dgvr.Cells[ap2.dgv.Columns["columnType"].Index].Value) != ap2.Type)
-                            dgvr.Cells[ap2.dgv.Columns["columnType"].Index].Value = ap2.Type;
+                        if (((OrderType)dgvr.Cells[newRow.dgv.Columns["columnType"].Index].Value) != newRow.Type)
+                            dgvr.Cells[newRow.dgv.Columns["columnType"].Index].Value = newRow.Type;
 
-                        double op = price(ap2.Type);
+                        double marketPrice = price(newRow.Type);
 
-                        if (Convert.ToDouble(dgvr.Cells[ap2.dgv.Columns["columnPrice"].Index].Value) != op)
-                            dgvr.Cells[ap2.dgv.Columns["columnPrice"].Index].Value = op;
+                        if (Convert.ToDouble(dgvr.Cells[newRow.dgv.Columns["columnPrice"].Index].Value) != marketPrice)
+                            dgvr.Cells[newRow.dgv.Columns["columnPrice"].Index].Value = marketPrice;
 
-                        if (Convert.ToDouble(dgvr.Cells[ap2.dgv.Columns["columnClose"].Index].Value) != ap.profit)
-                            dgvr.Cells[ap2.dgv.Columns["columnClose"].Index].Value = ap.profit;
+                        if (Convert.ToDouble(dgvr.Cells[newRow.dgv.Columns["columnClose"].Index].Value) != orderValues.profit)
+                            dgvr.Cells[newRow.dgv.Columns["columnClose"].Index].Value = orderValues.profit;
 
-                        if (Convert.ToInt32(dgvr.Cells[ap2.dgv.Columns["columnPartialClose"].Index].Value) != ap.profitPips)
-                            dgvr.Cells[ap2.dgv.Columns["columnPartialClose"].Index].Value = ap.profitPips;
+                        if (Convert.ToInt32(dgvr.Cells[newRow.dgv.Columns["columnPartialClose"].Index].Value) != orderValues.profitPips)
+                            dgvr.Cells[newRow.dgv.Columns["columnPartialClose"].Index].Value = orderValues.profitPips;
 
                         if (Convert.ToString(dgvr.Cells["columnEdit"].Value) != "Confirm") {
-                            if (Convert.ToDouble(dgvr.Cells[ap2.dgv.Columns["columnStopLoss"].Index].Value) != ap.stopLoss)
-                                dgvr.Cells[ap2.dgv.Columns["columnStopLoss"].Index].Value = Convert.ToDecimal(ap.stopLoss);
+                            if (Convert.ToDouble(dgvr.Cells[newRow.dgv.Columns["columnStopLoss"].Index].Value) != orderValues.stopLoss)
+                                dgvr.Cells[newRow.dgv.Columns["columnStopLoss"].Index].Value = Convert.ToDecimal(orderValues.stopLoss);
 
-                            if (Convert.ToDouble(dgvr.Cells[ap2.dgv.Columns["columnTakeProfit"].Index].Value) != ap.takeProfit)
-                                dgvr.Cells[ap2.dgv.Columns["columnTakeProfit"].Index].Value = ap.takeProfit;
+                            if (Convert.ToDouble(dgvr.Cells[newRow.dgv.Columns["columnTakeProfit"].Index].Value) != orderValues.takeProfit)
+                                dgvr.Cells[newRow.dgv.Columns["columnTakeProfit"].Index].Value = orderValues.takeProfit;
 
-                            if (Convert.ToDouble(dgvr.Cells[ap2.dgv.Columns["columnOpenPrice"].Index].Value) != ap.openPrice)
-                                dgvr.Cells[ap2.dgv.Columns["columnOpenPrice"].Index].Value = ap.openPrice;
+                            if (Convert.ToDouble(dgvr.Cells[newRow.dgv.Columns["columnOpenPrice"].Index].Value) != orderValues.openPrice)
+                                dgvr.Cells[newRow.dgv.Columns["columnOpenPrice"].Index].Value = orderValues.openPrice;
                         }
                         return;
                     }
                 }
-                ap2.dgv.BeginInvoke(new MethodInvoker(ap2.addOrderRow));
+                newRow.dgv.BeginInvoke(new MethodInvoker(newRow.addOrderRow));
             } catch (IndexOutOfRangeException e) {
                 MessageBox.Show("IndexOutOfRangeException: "+e);
             }
@@ -251,21 +251,21 @@ namespace VeltaLor {
 
         public void endSynchronize() {
             try {
-                int om;
+                int rowTicket;
                 if (frmOrder == null || !frmOrder.IsHandleCreated) return;
 
-                channelingTab3_Class ep = new channelingTab3_Class();
-                ep.dgv = (DataGridView)frmOrder.Controls.Find("dgvOrders", true)[0];
+                OrderGrid grid = new OrderGrid();
+                grid.dgv = (DataGridView)frmOrder.Controls.Find("dgvOrders", true)[0];
                 for (int i = 0; i < lOrders.Count; i++) {
                     if (lOrders[i].isClose) {
                         frmOrder.Enabled = false;
-                        foreach (DataGridViewRow dgvr in ep.dgv.Rows) {
-                            channelingTab4_Class ep2 = new channelingTab4_Class();
-                            ep2.gridHolder = ep;
-                            ep2.dgvr = dgvr;
-                            om = Convert.ToInt32(ep2.dgvr.Cells[ep.dgv.Columns["columnTicket"].Index].Value);
-                            if (om == lOrders[i].Ticket) {
-                                ep.dgv.BeginInvoke(new MethodInvoker(ep2.removeRow));
+                        foreach (DataGridViewRow dgvr in grid.dgv.Rows) {
+                            ClosedOrderRow closedRow = new ClosedOrderRow();
+                            closedRow.gridHolder = grid;
+                            closedRow.dgvr = dgvr;
+                            rowTicket = Convert.ToInt32(closedRow.dgvr.Cells[grid.dgv.Columns["columnTicket"].Index].Value);
+                            if (rowTicket == lOrders[i].Ticket) {
+                                grid.dgv.BeginInvoke(new MethodInvoker(closedRow.removeRow));
                                 break;
                             }
                         }
@@ -276,7 +276,7 @@ namespace VeltaLor {
                 if (!frmOrder.Enabled) {
                     Thread.Sleep(50);
                     frmOrder.Enabled = true;
-                    ep.dgv.Refresh();
+                    grid.dgv.Refresh();
                 }
             } catch (Exception e) {
                 MessageBox.Show("endSynchro: " + e);
