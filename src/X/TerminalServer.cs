@@ -22,17 +22,17 @@ public static VeltaLor.LicenseAcceptedManager N;
 private static int openWindow (
 [MarshalAs(UnmanagedType.LPWStr)]string symbol, 
 int magic, 
-int style, 
-double riskper, 
-double spread_threshold, 
-double rr, 
-bool slTp, 
-double gsltsvalue, 
-int pnumb, 
-[MarshalAs(UnmanagedType.LPWStr)]string ppips, 
-double limitorder1, 
-double limitorder2, 
-double sltrailing
+int digits, 
+double point, 
+double minLot, 
+double maxLot, 
+bool isTesting, 
+double pointValue, 
+int handle, 
+[MarshalAs(UnmanagedType.LPWStr)]string currSettingsName, 
+double bid, 
+double ask, 
+double equity
 )
 {
 try
@@ -46,7 +46,7 @@ return -1;}
 frmMainForm f = null;
 ManualResetEvent created = new ManualResetEvent(false);
 //the panel is created on the thread that shows it: Mono gives its menus their windows when they are constructed
-Thread t = new Thread(() => { f = new frmMainForm(symbol, magic, style, riskper, spread_threshold, rr, slTp, gsltsvalue, pnumb,ppips,limitorder1,limitorder2,sltrailing); created.Set(); f.showMyForm(); });
+Thread t = new Thread(() => { f = new frmMainForm(symbol, magic, digits, point, minLot, maxLot, isTesting, pointValue, handle,currSettingsName,bid,ask,equity); created.Set(); f.showMyForm(); });
 t.Start();
 created.WaitOne();
 FormSet set = new FormSet(f,t);
@@ -170,7 +170,7 @@ MessageBox.Show("problem :"+ r);
 return toRet;
 }
 [DllExport(CallingConvention = CallingConvention.StdCall)]
-private static double getLotSize([MarshalAs(UnmanagedType.LPWStr)]string symbol, int magic, int i, double ask, double bid, int minimalLotSize)
+private static double getLotSize([MarshalAs(UnmanagedType.LPWStr)]string symbol, int magic, int SLinPoint, double AccEquity, double pv, int buySell)
 {
 double toRet = 0;
 try
@@ -178,7 +178,7 @@ try
 if (isActive)
 if (terminals.ContainsKey(symbol + magic))
 {
-toRet = terminals[symbol + magic].myForm.getLotSize(i,ask,bid,minimalLotSize);
+toRet = terminals[symbol + magic].myForm.getLotSize(SLinPoint,AccEquity,pv,buySell);
 }
 }
 catch (Exception r)
@@ -319,14 +319,14 @@ MessageBox.Show("getRiskType, problem :"+ r);
 return toRet;
 }
 [DllExport(CallingConvention = CallingConvention.StdCall)]
-private static void actualizeOrder([MarshalAs(UnmanagedType.LPWStr)]string symbol, int magic, int i, int ticket, double op, double tp, double sl, double newSl, double newLot, int now)
+private static void actualizeOrder([MarshalAs(UnmanagedType.LPWStr)]string symbol, int magic, int ticket, int type, double lot, double openPrice, double stopLoss, double takeProfit, double profit, int profitPips)
 {
 try
 {
 if (isActive)
 if (terminals.ContainsKey(symbol + magic))
 {
-terminals[symbol + magic].myForm.actualizeOrder(i, ticket, op, tp, sl, newSl, newLot, now);
+terminals[symbol + magic].myForm.actualizeOrder(ticket, type, lot, openPrice, stopLoss, takeProfit, profit, profitPips);
 }
 }
 catch (Exception r)
@@ -414,15 +414,15 @@ MessageBox.Show(r.ToString());
 }
 
 [DllExport(CallingConvention = CallingConvention.StdCall)]
-private static void setData([MarshalAs(UnmanagedType.LPWStr)]string symbol, int magic, double Ask, double Bid, [MarshalAs(UnmanagedType.LPWStr)]string point, 
-double open, int totalorders, double tickvalue, int have_to_clear, double balance, double equity)
+private static void setData([MarshalAs(UnmanagedType.LPWStr)]string symbol, int magic, double bid, double ask, [MarshalAs(UnmanagedType.LPWStr)]string time, 
+double sumPLinCurrency, int sumPLinPoints, double sumLot, int positionsNumber, double equity, double baseCurrencyTicker)
 {
 try
 {
 if (isActive)
 if (terminals.ContainsKey(symbol + magic))
 {
-terminals[symbol + magic].myForm.setData(Ask, Bid,  point, open, totalorders, tickvalue, have_to_clear,balance,equity);
+terminals[symbol + magic].myForm.setData(bid, ask,  time, sumPLinCurrency, sumPLinPoints, sumLot, positionsNumber,equity,baseCurrencyTicker);
 }
 }catch (System.ComponentModel.Win32Exception) { } catch (Exception r)
 {
@@ -596,14 +596,14 @@ return "";
 }
 
 [DllExport(CallingConvention = CallingConvention.StdCall)]
-private static  void addCompletedPartialClose([MarshalAs(UnmanagedType.LPWStr)]string symbol, int magic, int ticket, int value, int position, bool baseAdd)
+private static  void addCompletedPartialClose([MarshalAs(UnmanagedType.LPWStr)]string symbol, int magic, int ticket, int newTicket, int level, bool addLevel)
 {
 try
 {
 if (isActive)
 if (terminals.ContainsKey(symbol + magic))
 {
-terminals[symbol + magic].myForm.addCompletedPartialClose( ticket,  value, position, baseAdd);
+terminals[symbol + magic].myForm.addCompletedPartialClose( ticket,  newTicket, level, addLevel);
 }
 }
 catch (Exception r)
@@ -614,14 +614,14 @@ MessageBox.Show("problem :"+ r);
 
 [DllExport(CallingConvention = CallingConvention.StdCall)]
 [return: MarshalAs(UnmanagedType.LPTStr)]
-private static string getCompletedPartialCloseList([MarshalAs(UnmanagedType.LPWStr)]string symbol, int magic, int position)
+private static string getCompletedPartialCloseList([MarshalAs(UnmanagedType.LPWStr)]string symbol, int magic, int ticket)
 {
 try
 {
 if (isActive)
 if (terminals.ContainsKey(symbol + magic))
 {
-return terminals[symbol + magic].myForm.getCompletedPartialCloseList(position);
+return terminals[symbol + magic].myForm.getCompletedPartialCloseList(ticket);
 }
 }
 catch (Exception r)
@@ -683,14 +683,14 @@ return false;
 }
 
 [DllExport(CallingConvention = CallingConvention.StdCall)]
-private static void showInfo([MarshalAs(UnmanagedType.LPWStr)]string symbol, int magic, [MarshalAs(UnmanagedType.LPWStr)]string omega, [MarshalAs(UnmanagedType.LPWStr)]string txt, bool trybesplit)
+private static void showInfo([MarshalAs(UnmanagedType.LPWStr)]string symbol, int magic, [MarshalAs(UnmanagedType.LPWStr)]string text, [MarshalAs(UnmanagedType.LPWStr)]string title, bool error)
 {
 try
 {
 if (isActive)
 if (terminals.ContainsKey(symbol + magic))
 {
-terminals[symbol + magic].myForm.showInfo(omega,txt,trybesplit);
+terminals[symbol + magic].myForm.showInfo(text,title,error);
 }
 }
 catch (Exception r)
