@@ -190,7 +190,7 @@ namespace VeltaLor
             this.mtbOpenSellHour.Name = "mtbOpenSellHour";
             this.mtbOpenSellHour.Size = new System.Drawing.Size(61, 20);
             this.mtbOpenSellHour.TabIndex = 12;
-            this.mtbOpenSellHour.Validating += new System.ComponentModel.CancelEventHandler(this.mtbOpenSellHourTextBox_Validating);
+            this.mtbOpenSellHour.Validating += new System.ComponentModel.CancelEventHandler(this.mtbOpenSellHour_Validating);
             // 
             // mtbOpenBuyHour
             // 
@@ -200,7 +200,7 @@ namespace VeltaLor
             this.mtbOpenBuyHour.Name = "mtbOpenBuyHour";
             this.mtbOpenBuyHour.Size = new System.Drawing.Size(61, 20);
             this.mtbOpenBuyHour.TabIndex = 11;
-            this.mtbOpenBuyHour.Validating += new System.ComponentModel.CancelEventHandler(this.mtbOpenBuyHourTextBox_Validating);
+            this.mtbOpenBuyHour.Validating += new System.ComponentModel.CancelEventHandler(this.mtbOpenBuyHour_Validating);
             // 
             // mtbCloseOrdersHour
             // 
@@ -210,7 +210,7 @@ namespace VeltaLor
             this.mtbCloseOrdersHour.Name = "mtbCloseOrdersHour";
             this.mtbCloseOrdersHour.Size = new System.Drawing.Size(61, 20);
             this.mtbCloseOrdersHour.TabIndex = 10;
-            this.mtbCloseOrdersHour.Validating += new System.ComponentModel.CancelEventHandler(this.mtbOpenCloseHourTextBox_Validating);
+            this.mtbCloseOrdersHour.Validating += new System.ComponentModel.CancelEventHandler(this.mtbCloseOrdersHour_Validating);
             // 
             // dtpOpenSellDay
             // 
@@ -231,7 +231,7 @@ namespace VeltaLor
             this.cbTimeOpenSell.TabStop = false;
             this.cbTimeOpenSell.Text = "Open Sell";
             this.cbTimeOpenSell.UseVisualStyleBackColor = true;
-            this.cbTimeOpenSell.CheckedChanged += new System.EventHandler(this.cbOpenBuyTime_CheckedChanged);
+            this.cbTimeOpenSell.CheckedChanged += new System.EventHandler(this.cbTimeOpenSell_CheckedChanged);
             // 
             // dtpOpenBuyDay
             // 
@@ -252,7 +252,7 @@ namespace VeltaLor
             this.cbTimeOpenBuy.TabStop = false;
             this.cbTimeOpenBuy.Text = "Open Buy";
             this.cbTimeOpenBuy.UseVisualStyleBackColor = true;
-            this.cbTimeOpenBuy.CheckedChanged += new System.EventHandler(this.cbOpenSellTime_CheckedChanged);
+            this.cbTimeOpenBuy.CheckedChanged += new System.EventHandler(this.cbTimeOpenBuy_CheckedChanged);
             // 
             // dtpCloseOrdersDay
             // 
@@ -728,7 +728,7 @@ namespace VeltaLor
             this.cbGlobalTP.TabStop = false;
             this.cbGlobalTP.Text = "Use Global Take Profit ";
             this.cbGlobalTP.UseVisualStyleBackColor = true;
-            this.cbGlobalTP.CheckedChanged += new System.EventHandler(this.cbTP_CheckedChanged);
+            this.cbGlobalTP.CheckedChanged += new System.EventHandler(this.cbGlobalTP_CheckedChanged);
             // 
             // nudGlobalSL
             // 

@@ -331,14 +331,14 @@ namespace VeltaLor
             mtbCloseOrdersHour.Enabled = cbCloseOrders.Checked;
         }
 
-        private void cbOpenSellTime_CheckedChanged(object sender, EventArgs e)
+        private void cbTimeOpenBuy_CheckedChanged(object sender, EventArgs e)
         {
 
             dtpOpenBuyDay.Enabled = cbTimeOpenBuy.Checked;
             mtbOpenBuyHour.Enabled = cbTimeOpenBuy.Checked;
         }
 
-        private void cbOpenBuyTime_CheckedChanged(object sender, EventArgs e)
+        private void cbTimeOpenSell_CheckedChanged(object sender, EventArgs e)
         {
 
             dtpOpenSellDay.Enabled = cbTimeOpenSell.Checked;
@@ -348,7 +348,7 @@ namespace VeltaLor
         /// <summary>
         /// Time format validation.
         /// </summary>
-        private void mtbOpenSellHourTextBox_Validating(object sender, CancelEventArgs e)
+        private void mtbOpenSellHour_Validating(object sender, CancelEventArgs e)
         {
             MaskedTextBox txt = sender as MaskedTextBox;
             string strRegex = @"^(?:(?:([01]?\d|2[0-3]):)?([0-5]?\d):)?([0-5]?\d)$"; ;
@@ -367,7 +367,7 @@ namespace VeltaLor
         /// Time format validation.
         /// </summary>       
 
-        private void mtbOpenBuyHourTextBox_Validating(object sender, CancelEventArgs e)
+        private void mtbOpenBuyHour_Validating(object sender, CancelEventArgs e)
         {
             MaskedTextBox txt = sender as MaskedTextBox;
 
@@ -387,7 +387,7 @@ namespace VeltaLor
         /// <summary>
         /// Time format validation.
         /// </summary>       
-        private void mtbOpenCloseHourTextBox_Validating(object sender, CancelEventArgs e)
+        private void mtbCloseOrdersHour_Validating(object sender, CancelEventArgs e)
         {
             MaskedTextBox txt = sender as MaskedTextBox;
 
@@ -411,7 +411,7 @@ namespace VeltaLor
         }
 
         //Global TP Check
-        private void cbTP_CheckedChanged(object sender, EventArgs e)
+        private void cbGlobalTP_CheckedChanged(object sender, EventArgs e)
         {
             nudGlobalTP.Enabled = cbGlobalTP.Checked;
         }
@@ -428,14 +428,14 @@ namespace VeltaLor
 
         private void FolderSelectDialog()
         {
-            FolderBrowserDialog choofdlog = new FolderBrowserDialog();            
-            DialogResult myresult = choofdlog.ShowDialog();
+            FolderBrowserDialog folderDialog = new FolderBrowserDialog();            
+            DialogResult result = folderDialog.ShowDialog();
 
-            if (myresult == DialogResult.OK && this.IsHandleCreated)
+            if (result == DialogResult.OK && this.IsHandleCreated)
             {
                 this.BeginInvoke((MethodInvoker)delegate
                 {
-                    this.tbScreenshotFolderName.Text = choofdlog.SelectedPath;
+                    this.tbScreenshotFolderName.Text = folderDialog.SelectedPath;
                 });
             }
         }
