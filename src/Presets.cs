@@ -15,23 +15,6 @@ namespace VeltaLor
         private Button btnSaveSettings;
         private Button btnLoad;
         private ComboBox cmbLoadSettings;
-        private static Predicate<DisplayPanel> pendingPanelTab0;
-        private static Predicate<DisplayPanel> lotPanelTab0;
-        private static Predicate<DisplayPanel> slPanelTab0;
-        private static Predicate<DisplayPanel> tpPanelTab0;
-        private static Predicate<DisplayPanel> slippagePanelTab0;
-        private static Predicate<DisplayPanel> maxSpreadPanelTab0;
-        private static Predicate<DisplayPanel> previewPanelTab0;
-        private static Predicate<DisplayPanel> commentPanelTab0;
-        private static Predicate<DisplayPanel> pendingPanelTab1;
-        private static Predicate<DisplayPanel> lotPanelTab1;
-        private static Predicate<DisplayPanel> riskPanelTab1;
-        private static Predicate<DisplayPanel> slPanelTab1;
-        private static Predicate<DisplayPanel> tpPanelTab1;
-        private static Predicate<DisplayPanel> slippagePanelTab1;
-        private static Predicate<DisplayPanel> maxSpreadPanelTab1;
-        private static Predicate<DisplayPanel> previewPanelTab1;
-        private static Predicate<DisplayPanel> commentPanelTab1;
         private IContainer components = null;
 
         public Presets(frmMainForm frmMainForm)
@@ -162,63 +145,15 @@ namespace VeltaLor
                 tab1Settings.Add(((NumericUpDown)this.frmMainForm.Controls.Find("nudSlippage", true)[0]).Value);
                 tab1Settings.Add(((CheckBox)this.frmMainForm.Controls.Find("cbMaxSpread", true)[0]).Checked);
                 tab1Settings.Add(((NumericUpDown)this.frmMainForm.Controls.Find("nudMaxSpread", true)[0]).Value);
-                ArrayList pendingTarget0 = tab1Settings;
-                List<DisplayPanel> pendingPanels0 = this.frmMainForm.panelSettings;
-                if (pendingPanelTab0 == null)
-                {
-                    pendingPanelTab0 = p => (p.name == "Pending") && (p.tabNumber == 0);
-                }
-                pendingTarget0.Add(pendingPanels0.Find(pendingPanelTab0).show);
-                ArrayList lotTarget0 = tab1Settings;
-                List<DisplayPanel> lotPanels0 = this.frmMainForm.panelSettings;
-                if (lotPanelTab0 == null)
-                {
-                    lotPanelTab0 = p => (p.name == "Lot") && (p.tabNumber == 0);
-                }
-                lotTarget0.Add(lotPanels0.Find(lotPanelTab0).show);
-                ArrayList slTarget0 = tab1Settings;
-                List<DisplayPanel> slPanels0 = this.frmMainForm.panelSettings;
-                if (slPanelTab0 == null)
-                {
-                    slPanelTab0 = p => (p.name == "SL") && (p.tabNumber == 0);
-                }
-                slTarget0.Add(slPanels0.Find(slPanelTab0).show);
-                ArrayList tpTarget0 = tab1Settings;
-                List<DisplayPanel> tpPanels0 = this.frmMainForm.panelSettings;
-                if (tpPanelTab0 == null)
-                {
-                    tpPanelTab0 = p => (p.name == "TP") && (p.tabNumber == 0);
-                }
-                tpTarget0.Add(tpPanels0.Find(tpPanelTab0).show);
-                ArrayList slippageTarget0 = tab1Settings;
-                List<DisplayPanel> slippagePanels0 = this.frmMainForm.panelSettings;
-                if (slippagePanelTab0 == null)
-                {
-                    slippagePanelTab0 = p => (p.name == "Slippage") && (p.tabNumber == 0);
-                }
-                slippageTarget0.Add(slippagePanels0.Find(slippagePanelTab0).show);
-                ArrayList maxSpreadTarget0 = tab1Settings;
-                List<DisplayPanel> maxSpreadPanels0 = this.frmMainForm.panelSettings;
-                if (maxSpreadPanelTab0 == null)
-                {
-                    maxSpreadPanelTab0 = p => (p.name == "MaxSpread") && (p.tabNumber == 0);
-                }
-                maxSpreadTarget0.Add(maxSpreadPanels0.Find(maxSpreadPanelTab0).show);
-                ArrayList previewTarget0 = tab1Settings;
-                List<DisplayPanel> previewPanels0 = this.frmMainForm.panelSettings;
-                if (previewPanelTab0 == null)
-                {
-                    previewPanelTab0 = p => (p.name == "Preview") && (p.tabNumber == 0);
-                }
-                previewTarget0.Add(previewPanels0.Find(previewPanelTab0).show);
+                tab1Settings.Add(this.frmMainForm.panelSettings.Find(p => (p.name == "Pending") && (p.tabNumber == 0)).show);
+                tab1Settings.Add(this.frmMainForm.panelSettings.Find(p => (p.name == "Lot") && (p.tabNumber == 0)).show);
+                tab1Settings.Add(this.frmMainForm.panelSettings.Find(p => (p.name == "SL") && (p.tabNumber == 0)).show);
+                tab1Settings.Add(this.frmMainForm.panelSettings.Find(p => (p.name == "TP") && (p.tabNumber == 0)).show);
+                tab1Settings.Add(this.frmMainForm.panelSettings.Find(p => (p.name == "Slippage") && (p.tabNumber == 0)).show);
+                tab1Settings.Add(this.frmMainForm.panelSettings.Find(p => (p.name == "MaxSpread") && (p.tabNumber == 0)).show);
+                tab1Settings.Add(this.frmMainForm.panelSettings.Find(p => (p.name == "Preview") && (p.tabNumber == 0)).show);
                 tab1Settings.Add(((CheckBox)this.frmMainForm.Controls.Find("cbPreview", true)[0]).Checked);
-                ArrayList commentTarget0 = tab1Settings;
-                List<DisplayPanel> commentPanels0 = this.frmMainForm.panelSettings;
-                if (commentPanelTab0 == null)
-                {
-                    commentPanelTab0 = p => (p.name == "Comment") && (p.tabNumber == 0);
-                }
-                commentTarget0.Add(commentPanels0.Find(commentPanelTab0).show);
+                tab1Settings.Add(this.frmMainForm.panelSettings.Find(p => (p.name == "Comment") && (p.tabNumber == 0)).show);
                 tab1Settings.Add(((CheckBox)this.frmMainForm.Controls.Find("cbComment", true)[0]).Checked);
                 tab1Settings.Add(((TextBox)this.frmMainForm.Controls.Find("tbComment", true)[0]).Text);
                 step++;
@@ -342,71 +277,17 @@ namespace VeltaLor
                 tab2Settings.Add(((NumericUpDown)this.frmMainForm.Controls.Find("nudMaxSpreadSell", true)[0]).Value);
                 tab2Settings.Add(((CheckBox)this.frmMainForm.Controls.Find("cbMaxSpreadBuy", true)[0]).Checked);
                 tab2Settings.Add(((NumericUpDown)this.frmMainForm.Controls.Find("nudMaxSpreadBuy", true)[0]).Value);
-                ArrayList pendingTarget1 = tab2Settings;
-                List<DisplayPanel> pendingPanels1 = this.frmMainForm.panelSettings;
-                if (pendingPanelTab1 == null)
-                {
-                    pendingPanelTab1 = p => (p.name == "Pending") && (p.tabNumber == 1);
-                }
-                pendingTarget1.Add(pendingPanels1.Find(pendingPanelTab1).show);
-                ArrayList lotTarget1 = tab2Settings;
-                List<DisplayPanel> lotPanels1 = this.frmMainForm.panelSettings;
-                if (lotPanelTab1 == null)
-                {
-                    lotPanelTab1 = p => (p.name == "Lot") && (p.tabNumber == 1);
-                }
-                lotTarget1.Add(lotPanels1.Find(lotPanelTab1).show);
-                ArrayList riskTarget1 = tab2Settings;
-                List<DisplayPanel> riskPanels1 = this.frmMainForm.panelSettings;
-                if (riskPanelTab1 == null)
-                {
-                    riskPanelTab1 = p => (p.name == "Risk") && (p.tabNumber == 1);
-                }
-                riskTarget1.Add(riskPanels1.Find(riskPanelTab1).show);
-                ArrayList slTarget1 = tab2Settings;
-                List<DisplayPanel> slPanels1 = this.frmMainForm.panelSettings;
-                if (slPanelTab1 == null)
-                {
-                    slPanelTab1 = p => (p.name == "SL") && (p.tabNumber == 1);
-                }
-                slTarget1.Add(slPanels1.Find(slPanelTab1).show);
-                ArrayList tpTarget1 = tab2Settings;
-                List<DisplayPanel> tpPanels1 = this.frmMainForm.panelSettings;
-                if (tpPanelTab1 == null)
-                {
-                    tpPanelTab1 = p => (p.name == "TP") && (p.tabNumber == 1);
-                }
-                tpTarget1.Add(tpPanels1.Find(tpPanelTab1).show);
-                ArrayList slippageTarget1 = tab2Settings;
-                List<DisplayPanel> slippagePanels1 = this.frmMainForm.panelSettings;
-                if (slippagePanelTab1 == null)
-                {
-                    slippagePanelTab1 = p => (p.name == "Slippage") && (p.tabNumber == 1);
-                }
-                slippageTarget1.Add(slippagePanels1.Find(slippagePanelTab1).show);
-                ArrayList maxSpreadTarget1 = tab2Settings;
-                List<DisplayPanel> maxSpreadPanels1 = this.frmMainForm.panelSettings;
-                if (maxSpreadPanelTab1 == null)
-                {
-                    maxSpreadPanelTab1 = p => (p.name == "MaxSpread") && (p.tabNumber == 1);
-                }
-                maxSpreadTarget1.Add(maxSpreadPanels1.Find(maxSpreadPanelTab1).show);
-                ArrayList previewTarget1 = tab2Settings;
-                List<DisplayPanel> previewPanels1 = this.frmMainForm.panelSettings;
-                if (previewPanelTab1 == null)
-                {
-                    previewPanelTab1 = p => (p.name == "Preview") && (p.tabNumber == 1);
-                }
-                previewTarget1.Add(previewPanels1.Find(previewPanelTab1).show);
+                tab2Settings.Add(this.frmMainForm.panelSettings.Find(p => (p.name == "Pending") && (p.tabNumber == 1)).show);
+                tab2Settings.Add(this.frmMainForm.panelSettings.Find(p => (p.name == "Lot") && (p.tabNumber == 1)).show);
+                tab2Settings.Add(this.frmMainForm.panelSettings.Find(p => (p.name == "Risk") && (p.tabNumber == 1)).show);
+                tab2Settings.Add(this.frmMainForm.panelSettings.Find(p => (p.name == "SL") && (p.tabNumber == 1)).show);
+                tab2Settings.Add(this.frmMainForm.panelSettings.Find(p => (p.name == "TP") && (p.tabNumber == 1)).show);
+                tab2Settings.Add(this.frmMainForm.panelSettings.Find(p => (p.name == "Slippage") && (p.tabNumber == 1)).show);
+                tab2Settings.Add(this.frmMainForm.panelSettings.Find(p => (p.name == "MaxSpread") && (p.tabNumber == 1)).show);
+                tab2Settings.Add(this.frmMainForm.panelSettings.Find(p => (p.name == "Preview") && (p.tabNumber == 1)).show);
                 tab2Settings.Add(((CheckBox)this.frmMainForm.Controls.Find("cbPreviewSellTab2", true)[0]).Checked);
                 tab2Settings.Add(((CheckBox)this.frmMainForm.Controls.Find("cbPreviewBuyTab2", true)[0]).Checked);
-                ArrayList commentTarget1 = tab2Settings;
-                List<DisplayPanel> commentPanels1 = this.frmMainForm.panelSettings;
-                if (commentPanelTab1 == null)
-                {
-                    commentPanelTab1 = p => (p.name == "Comment") && (p.tabNumber == 1);
-                }
-                commentTarget1.Add(commentPanels1.Find(commentPanelTab1).show);
+                tab2Settings.Add(this.frmMainForm.panelSettings.Find(p => (p.name == "Comment") && (p.tabNumber == 1)).show);
                 tab2Settings.Add(((CheckBox)this.frmMainForm.Controls.Find("cbCommentSell", true)[0]).Checked);
                 tab2Settings.Add(((TextBox)this.frmMainForm.Controls.Find("tbCommentSell", true)[0]).Text);
                 tab2Settings.Add(((CheckBox)this.frmMainForm.Controls.Find("cbCommentBuy", true)[0]).Checked);
