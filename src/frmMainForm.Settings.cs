@@ -280,19 +280,19 @@ namespace VeltaLor
 
                 step++;
 
-                ArrayList tab1List = selectedSettings[1] as ArrayList;
-                showClosePendingcmsMain.Checked = Convert.ToBoolean(tab1List[0]);
+                ArrayList menuList = selectedSettings[1] as ArrayList;
+                showClosePendingcmsMain.Checked = Convert.ToBoolean(menuList[0]);
                 panelSettings.Find(isClosePendingPanel).show = showClosePendingcmsMain.Checked;
-                showCloseMarketcmsMain.Checked = Convert.ToBoolean(tab1List[1]);
+                showCloseMarketcmsMain.Checked = Convert.ToBoolean(menuList[1]);
                 panelSettings.Find(isCloseOpenedPanel).show = showCloseMarketcmsMain.Checked;
-                showCloseAllcmsMain.Checked = Convert.ToBoolean(tab1List[2]);
+                showCloseAllcmsMain.Checked = Convert.ToBoolean(menuList[2]);
                 panelSettings.Find(isCloseAllPanel).show = showCloseAllcmsMain.Checked;
-                showAlwaysOnTopcmsMain.Checked = Convert.ToBoolean(tab1List[3]);
+                showAlwaysOnTopcmsMain.Checked = Convert.ToBoolean(menuList[3]);
                 panelSettings.Find(isAlwaysOnTopPanel).show = showAlwaysOnTopcmsMain.Checked;
-                cbAlwaysOnTop.Checked = Convert.ToBoolean(tab1List[4]);
+                cbAlwaysOnTop.Checked = Convert.ToBoolean(menuList[4]);
                 TopMost = cbAlwaysOnTop.Checked;
-                showTesterSpeedcmsMain.Checked = Convert.ToBoolean(tab1List[5]);
-                tbSpeed.Value = Convert.ToInt32(tab1List[6]);
+                showTesterSpeedcmsMain.Checked = Convert.ToBoolean(menuList[5]);
+                tbSpeed.Value = Convert.ToInt32(menuList[6]);
                 panelSettings.Find(isTesterSpeedPanel).show = showTesterSpeedcmsMain.Checked;
                 if (!isTesting)
                 {
@@ -302,53 +302,53 @@ namespace VeltaLor
 
                 step++;
 
-                ArrayList tab2List = selectedSettings[2] as ArrayList;
-                cbPending.Checked = Convert.ToBoolean(tab2List[0]);
+                ArrayList defaultTabList = selectedSettings[2] as ArrayList;
+                cbPending.Checked = Convert.ToBoolean(defaultTabList[0]);
                 nudPending.Enabled = cbPending.Checked;
                 cmbPending.Enabled = cbPending.Checked;
-                Log.Write("Convert.ToDecimal(defaultTab1List[1]);" + Convert.ToDecimal(tab2List[1]));
-                cmbPending.SelectedIndex = Convert.ToInt32(tab2List[2]);
+                Log.Write("Convert.ToDecimal(defaultTab1List[1]);" + Convert.ToDecimal(defaultTabList[1]));
+                cmbPending.SelectedIndex = Convert.ToInt32(defaultTabList[2]);
                 InitNumPending();
-                nudPending.Value = Convert.ToDecimal(tab2List[1]);
+                nudPending.Value = Convert.ToDecimal(defaultTabList[1]);
                 Log.Write("nudPending.Value" + nudPending.Value);
-                cmbLotMode.SelectedIndex = Convert.ToInt32(tab2List[4]);
+                cmbLotMode.SelectedIndex = Convert.ToInt32(defaultTabList[4]);
                 changeMaximumLotSize(nudRisk, cmbLotMode);
                 nudRisk.Enabled = (cmbLotMode.SelectedIndex > 0);
-                nudRisk.Value = Convert.ToDecimal(tab2List[5]);
-                updateLot(Convert.ToDecimal(tab2List[3]));
-                cbSL.Checked = Convert.ToBoolean(tab2List[6]);
+                nudRisk.Value = Convert.ToDecimal(defaultTabList[5]);
+                updateLot(Convert.ToDecimal(defaultTabList[3]));
+                cbSL.Checked = Convert.ToBoolean(defaultTabList[6]);
                 nudSL.Enabled = cbSL.Checked;
                 cmbSL.Enabled = cbSL.Checked;
-                nudSL.Value = Convert.ToDecimal(tab2List[7]);
-                cmbSL.SelectedIndex = Convert.ToInt32(tab2List[8]);
-                cbTP.Checked = Convert.ToBoolean(tab2List[9]);
+                nudSL.Value = Convert.ToDecimal(defaultTabList[7]);
+                cmbSL.SelectedIndex = Convert.ToInt32(defaultTabList[8]);
+                cbTP.Checked = Convert.ToBoolean(defaultTabList[9]);
                 nudTP.Enabled = cbTP.Checked;
                 cmbTP.Enabled = cbTP.Checked;
-                nudTP.Value = Convert.ToDecimal(tab2List[10]);
-                cmbTP.SelectedIndex = Convert.ToInt32(tab2List[11]);
-                cbSlippage.Checked = Convert.ToBoolean(tab2List[12]);
+                nudTP.Value = Convert.ToDecimal(defaultTabList[10]);
+                cmbTP.SelectedIndex = Convert.ToInt32(defaultTabList[11]);
+                cbSlippage.Checked = Convert.ToBoolean(defaultTabList[12]);
                 nudSlippage.Enabled = cbSlippage.Checked;
-                nudSlippage.Value = Convert.ToDecimal(tab2List[13]);
-                cbMaxSpread.Checked = Convert.ToBoolean(tab2List[14]);
+                nudSlippage.Value = Convert.ToDecimal(defaultTabList[13]);
+                cbMaxSpread.Checked = Convert.ToBoolean(defaultTabList[14]);
                 nudMaxSpread.Enabled = cbMaxSpread.Checked;
-                nudMaxSpread.Value = Convert.ToDecimal(tab2List[15]);
-                panelSettings.Find(isPendingPanel).show = Convert.ToBoolean(tab2List[16]);
-                tsmiShowPending.Checked = Convert.ToBoolean(tab2List[16]);
-                panelSettings.Find(isLotPanel).show = Convert.ToBoolean(tab2List[17]);
-                tsmiShowLot.Checked = Convert.ToBoolean(tab2List[17]);
-                panelSettings.Find(isSLPanel).show = Convert.ToBoolean(tab2List[18]);
-                tsmiShowSL.Checked = Convert.ToBoolean(tab2List[18]);
-                panelSettings.Find(isTPPanel).show = Convert.ToBoolean(tab2List[19]);
-                tsmiShowTP.Checked = Convert.ToBoolean(tab2List[19]);
-                panelSettings.Find(isSlippagePanel).show = Convert.ToBoolean(tab2List[20]);
-                tsmiShowSlippage.Checked = Convert.ToBoolean(tab2List[20]);
-                panelSettings.Find(isMaxSpreadPanel).show = Convert.ToBoolean(tab2List[21]);
-                tsmiShowMaxSpread.Checked = Convert.ToBoolean(tab2List[21]);
-                if (tab2List.Count > 22)
+                nudMaxSpread.Value = Convert.ToDecimal(defaultTabList[15]);
+                panelSettings.Find(isPendingPanel).show = Convert.ToBoolean(defaultTabList[16]);
+                tsmiShowPending.Checked = Convert.ToBoolean(defaultTabList[16]);
+                panelSettings.Find(isLotPanel).show = Convert.ToBoolean(defaultTabList[17]);
+                tsmiShowLot.Checked = Convert.ToBoolean(defaultTabList[17]);
+                panelSettings.Find(isSLPanel).show = Convert.ToBoolean(defaultTabList[18]);
+                tsmiShowSL.Checked = Convert.ToBoolean(defaultTabList[18]);
+                panelSettings.Find(isTPPanel).show = Convert.ToBoolean(defaultTabList[19]);
+                tsmiShowTP.Checked = Convert.ToBoolean(defaultTabList[19]);
+                panelSettings.Find(isSlippagePanel).show = Convert.ToBoolean(defaultTabList[20]);
+                tsmiShowSlippage.Checked = Convert.ToBoolean(defaultTabList[20]);
+                panelSettings.Find(isMaxSpreadPanel).show = Convert.ToBoolean(defaultTabList[21]);
+                tsmiShowMaxSpread.Checked = Convert.ToBoolean(defaultTabList[21]);
+                if (defaultTabList.Count > 22)
                 {
-                    panelSettings.Find(isPreviewPanel).show = Convert.ToBoolean(tab2List[22]);
-                    tsmiShowPreview.Checked = Convert.ToBoolean(tab2List[22]);
-                    cbPreview.Checked = Convert.ToBoolean(tab2List[23]);
+                    panelSettings.Find(isPreviewPanel).show = Convert.ToBoolean(defaultTabList[22]);
+                    tsmiShowPreview.Checked = Convert.ToBoolean(defaultTabList[22]);
+                    cbPreview.Checked = Convert.ToBoolean(defaultTabList[23]);
                 }
                 else
                 {
@@ -356,12 +356,12 @@ namespace VeltaLor
                     tsmiShowPreview.Checked = true;
                     cbPreview.Checked = false;
                 }
-                if (tab2List.Count > 24)
+                if (defaultTabList.Count > 24)
                 {
-                    panelSettings.Find(isCommentPanel).show = Convert.ToBoolean(tab2List[24]);
-                    tsmiShowComment.Checked = Convert.ToBoolean(tab2List[24]);
-                    cbComment.Checked = Convert.ToBoolean(tab2List[25]);
-                    tbComment.Text = Convert.ToString(tab2List[26]);
+                    panelSettings.Find(isCommentPanel).show = Convert.ToBoolean(defaultTabList[24]);
+                    tsmiShowComment.Checked = Convert.ToBoolean(defaultTabList[24]);
+                    cbComment.Checked = Convert.ToBoolean(defaultTabList[25]);
+                    tbComment.Text = Convert.ToString(defaultTabList[26]);
                 }
                 else
                 {
@@ -376,22 +376,22 @@ namespace VeltaLor
 
                 if (frmOrder != null)
                 {
-                    ArrayList tab3List = selectedSettings[3] as ArrayList;
+                    ArrayList columnList = selectedSettings[3] as ArrayList;
                     var dgvOrders = frmOrder.Controls.Find("dgvOrders", true)[0] as DataGridView;
-                    dgvOrders.Columns["columnTicket"].Visible = Convert.ToBoolean(tab3List[0]);
-                    dgvOrders.Columns["columnType"].Visible = Convert.ToBoolean(tab3List[1]);
-                    dgvOrders.Columns["columnLot"].Visible = Convert.ToBoolean(tab3List[2]);
-                    dgvOrders.Columns["columnEdit"].Visible = Convert.ToBoolean(tab3List[3]);
-                    dgvOrders.Columns["columnStopLoss"].Visible = Convert.ToBoolean(tab3List[3]);
-                    dgvOrders.Columns["columnTakeProfit"].Visible = Convert.ToBoolean(tab3List[3]);
-                    dgvOrders.Columns["columnBreakEven"].Visible = Convert.ToBoolean(tab3List[4]);
-                    dgvOrders.Columns["columnBreakEvenButton"].Visible = Convert.ToBoolean(tab3List[4]);
-                    dgvOrders.Columns["columnPartialClosePercent"].Visible = Convert.ToBoolean(tab3List[5]);
-                    dgvOrders.Columns["columnPartialClose"].Visible = Convert.ToBoolean(tab3List[5]);
-                    dgvOrders.Columns["columnClose"].Visible = Convert.ToBoolean(tab3List[6]);
-                    dgvOrders.Columns["columnRev"].Visible = Convert.ToBoolean(tab3List[7]);
-                    dgvOrders.Columns["columnPrice"].Visible = Convert.ToBoolean(tab3List[8]);
-                    dgvOrders.Columns["columnOpenPrice"].Visible = Convert.ToBoolean(tab3List[9]);
+                    dgvOrders.Columns["columnTicket"].Visible = Convert.ToBoolean(columnList[0]);
+                    dgvOrders.Columns["columnType"].Visible = Convert.ToBoolean(columnList[1]);
+                    dgvOrders.Columns["columnLot"].Visible = Convert.ToBoolean(columnList[2]);
+                    dgvOrders.Columns["columnEdit"].Visible = Convert.ToBoolean(columnList[3]);
+                    dgvOrders.Columns["columnStopLoss"].Visible = Convert.ToBoolean(columnList[3]);
+                    dgvOrders.Columns["columnTakeProfit"].Visible = Convert.ToBoolean(columnList[3]);
+                    dgvOrders.Columns["columnBreakEven"].Visible = Convert.ToBoolean(columnList[4]);
+                    dgvOrders.Columns["columnBreakEvenButton"].Visible = Convert.ToBoolean(columnList[4]);
+                    dgvOrders.Columns["columnPartialClosePercent"].Visible = Convert.ToBoolean(columnList[5]);
+                    dgvOrders.Columns["columnPartialClose"].Visible = Convert.ToBoolean(columnList[5]);
+                    dgvOrders.Columns["columnClose"].Visible = Convert.ToBoolean(columnList[6]);
+                    dgvOrders.Columns["columnRev"].Visible = Convert.ToBoolean(columnList[7]);
+                    dgvOrders.Columns["columnPrice"].Visible = Convert.ToBoolean(columnList[8]);
+                    dgvOrders.Columns["columnOpenPrice"].Visible = Convert.ToBoolean(columnList[9]);
                 }
                 step++;
 
@@ -447,8 +447,8 @@ namespace VeltaLor
                 }
                 step++;
 
-                ArrayList dailyList = selectedSettings[8] as ArrayList;
-                timeManagement = new TimeManagement(Convert.ToBoolean(dailyList[0]), Convert.ToDateTime(dailyList[1]), Convert.ToString(dailyList[2]), Convert.ToBoolean(dailyList[3]), Convert.ToDateTime(dailyList[4]), Convert.ToString(dailyList[5]), Convert.ToBoolean(dailyList[6]), Convert.ToDateTime(dailyList[7]), Convert.ToString(dailyList[8]));
+                ArrayList timeList = selectedSettings[8] as ArrayList;
+                timeManagement = new TimeManagement(Convert.ToBoolean(timeList[0]), Convert.ToDateTime(timeList[1]), Convert.ToString(timeList[2]), Convert.ToBoolean(timeList[3]), Convert.ToDateTime(timeList[4]), Convert.ToString(timeList[5]), Convert.ToBoolean(timeList[6]), Convert.ToDateTime(timeList[7]), Convert.ToString(timeList[8]));
 
                 step++;
 
@@ -530,15 +530,15 @@ namespace VeltaLor
                 }
                 step++;
 
-                ArrayList name = selectedSettings[10] as ArrayList;
-                oneClickTrading = Convert.ToBoolean(name[0]);
-                infoRealization = Convert.ToBoolean(name[1]);
-                infoError = Convert.ToBoolean(name[2]);
-                if (name.Count > 3)
+                ArrayList generalList = selectedSettings[10] as ArrayList;
+                oneClickTrading = Convert.ToBoolean(generalList[0]);
+                infoRealization = Convert.ToBoolean(generalList[1]);
+                infoError = Convert.ToBoolean(generalList[2]);
+                if (generalList.Count > 3)
                 {
-                    Screenshot.Type = Convert.ToBoolean(name[3]);
-                    Screenshot.Path = Convert.ToString(name[4]);
-                    Screenshot.Name = Convert.ToString(name[5]);
+                    Screenshot.Type = Convert.ToBoolean(generalList[3]);
+                    Screenshot.Path = Convert.ToString(generalList[4]);
+                    Screenshot.Name = Convert.ToString(generalList[5]);
                 }
                 else
                 {
@@ -553,22 +553,22 @@ namespace VeltaLor
                     catch (Exception ex)
                     {
                         MessageBox.Show(ex.ToString());
-                        name.Add("");
+                        generalList.Add("");
                     }
                     Screenshot.Name = "FTM";
                 }
-                if (name.Count > 6)
+                if (generalList.Count > 6)
                 {
-                    convertCFD = Convert.ToBoolean(name[6]);
+                    convertCFD = Convert.ToBoolean(generalList[6]);
                 } else convertCFD = true;
                 step++;
 
                 initDisplayPanels();
                 step++;
             }
-            catch (Exception ex2)
+            catch (Exception exception)
             {
-                MessageBox.Show("LoadSettings: " + step + "  " + index + " " + ex2);
+                MessageBox.Show("LoadSettings: " + step + "  " + index + " " + exception);
             }
         }
 
@@ -707,7 +707,7 @@ namespace VeltaLor
             {
                 return cmbLotMode.SelectedIndex;
             }
-            if (orderType == 1 || orderType == 3 || orderType == 5)
+            if (orderType == (int)OrderType.Sell || orderType == (int)OrderType.SellLimit || orderType == (int)OrderType.SellStop)
             {
                 return cmbLotModeSell.SelectedIndex;
             }
@@ -738,7 +738,7 @@ namespace VeltaLor
             {
                 return (double)nudRisk.Value;
             }
-            if (orderType == 1 || orderType == 3 || orderType == 5)
+            if (orderType == (int)OrderType.Sell || orderType == (int)OrderType.SellLimit || orderType == (int)OrderType.SellStop)
             {
                 return (double)nudRiskSell.Value;
             }

@@ -180,7 +180,7 @@ namespace VeltaLor
 
     public frmMainForm(string instrument, int magic, int digits, double point, double minLot, double maxLot, bool isTesting, double pointValue, int handle, string currSettingsName, double bid, double ask, double equity)
     {
-      int I = 0;
+      int step = 0;
       try {
         InitializeComponent();
 
@@ -213,9 +213,9 @@ namespace VeltaLor
         loadPanelSettings();
         SetDisplay();
 
-        I++;
+        step++;
 
-        I++;
+        step++;
   			btnTools.FlatAppearance.BorderColor = Color.FromArgb(0, 255, 255, 255);  // colors as ARGB 32
   			btnScreenshot.FlatAppearance.BorderColor = Color.FromArgb(0, 255, 255, 255);
   			btnHelp.FlatAppearance.BorderColor = Color.FromArgb(0, 255, 255, 255);
@@ -236,10 +236,10 @@ namespace VeltaLor
           settingsManager.Save();
         }
 
-        I++;
+        step++;
       }
       catch(Exception exc) {
-        MessageBox.Show("frmMainForm: " + I + ": " + exc); 
+        MessageBox.Show("frmMainForm: " + step + ": " + exc); 
       }
     }
 		///<summary>
