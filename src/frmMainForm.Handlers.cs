@@ -444,20 +444,14 @@ namespace VeltaLor
         private void cmbLotModeSell_SelectedValueChanged(object sender, EventArgs e)
         {
             
-            int select = cmbLotModeSell.SelectedIndex;
-            int selectIndex;
-            if (select == 0)
-                selectIndex = 0;
-            else selectIndex = 1;
+            int lotMode = cmbLotModeSell.SelectedIndex;
+            bool riskMode = lotMode != 0;
 
-            bool showLotSize = selectIndex == 0 ? false : true;
-
-            if (select == 1)
+            if (lotMode == 1)
             {
                 if (Index.tab2LotModeSell == 2)
                 {
-                    decimal calculation = (new decimal(100) * nudRiskSell.Value) / Convert.ToDecimal(fd.equity);
-                    nudRiskSell.Value = calculation;
+                    nudRiskSell.Value = (new decimal(100) * nudRiskSell.Value) / Convert.ToDecimal(fd.equity);
                 }
 
                 nudRiskSell.Maximum = new decimal(100);
@@ -467,7 +461,7 @@ namespace VeltaLor
                 if (cmbSLTab2.Items.Contains("Cash")) cmbSLTab2.Items.Remove("Cash");
                 if (cmbTPTab2.Items.Contains("Cash")) cmbTPTab2.Items.Remove("Cash");
             }
-            else if (select == 2)
+            else if (lotMode == 2)
             {
                 nudRiskSell.Maximum = Convert.ToDecimal(fd.equity);
                 nudRiskSell.DecimalPlaces = 0;
@@ -493,16 +487,16 @@ namespace VeltaLor
               
             }
             
-            panelSettings.Find(isRiskPanelTab2).controls.Find(isNudRiskSell).enabled = showLotSize;
-            panelSettings.Find(isLotPanelTab2).controls.Find(isNudLotSell).enabled = !showLotSize;
+            panelSettings.Find(isRiskPanelTab2).controls.Find(isNudRiskSell).enabled = riskMode;
+            panelSettings.Find(isLotPanelTab2).controls.Find(isNudLotSell).enabled = !riskMode;
 
-            nudRiskSell.Enabled = showLotSize;
-            nudLotSell.Enabled = !showLotSize;
+            nudRiskSell.Enabled = riskMode;
+            nudLotSell.Enabled = !riskMode;
             
             calculateLotFromRisk(fd.bid, fd.ask, fd.equity);
 
             //Store previous value for Percent equity calculation conversion purposes.
-            Index.tab2LotModeSell = select;
+            Index.tab2LotModeSell = lotMode;
 
 
             
@@ -516,20 +510,14 @@ namespace VeltaLor
         /// <param name="e">EventArgs e.</param>
         private void cmbLotModeBuy_SelectedValueChanged(object sender, EventArgs e)
         {
-            int select = cmbLotModeBuy.SelectedIndex;
-            int selectIndex;
-            if (select == 0)
-                selectIndex = 0;
-            else selectIndex = 1;
+            int lotMode = cmbLotModeBuy.SelectedIndex;
+            bool riskMode = lotMode != 0;
 
-            bool showLotSize = selectIndex == 0 ? false : true;
-
-            if (select == 1)
+            if (lotMode == 1)
             {
                 if (Index.tab2LotModeBuy == 2)
                 {
-                    decimal calculation = (new decimal(100) * nudRiskBuy.Value) / Convert.ToDecimal(fd.equity);
-                    nudRiskBuy.Value = calculation;
+                    nudRiskBuy.Value = (new decimal(100) * nudRiskBuy.Value) / Convert.ToDecimal(fd.equity);
                 }
 
                 nudRiskBuy.Maximum = new decimal(100);
@@ -539,7 +527,7 @@ namespace VeltaLor
                 if (cmbSLTab2.Items.Contains("Cash")) cmbSLTab2.Items.Remove("Cash");
                 if (cmbTPTab2.Items.Contains("Cash")) cmbTPTab2.Items.Remove("Cash");
             }
-            else if (select == 2)
+            else if (lotMode == 2)
             {
                 nudRiskBuy.Maximum = Convert.ToDecimal(fd.equity);
                 nudRiskBuy.DecimalPlaces = 0;
@@ -563,14 +551,14 @@ namespace VeltaLor
                 if (!cmbTPTab2.Items.Contains("Cash") && cmbLotModeSell.SelectedIndex == 0) cmbTPTab2.Items.Add("Cash");
             }
             
-            panelSettings.Find(isRiskPanelTab2).controls.Find(isNudRiskBuy).enabled = showLotSize;
-            panelSettings.Find(isLotPanelTab2).controls.Find(isNudLotBuy).enabled = !showLotSize;
-            nudRiskBuy.Enabled = showLotSize;
-            nudLotBuy.Enabled = !showLotSize;
+            panelSettings.Find(isRiskPanelTab2).controls.Find(isNudRiskBuy).enabled = riskMode;
+            panelSettings.Find(isLotPanelTab2).controls.Find(isNudLotBuy).enabled = !riskMode;
+            nudRiskBuy.Enabled = riskMode;
+            nudLotBuy.Enabled = !riskMode;
             calculateLotFromRisk(fd.bid, fd.ask, fd.equity);
 
             //Store previous value for Percent equity calculation conversion purposes.
-            Index.tab2LotModeBuy = select;
+            Index.tab2LotModeBuy = lotMode;
         }
 
         //Changes lot max limit, should it be defined as percent or £/$

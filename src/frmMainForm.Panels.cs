@@ -45,13 +45,13 @@ namespace VeltaLor
         {
             if (cmbSLTab2.SelectedItem.ToString() == "Points")
             {
-                var currVal = (double)nudSLBuy.Value;
+                var buyValue = (double)nudSLBuy.Value;
                 nudSLBuy.DecimalPlaces = 0;
                 nudSLBuy.Increment = 1;
-                Log.Write("curr value sell: " + currVal + ", ask: " + fd.ask + ", bid : " + fd.bid + ", point: " + point.ToString());
+                Log.Write("curr value sell: " + buyValue + ", ask: " + fd.ask + ", bid : " + fd.bid + ", point: " + point.ToString());
                 if (Index.tab2SLMode == 1)
                 {
-                    nudSLBuy.Value = Math.Abs((int)((fd.ask - currVal) / point));
+                    nudSLBuy.Value = Math.Abs((int)((fd.ask - buyValue) / point));
                 }
                 else if(Index.tab2SLMode == 2)
                 {
@@ -64,13 +64,13 @@ namespace VeltaLor
                 if (!cmbLotModeBuy.Items.Contains("Cash"))
                     cmbLotModeBuy.Items.Add("Cash");
 
-                var currVal2 = (double)nudSLSell.Value;
+                var sellValue = (double)nudSLSell.Value;
                 nudSLSell.DecimalPlaces = 0;
                 nudSLSell.Increment = 1;
-                Log.Write("curr value buy: " + currVal2 + ", ask: " + fd.ask + ", bid : " + fd.bid + ", point: " + point.ToString());
+                Log.Write("curr value buy: " + sellValue + ", ask: " + fd.ask + ", bid : " + fd.bid + ", point: " + point.ToString());
                 if (Index.tab2SLMode == 1)
                 {
-                    nudSLSell.Value = Math.Abs((int)((currVal2 - fd.bid) / point));
+                    nudSLSell.Value = Math.Abs((int)((sellValue - fd.bid) / point));
                 }
                 else if(Index.tab2SLMode == 2)
                 {
@@ -107,29 +107,29 @@ namespace VeltaLor
             {                 
                 if(Index.tab2SLMode != 2)
                 {
-                    double tmpVal = 0;
-                    var currVal = (double)nudSLBuy.Value;
+                    double buyPoints = 0;
+                    var buyValue = (double)nudSLBuy.Value;
                     if (Index.tab2SLMode == 1)
                     {   
-                        tmpVal = Math.Abs((int)((fd.ask - currVal) / point));
+                        buyPoints = Math.Abs((int)((fd.ask - buyValue) / point));
                     }
                     else
                     {
-                        tmpVal = Convert.ToDouble(nudSLBuy.Value);
+                        buyPoints = Convert.ToDouble(nudSLBuy.Value);
                     }
-                    nudSLBuy.Value = Convert.ToDecimal(tmpVal * pointValue * fd.getBaseCurrencyTicker(convertCFD)) * nudLotBuy.Value;
+                    nudSLBuy.Value = Convert.ToDecimal(buyPoints * pointValue * fd.getBaseCurrencyTicker(convertCFD)) * nudLotBuy.Value;
 
-                    double tmpVal2 = 0;
-                    var currVal2 = (double)nudSLSell.Value;
+                    double sellPoints = 0;
+                    var sellValue = (double)nudSLSell.Value;
                     if (Index.tab2SLMode == 1)
                     {
-                        tmpVal2 = Math.Abs((int)((currVal2 - fd.bid) / point));
+                        sellPoints = Math.Abs((int)((sellValue - fd.bid) / point));
                     }
                     else
                     {
-                        tmpVal2 = Convert.ToDouble(nudSLSell.Value);
+                        sellPoints = Convert.ToDouble(nudSLSell.Value);
                     }
-                    nudSLSell.Value = Convert.ToDecimal(tmpVal2 * pointValue * fd.getBaseCurrencyTicker(convertCFD)) * nudLotSell.Value;
+                    nudSLSell.Value = Convert.ToDecimal(sellPoints * pointValue * fd.getBaseCurrencyTicker(convertCFD)) * nudLotSell.Value;
 
                     if (cmbLotModeBuy.Items.Contains("Percent"))
                         cmbLotModeBuy.Items.Remove("Percent");
@@ -151,24 +151,24 @@ namespace VeltaLor
         {
             if (cmbTPTab2.SelectedItem.ToString() == "Points")
             {
-                var ask = (double)nudTPBuy.Value;
+                var buyValue = (double)nudTPBuy.Value;
                 nudTPBuy.DecimalPlaces = 0;
                 nudTPBuy.Increment = 1;
                 if (Index.tab2TPMode == 1)
                 {
-                    nudTPBuy.Value = (decimal)Math.Abs((int)((ask - fd.ask) / point));
+                    nudTPBuy.Value = (decimal)Math.Abs((int)((buyValue - fd.ask) / point));
                 }
                 else if(Index.tab2TPMode ==2)
                 {
                     nudTPBuy.Value = nudTPBuy.Value / (Convert.ToDecimal(pointValue * fd.getBaseCurrencyTicker(convertCFD)) * nudLotBuy.Value);
                 }
                 
-                var bid = (double)nudTPSell.Value;
+                var sellValue = (double)nudTPSell.Value;
                 nudTPSell.DecimalPlaces = 0;
                 nudTPSell.Increment = 1;
                 if (Index.tab2TPMode == 1)
                 {
-                    nudTPSell.Value = (decimal)Math.Abs((int)((fd.bid - bid) / point));
+                    nudTPSell.Value = (decimal)Math.Abs((int)((fd.bid - sellValue) / point));
                 }
                 else if (Index.tab2TPMode == 2)
                 {
@@ -188,29 +188,29 @@ namespace VeltaLor
             {
                 if(Index.tab2TPMode != 2)
                 {
-                    double tmpVal = 0;
-                    var bid = (double)nudTPSell.Value;
+                    double sellPoints = 0;
+                    var sellValue = (double)nudTPSell.Value;
                     if (Index.tab2TPMode == 1)
                     {
-                        tmpVal = Math.Abs((int)((fd.bid - bid) / point));
+                        sellPoints = Math.Abs((int)((fd.bid - sellValue) / point));
                     }
                     else
                     {
-                        tmpVal = Convert.ToDouble(nudTPSell.Value);
+                        sellPoints = Convert.ToDouble(nudTPSell.Value);
                     }
-                    nudTPSell.Value = Convert.ToDecimal(tmpVal * pointValue * fd.getBaseCurrencyTicker(convertCFD)) * nudLotSell.Value;
+                    nudTPSell.Value = Convert.ToDecimal(sellPoints * pointValue * fd.getBaseCurrencyTicker(convertCFD)) * nudLotSell.Value;
 
-                    double tmpVal2 = 0;
-                    var ask = (double)nudTPBuy.Value;
+                    double buyPoints = 0;
+                    var buyValue = (double)nudTPBuy.Value;
                     if (Index.tab2TPMode == 1)
                     {
-                        tmpVal2 = Math.Abs((int)((ask - fd.ask) / point));
+                        buyPoints = Math.Abs((int)((buyValue - fd.ask) / point));
                     }
                     else
                     {
-                        tmpVal2 = Convert.ToDouble(nudTPBuy.Value);
+                        buyPoints = Convert.ToDouble(nudTPBuy.Value);
                     }
-                    nudTPBuy.Value = Convert.ToDecimal(tmpVal2 * pointValue * fd.getBaseCurrencyTicker(convertCFD)) * nudLotBuy.Value;
+                    nudTPBuy.Value = Convert.ToDecimal(buyPoints * pointValue * fd.getBaseCurrencyTicker(convertCFD)) * nudLotBuy.Value;
                 }
             }
             Index.tab2TPMode = cmbTPTab2.SelectedIndex;
@@ -865,15 +865,14 @@ namespace VeltaLor
 
         private void cmbLotMode_SelectedValueChanged(object sender, EventArgs e)
         {
-            var ind = cmbLotMode.SelectedIndex;
-            var bol = ind == 0 ? false : true;
+            var lotMode = cmbLotMode.SelectedIndex;
+            var riskMode = lotMode != 0;
 
-            if(ind == 1)
+            if(lotMode == 1)
             {
                 if(Index.mainTabLotMode == 2)
                 {
-                    decimal tmpVal = 100 * nudRisk.Value / Convert.ToDecimal(fd.equity);
-                    nudRisk.Value = tmpVal;
+                    nudRisk.Value = 100 * nudRisk.Value / Convert.ToDecimal(fd.equity);
                 }
                 nudRisk.Maximum = 100;
                 nudRisk.DecimalPlaces = 1;
@@ -885,7 +884,7 @@ namespace VeltaLor
                 if(cmbTP.Items.Contains("Cash"))
                     cmbTP.Items.Remove("Cash");
             }
-            else if(ind == 2)
+            else if(lotMode == 2)
             {
                 nudRisk.Maximum = Convert.ToDecimal(fd.equity);
                 nudRisk.DecimalPlaces = 0;
@@ -912,14 +911,14 @@ namespace VeltaLor
                     cmbTP.Items.Add("Cash");
             }
 
-            panelSettings.Find(isLotPanel).controls.Find(isNudRisk).enabled = bol;
-            panelSettings.Find(isLotPanel).controls.Find(isNudLot).enabled = !bol;
-            nudRisk.Enabled = bol;
-            nudLot.Enabled = !bol;
+            panelSettings.Find(isLotPanel).controls.Find(isNudRisk).enabled = riskMode;
+            panelSettings.Find(isLotPanel).controls.Find(isNudLot).enabled = !riskMode;
+            nudRisk.Enabled = riskMode;
+            nudLot.Enabled = !riskMode;
 
             calculateLotFromRisk(fd.bid, fd.ask, fd.equity);
 
-            Index.mainTabLotMode = ind;
+            Index.mainTabLotMode = lotMode;
         }
         private void cbSL_CheckedChanged(object sender, EventArgs e)
         {
