@@ -57,228 +57,228 @@ namespace VeltaLor
             try
             {
                 
-                ArrayList NewSettingsArray = new ArrayList();
-                NewSettingsArray.Add("Default");
-                ArrayList allEnable = new ArrayList();
+                ArrayList preset = new ArrayList();
+                preset.Add("Default");
+                ArrayList menuSettings = new ArrayList();
                
                 #region DefaultAllSettings
 
-                allEnable.Add(false);
-                allEnable.Add(false);
+                menuSettings.Add(false);
+                menuSettings.Add(false);
                 
-                allEnable.Add(true);
-                allEnable.Add(true);
-                allEnable.Add(true);
+                menuSettings.Add(true);
+                menuSettings.Add(true);
+                menuSettings.Add(true);
 
-                allEnable.Add(true);
-                allEnable.Add(5);
-                NewSettingsArray.Add(allEnable);
+                menuSettings.Add(true);
+                menuSettings.Add(5);
+                preset.Add(menuSettings);
                 
-                ArrayList partialCloseEnable = new ArrayList();
-                partialCloseEnable.Add(false);
-                partialCloseEnable.Add(100);
-                partialCloseEnable.Add(0);
-                partialCloseEnable.Add(0.1);
-                partialCloseEnable.Add(0);
-                partialCloseEnable.Add(1);
-                partialCloseEnable.Add(true);
-                partialCloseEnable.Add(100);
-                partialCloseEnable.Add(0);
-                partialCloseEnable.Add(true);
-                partialCloseEnable.Add(100);
-                partialCloseEnable.Add(0);
-                partialCloseEnable.Add(false);
-                partialCloseEnable.Add(50);
-                partialCloseEnable.Add(false);
-                partialCloseEnable.Add(15);
-                partialCloseEnable.Add(false);
+                ArrayList tab1Settings = new ArrayList();
+                tab1Settings.Add(false);
+                tab1Settings.Add(100);
+                tab1Settings.Add(0);
+                tab1Settings.Add(0.1);
+                tab1Settings.Add(0);
+                tab1Settings.Add(1);
+                tab1Settings.Add(true);
+                tab1Settings.Add(100);
+                tab1Settings.Add(0);
+                tab1Settings.Add(true);
+                tab1Settings.Add(100);
+                tab1Settings.Add(0);
+                tab1Settings.Add(false);
+                tab1Settings.Add(50);
+                tab1Settings.Add(false);
+                tab1Settings.Add(15);
+                tab1Settings.Add(false);
                 
 
 
-                partialCloseEnable.Add(true);
-                partialCloseEnable.Add(true);
-                partialCloseEnable.Add(true);
-                partialCloseEnable.Add(false);
-                partialCloseEnable.Add(true);
-                partialCloseEnable.Add(true);
-                partialCloseEnable.Add(false);
-                partialCloseEnable.Add(false);
-                partialCloseEnable.Add(false);
-                partialCloseEnable.Add("");
-                NewSettingsArray.Add(partialCloseEnable);
+                tab1Settings.Add(true);
+                tab1Settings.Add(true);
+                tab1Settings.Add(true);
+                tab1Settings.Add(false);
+                tab1Settings.Add(true);
+                tab1Settings.Add(true);
+                tab1Settings.Add(false);
+                tab1Settings.Add(false);
+                tab1Settings.Add(false);
+                tab1Settings.Add("");
+                preset.Add(tab1Settings);
                 
-                ArrayList screenshotManagement = new ArrayList();
-                screenshotManagement.Add(true);
-                screenshotManagement.Add(true);
-                screenshotManagement.Add(true);
-                screenshotManagement.Add(true);
-                screenshotManagement.Add(true);
-                screenshotManagement.Add(true);
-                screenshotManagement.Add(true);
-                screenshotManagement.Add(true);
-                screenshotManagement.Add(true);
-                screenshotManagement.Add(true);
+                ArrayList columnSettings = new ArrayList();
+                columnSettings.Add(true);
+                columnSettings.Add(true);
+                columnSettings.Add(true);
+                columnSettings.Add(true);
+                columnSettings.Add(true);
+                columnSettings.Add(true);
+                columnSettings.Add(true);
+                columnSettings.Add(true);
+                columnSettings.Add(true);
+                columnSettings.Add(true);
                 
-                NewSettingsArray.Add(screenshotManagement);
-                NewSettingsArray.Add(true);
+                preset.Add(columnSettings);
+                preset.Add(true);
                
-                ArrayList slTpManagement = new ArrayList();
-                slTpManagement.Add(false);
-                slTpManagement.Add(100);
-                slTpManagement.Add(100);
-                slTpManagement.Add(1);
-                slTpManagement.Add(false);
-                slTpManagement.Add(50);
-                slTpManagement.Add(0);
-                slTpManagement.Add(false);
-                slTpManagement.Add(-100);
-                slTpManagement.Add(false);
-                slTpManagement.Add(100);
-                NewSettingsArray.Add(slTpManagement);
+                ArrayList sltpSettings = new ArrayList();
+                sltpSettings.Add(false);
+                sltpSettings.Add(100);
+                sltpSettings.Add(100);
+                sltpSettings.Add(1);
+                sltpSettings.Add(false);
+                sltpSettings.Add(50);
+                sltpSettings.Add(0);
+                sltpSettings.Add(false);
+                sltpSettings.Add(-100);
+                sltpSettings.Add(false);
+                sltpSettings.Add(100);
+                preset.Add(sltpSettings);
 
                
-                ArrayList partialClose = new ArrayList();
-                ArrayList partialClose1 = new ArrayList();
-                partialClose1.Add(false);
-                partialClose1.Add("TP");
-                partialClose1.Add(100);
-                partialClose1.Add(50);
-                ArrayList partialClose2 = new ArrayList();
-                partialClose2.Add(false);
-                partialClose2.Add("SL");
-                partialClose2.Add(-100);
-                partialClose2.Add(50);
-                partialClose.Add(partialClose1);
-                partialClose.Add(partialClose2);
-                NewSettingsArray.Add(partialClose);
+                ArrayList partialCloseSettings = new ArrayList();
+                ArrayList partialCloseTP = new ArrayList();
+                partialCloseTP.Add(false);
+                partialCloseTP.Add("TP");
+                partialCloseTP.Add(100);
+                partialCloseTP.Add(50);
+                ArrayList partialCloseSL = new ArrayList();
+                partialCloseSL.Add(false);
+                partialCloseSL.Add("SL");
+                partialCloseSL.Add(-100);
+                partialCloseSL.Add(50);
+                partialCloseSettings.Add(partialCloseTP);
+                partialCloseSettings.Add(partialCloseSL);
+                preset.Add(partialCloseSettings);
                 
-                ArrayList hotkeysList = new ArrayList();
-                ArrayList hotkeys1 = new ArrayList();
-                hotkeys1.Add(false);
-                hotkeysList.Add(hotkeys1);
+                ArrayList shortcutSettings = new ArrayList();
+                ArrayList useShortcuts = new ArrayList();
+                useShortcuts.Add(false);
+                shortcutSettings.Add(useShortcuts);
 
-                ArrayList hotkeys2 = new ArrayList();
-                hotkeys2.Add(true);
-                hotkeys2.Add(1);
-                hotkeys2.Add("1");
-                hotkeysList.Add(hotkeys2);
+                ArrayList openBuyShortcut = new ArrayList();
+                openBuyShortcut.Add(true);
+                openBuyShortcut.Add(1);
+                openBuyShortcut.Add("1");
+                shortcutSettings.Add(openBuyShortcut);
 
-                ArrayList hotkeys3 = new ArrayList();
-                hotkeys3.Add(true);
-                hotkeys3.Add(1);
-                hotkeys3.Add("2");
-                hotkeysList.Add(hotkeys3);
+                ArrayList openSellShortcut = new ArrayList();
+                openSellShortcut.Add(true);
+                openSellShortcut.Add(1);
+                openSellShortcut.Add("2");
+                shortcutSettings.Add(openSellShortcut);
                 
-                ArrayList hotkeys5 = new ArrayList();
-                hotkeys5.Add(true);
-                hotkeys5.Add(1);
-                hotkeys5.Add("4");
-                hotkeysList.Add(hotkeys5);
+                ArrayList closeAllShortcut = new ArrayList();
+                closeAllShortcut.Add(true);
+                closeAllShortcut.Add(1);
+                closeAllShortcut.Add("4");
+                shortcutSettings.Add(closeAllShortcut);
                 
-                ArrayList hotkeys6 = new ArrayList();
-                hotkeys6.Add(false);
-                hotkeys6.Add(1);
-                hotkeys6.Add("5");
-                hotkeysList.Add(hotkeys6);
+                ArrayList closeBuysShortcut = new ArrayList();
+                closeBuysShortcut.Add(false);
+                closeBuysShortcut.Add(1);
+                closeBuysShortcut.Add("5");
+                shortcutSettings.Add(closeBuysShortcut);
                 
-                ArrayList hotkeys7 = new ArrayList();
-                hotkeys7.Add(false);
-                hotkeys7.Add(1);
-                hotkeys7.Add("6");
-                hotkeysList.Add(hotkeys7);
+                ArrayList closeSellsShortcut = new ArrayList();
+                closeSellsShortcut.Add(false);
+                closeSellsShortcut.Add(1);
+                closeSellsShortcut.Add("6");
+                shortcutSettings.Add(closeSellsShortcut);
 
-                ArrayList hotkeys8 = new ArrayList();
-                hotkeys8.Add(false);
-                hotkeys8.Add(1);
-                hotkeys8.Add("7");
-                hotkeysList.Add(hotkeys8);
+                ArrayList closePendingBuysShortcut = new ArrayList();
+                closePendingBuysShortcut.Add(false);
+                closePendingBuysShortcut.Add(1);
+                closePendingBuysShortcut.Add("7");
+                shortcutSettings.Add(closePendingBuysShortcut);
 
-                ArrayList hotkeys9 = new ArrayList();
-                hotkeys9.Add(false);
-                hotkeys9.Add(1);
-                hotkeys9.Add("8");
-                hotkeysList.Add(hotkeys9);
+                ArrayList closePendingSellsShortcut = new ArrayList();
+                closePendingSellsShortcut.Add(false);
+                closePendingSellsShortcut.Add(1);
+                closePendingSellsShortcut.Add("8");
+                shortcutSettings.Add(closePendingSellsShortcut);
                 
-                ArrayList hotkeys10 = new ArrayList();
-                hotkeys10.Add(false);
-                hotkeys10.Add(1);
-                hotkeys10.Add("S");
-                hotkeysList.Add(hotkeys10);
-                NewSettingsArray.Add(hotkeysList);
+                ArrayList screenshotShortcut = new ArrayList();
+                screenshotShortcut.Add(false);
+                screenshotShortcut.Add(1);
+                screenshotShortcut.Add("S");
+                shortcutSettings.Add(screenshotShortcut);
+                preset.Add(shortcutSettings);
 
-                ArrayList timeManagement = new ArrayList();
-                 timeManagement.Add(false);
-                timeManagement.Add(System.DateTime.Now);
-                timeManagement.Add("12:00:00");
-                timeManagement.Add(false);
-                timeManagement.Add(System.DateTime.Now);
-                timeManagement.Add("12:00:00");
+                ArrayList timeSettings = new ArrayList();
+                 timeSettings.Add(false);
+                timeSettings.Add(System.DateTime.Now);
+                timeSettings.Add("12:00:00");
+                timeSettings.Add(false);
+                timeSettings.Add(System.DateTime.Now);
+                timeSettings.Add("12:00:00");
                 
-                timeManagement.Add(false);
-                timeManagement.Add(System.DateTime.Now);
-                timeManagement.Add("12:00:00");
-                NewSettingsArray.Add(timeManagement);
+                timeSettings.Add(false);
+                timeSettings.Add(System.DateTime.Now);
+                timeSettings.Add("12:00:00");
+                preset.Add(timeSettings);
 
-                ArrayList commentsAll = new ArrayList();
-                commentsAll.Add(false);
-                commentsAll.Add(100);
-                commentsAll.Add(0);
+                ArrayList tab2Settings = new ArrayList();
+                tab2Settings.Add(false);
+                tab2Settings.Add(100);
+                tab2Settings.Add(0);
                 
-                commentsAll.Add(false);
-                commentsAll.Add(100);
-                commentsAll.Add(0.1);
-                commentsAll.Add(0.1);
+                tab2Settings.Add(false);
+                tab2Settings.Add(100);
+                tab2Settings.Add(0.1);
+                tab2Settings.Add(0.1);
                 
-                commentsAll.Add(false);
-                commentsAll.Add(2);
-                commentsAll.Add(false);
-                commentsAll.Add(2);
+                tab2Settings.Add(false);
+                tab2Settings.Add(2);
+                tab2Settings.Add(false);
+                tab2Settings.Add(2);
                 
-                commentsAll.Add(true);
-                commentsAll.Add(100);
-                commentsAll.Add(0);
-                commentsAll.Add(true);
-                commentsAll.Add(100);
+                tab2Settings.Add(true);
+                tab2Settings.Add(100);
+                tab2Settings.Add(0);
+                tab2Settings.Add(true);
+                tab2Settings.Add(100);
                 
-                commentsAll.Add(true);
-                commentsAll.Add(100);
-                commentsAll.Add(0);
-                commentsAll.Add(true);
-                commentsAll.Add(100);
+                tab2Settings.Add(true);
+                tab2Settings.Add(100);
+                tab2Settings.Add(0);
+                tab2Settings.Add(true);
+                tab2Settings.Add(100);
                 
-                commentsAll.Add(false);
-                commentsAll.Add(50);
-                commentsAll.Add(false);
-                commentsAll.Add(50);
+                tab2Settings.Add(false);
+                tab2Settings.Add(50);
+                tab2Settings.Add(false);
+                tab2Settings.Add(50);
                 
-                commentsAll.Add(false);
-                commentsAll.Add(15);
-                commentsAll.Add(false);
-                commentsAll.Add(15);
+                tab2Settings.Add(false);
+                tab2Settings.Add(15);
+                tab2Settings.Add(false);
+                tab2Settings.Add(15);
 
-                commentsAll.Add(false);
-                commentsAll.Add(true);
-                commentsAll.Add(true);
-                commentsAll.Add(true);
-                commentsAll.Add(true);
-                commentsAll.Add(false);
-                commentsAll.Add(true);
-                commentsAll.Add(true);
-                commentsAll.Add(false);
-                commentsAll.Add(false);
-                commentsAll.Add(false);
-                commentsAll.Add(false);
-                commentsAll.Add("");
-                commentsAll.Add(false);
-                commentsAll.Add("");
-                NewSettingsArray.Add(commentsAll);
+                tab2Settings.Add(false);
+                tab2Settings.Add(true);
+                tab2Settings.Add(true);
+                tab2Settings.Add(true);
+                tab2Settings.Add(true);
+                tab2Settings.Add(false);
+                tab2Settings.Add(true);
+                tab2Settings.Add(true);
+                tab2Settings.Add(false);
+                tab2Settings.Add(false);
+                tab2Settings.Add(false);
+                tab2Settings.Add(false);
+                tab2Settings.Add("");
+                tab2Settings.Add(false);
+                tab2Settings.Add("");
+                preset.Add(tab2Settings);
 
-                ArrayList newGui = new ArrayList();
-                newGui.Add(true);
-                newGui.Add(false);
+                ArrayList generalSettings = new ArrayList();
+                generalSettings.Add(true);
+                generalSettings.Add(false);
 
-                newGui.Add(true);
-                newGui.Add(true);
+                generalSettings.Add(true);
+                generalSettings.Add(true);
 
                 try
                 {
@@ -287,20 +287,20 @@ namespace VeltaLor
                     if (!Directory.Exists(targetFolderPath + @"\FxCraftTradeManager"))
                         Directory.CreateDirectory(targetFolderPath + @"\FxCraftTradeManager");
 
-                    newGui.Add(targetFolderPath + @"\FxCraftTradeManager");
+                    generalSettings.Add(targetFolderPath + @"\FxCraftTradeManager");
                 }
                 catch (System.Exception exception)
                 {
                     MessageBox.Show(exception.ToString());
-                    newGui.Add("");
+                    generalSettings.Add("");
                 }
-                newGui.Add("FTM");
-                newGui.Add(true);
-                NewSettingsArray.Add(newGui);
+                generalSettings.Add("FTM");
+                generalSettings.Add(true);
+                preset.Add(generalSettings);
 
                 #endregion
 
-                AllSettingsList.Add(NewSettingsArray);
+                AllSettingsList.Add(preset);
                 AllSettingsList = AllSettingsList;
                 Save();
             }
