@@ -26,7 +26,7 @@ namespace VeltaLor
             this.showSlippageToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.showMaxSpreadToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.showCommentToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.tp2 = new System.Windows.Forms.TabPage();
+            this.tpDefault = new System.Windows.Forms.TabPage();
             this.cmsTab1 = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.tsmiShowPreview = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiShowPending = new System.Windows.Forms.ToolStripMenuItem();
@@ -61,7 +61,7 @@ namespace VeltaLor
             this.lblSpread = new System.Windows.Forms.Label();
             this.btnBuy = new System.Windows.Forms.Button();
             this.btnSell = new System.Windows.Forms.Button();
-            this.tp1 = new System.Windows.Forms.TabPage();
+            this.tpBothSides = new System.Windows.Forms.TabPage();
             this.cmbLotModeBuy = new System.Windows.Forms.ComboBox();
             this.cmbLotModeSell = new System.Windows.Forms.ComboBox();
             this.tbCommentBuy = new System.Windows.Forms.TextBox();
@@ -136,7 +136,7 @@ namespace VeltaLor
             this.cbPin = new System.Windows.Forms.CheckBox();
             this.tcMain.SuspendLayout();
             this.cmsTab2.SuspendLayout();
-            this.tp2.SuspendLayout();
+            this.tpDefault.SuspendLayout();
             this.cmsTab1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.nudRisk)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.nudMaxSpread)).BeginInit();
@@ -145,7 +145,7 @@ namespace VeltaLor
             ((System.ComponentModel.ISupportInitialize)(this.nudSL)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.nudLot)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.nudPending)).BeginInit();
-            this.tp1.SuspendLayout();
+            this.tpBothSides.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.nudRiskBuy)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.nudMaxSpreadBuy)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.nudSlippageBuy)).BeginInit();
@@ -169,8 +169,8 @@ namespace VeltaLor
             // tcMain
             // 
             this.tcMain.ContextMenuStrip = this.cmsTab2;
-            this.tcMain.Controls.Add(this.tp2);
-            this.tcMain.Controls.Add(this.tp1);
+            this.tcMain.Controls.Add(this.tpDefault);
+            this.tcMain.Controls.Add(this.tpBothSides);
             this.tcMain.HotTrack = true;
             this.tcMain.Location = new System.Drawing.Point(5, 25);
             this.tcMain.Name = "tcMain";
@@ -277,42 +277,42 @@ namespace VeltaLor
             this.showCommentToolStripMenuItem.Text = "Show Comment";
             this.showCommentToolStripMenuItem.Click += new System.EventHandler(this.showCommentToolStripMenuItem_Click);
             // 
-            // tp2
+            // tpDefault
             // 
-            this.tp2.ContextMenuStrip = this.cmsTab1;
-            this.tp2.Controls.Add(this.tbComment);
-            this.tp2.Controls.Add(this.cbComment);
-            this.tp2.Controls.Add(this.cmbLotMode);
-            this.tp2.Controls.Add(this.cbPreview);
-            this.tp2.Controls.Add(this.lblSumLots);
-            this.tp2.Controls.Add(this.cmbTP);
-            this.tp2.Controls.Add(this.cmbSL);
-            this.tp2.Controls.Add(this.cmbPending);
-            this.tp2.Controls.Add(this.lblLot);
-            this.tp2.Controls.Add(this.nudRisk);
-            this.tp2.Controls.Add(this.nudMaxSpread);
-            this.tp2.Controls.Add(this.cbMaxSpread);
-            this.tp2.Controls.Add(this.nudSlippage);
-            this.tp2.Controls.Add(this.cbSlippage);
-            this.tp2.Controls.Add(this.nudTP);
-            this.tp2.Controls.Add(this.cbTP);
-            this.tp2.Controls.Add(this.nudSL);
-            this.tp2.Controls.Add(this.cbSL);
-            this.tp2.Controls.Add(this.nudLot);
-            this.tp2.Controls.Add(this.nudPending);
-            this.tp2.Controls.Add(this.cbPending);
-            this.tp2.Controls.Add(this.lblSumPL);
-            this.tp2.Controls.Add(this.lblSpread);
-            this.tp2.Controls.Add(this.btnBuy);
-            this.tp2.Controls.Add(this.btnSell);
-            this.tp2.Location = new System.Drawing.Point(4, 22);
-            this.tp2.Name = "tp2";
-            this.tp2.Padding = new System.Windows.Forms.Padding(3);
-            this.tp2.Size = new System.Drawing.Size(354, 362);
-            this.tp2.TabIndex = 1;
-            this.tp2.Text = "Default";
-            this.tp2.UseVisualStyleBackColor = true;
-            this.tp2.Click += new System.EventHandler(this.tp2_Click);
+            this.tpDefault.ContextMenuStrip = this.cmsTab1;
+            this.tpDefault.Controls.Add(this.tbComment);
+            this.tpDefault.Controls.Add(this.cbComment);
+            this.tpDefault.Controls.Add(this.cmbLotMode);
+            this.tpDefault.Controls.Add(this.cbPreview);
+            this.tpDefault.Controls.Add(this.lblSumLots);
+            this.tpDefault.Controls.Add(this.cmbTP);
+            this.tpDefault.Controls.Add(this.cmbSL);
+            this.tpDefault.Controls.Add(this.cmbPending);
+            this.tpDefault.Controls.Add(this.lblLot);
+            this.tpDefault.Controls.Add(this.nudRisk);
+            this.tpDefault.Controls.Add(this.nudMaxSpread);
+            this.tpDefault.Controls.Add(this.cbMaxSpread);
+            this.tpDefault.Controls.Add(this.nudSlippage);
+            this.tpDefault.Controls.Add(this.cbSlippage);
+            this.tpDefault.Controls.Add(this.nudTP);
+            this.tpDefault.Controls.Add(this.cbTP);
+            this.tpDefault.Controls.Add(this.nudSL);
+            this.tpDefault.Controls.Add(this.cbSL);
+            this.tpDefault.Controls.Add(this.nudLot);
+            this.tpDefault.Controls.Add(this.nudPending);
+            this.tpDefault.Controls.Add(this.cbPending);
+            this.tpDefault.Controls.Add(this.lblSumPL);
+            this.tpDefault.Controls.Add(this.lblSpread);
+            this.tpDefault.Controls.Add(this.btnBuy);
+            this.tpDefault.Controls.Add(this.btnSell);
+            this.tpDefault.Location = new System.Drawing.Point(4, 22);
+            this.tpDefault.Name = "tpDefault";
+            this.tpDefault.Padding = new System.Windows.Forms.Padding(3);
+            this.tpDefault.Size = new System.Drawing.Size(354, 362);
+            this.tpDefault.TabIndex = 1;
+            this.tpDefault.Text = "Default";
+            this.tpDefault.UseVisualStyleBackColor = true;
+            this.tpDefault.Click += new System.EventHandler(this.tpDefault_Click);
             // 
             // cmsTab1
             // 
@@ -703,59 +703,59 @@ namespace VeltaLor
             this.btnSell.UseVisualStyleBackColor = false;
             this.btnSell.Click += new System.EventHandler(this.btnSell_Click);
             // 
-            // tp1
+            // tpBothSides
             // 
-            this.tp1.Controls.Add(this.cmbLotModeBuy);
-            this.tp1.Controls.Add(this.cmbLotModeSell);
-            this.tp1.Controls.Add(this.tbCommentBuy);
-            this.tp1.Controls.Add(this.tbCommentSell);
-            this.tp1.Controls.Add(this.cbCommentSell);
-            this.tp1.Controls.Add(this.cbCommentBuy);
-            this.tp1.Controls.Add(this.cbPreviewBuyTab2);
-            this.tp1.Controls.Add(this.cbPreviewSellTab2);
-            this.tp1.Controls.Add(this.btnOpenBoth);
-            this.tp1.Controls.Add(this.lblLotBuy);
-            this.tp1.Controls.Add(this.nudRiskBuy);
-            this.tp1.Controls.Add(this.nudMaxSpreadBuy);
-            this.tp1.Controls.Add(this.cbMaxSpreadBuy);
-            this.tp1.Controls.Add(this.nudSlippageBuy);
-            this.tp1.Controls.Add(this.cbSlippageBuy);
-            this.tp1.Controls.Add(this.nudTPBuy);
-            this.tp1.Controls.Add(this.cbTPBuy);
-            this.tp1.Controls.Add(this.nudSLBuy);
-            this.tp1.Controls.Add(this.cbSLBuy);
-            this.tp1.Controls.Add(this.nudLotBuy);
-            this.tp1.Controls.Add(this.nudPendingBuy);
-            this.tp1.Controls.Add(this.cbPendingBuy);
-            this.tp1.Controls.Add(this.lblSumLotsTab2);
-            this.tp1.Controls.Add(this.cmbTPTab2);
-            this.tp1.Controls.Add(this.cmbSLTab2);
-            this.tp1.Controls.Add(this.cmbPendingTab2);
-            this.tp1.Controls.Add(this.lblLotSell);
-            this.tp1.Controls.Add(this.nudRiskSell);
-            this.tp1.Controls.Add(this.nudMaxSpreadSell);
-            this.tp1.Controls.Add(this.cbMaxSpreadSell);
-            this.tp1.Controls.Add(this.nudSlippageSell);
-            this.tp1.Controls.Add(this.cbSlippageSell);
-            this.tp1.Controls.Add(this.nudTPSell);
-            this.tp1.Controls.Add(this.cbTPSell);
-            this.tp1.Controls.Add(this.nudSLSell);
-            this.tp1.Controls.Add(this.cbSLSell);
-            this.tp1.Controls.Add(this.nudLotSell);
-            this.tp1.Controls.Add(this.nudPendingSell);
-            this.tp1.Controls.Add(this.cbPendingSell);
-            this.tp1.Controls.Add(this.lblSumPLTab2);
-            this.tp1.Controls.Add(this.lblSpreadTab2);
-            this.tp1.Controls.Add(this.btnBuyTab2);
-            this.tp1.Controls.Add(this.btnSellTab2);
-            this.tp1.Location = new System.Drawing.Point(4, 22);
-            this.tp1.Name = "tp1";
-            this.tp1.Padding = new System.Windows.Forms.Padding(3);
-            this.tp1.Size = new System.Drawing.Size(354, 362);
-            this.tp1.TabIndex = 0;
-            this.tp1.Text = "Both sides";
-            this.tp1.UseVisualStyleBackColor = true;
-            this.tp1.Click += new System.EventHandler(this.tp1_Click);
+            this.tpBothSides.Controls.Add(this.cmbLotModeBuy);
+            this.tpBothSides.Controls.Add(this.cmbLotModeSell);
+            this.tpBothSides.Controls.Add(this.tbCommentBuy);
+            this.tpBothSides.Controls.Add(this.tbCommentSell);
+            this.tpBothSides.Controls.Add(this.cbCommentSell);
+            this.tpBothSides.Controls.Add(this.cbCommentBuy);
+            this.tpBothSides.Controls.Add(this.cbPreviewBuyTab2);
+            this.tpBothSides.Controls.Add(this.cbPreviewSellTab2);
+            this.tpBothSides.Controls.Add(this.btnOpenBoth);
+            this.tpBothSides.Controls.Add(this.lblLotBuy);
+            this.tpBothSides.Controls.Add(this.nudRiskBuy);
+            this.tpBothSides.Controls.Add(this.nudMaxSpreadBuy);
+            this.tpBothSides.Controls.Add(this.cbMaxSpreadBuy);
+            this.tpBothSides.Controls.Add(this.nudSlippageBuy);
+            this.tpBothSides.Controls.Add(this.cbSlippageBuy);
+            this.tpBothSides.Controls.Add(this.nudTPBuy);
+            this.tpBothSides.Controls.Add(this.cbTPBuy);
+            this.tpBothSides.Controls.Add(this.nudSLBuy);
+            this.tpBothSides.Controls.Add(this.cbSLBuy);
+            this.tpBothSides.Controls.Add(this.nudLotBuy);
+            this.tpBothSides.Controls.Add(this.nudPendingBuy);
+            this.tpBothSides.Controls.Add(this.cbPendingBuy);
+            this.tpBothSides.Controls.Add(this.lblSumLotsTab2);
+            this.tpBothSides.Controls.Add(this.cmbTPTab2);
+            this.tpBothSides.Controls.Add(this.cmbSLTab2);
+            this.tpBothSides.Controls.Add(this.cmbPendingTab2);
+            this.tpBothSides.Controls.Add(this.lblLotSell);
+            this.tpBothSides.Controls.Add(this.nudRiskSell);
+            this.tpBothSides.Controls.Add(this.nudMaxSpreadSell);
+            this.tpBothSides.Controls.Add(this.cbMaxSpreadSell);
+            this.tpBothSides.Controls.Add(this.nudSlippageSell);
+            this.tpBothSides.Controls.Add(this.cbSlippageSell);
+            this.tpBothSides.Controls.Add(this.nudTPSell);
+            this.tpBothSides.Controls.Add(this.cbTPSell);
+            this.tpBothSides.Controls.Add(this.nudSLSell);
+            this.tpBothSides.Controls.Add(this.cbSLSell);
+            this.tpBothSides.Controls.Add(this.nudLotSell);
+            this.tpBothSides.Controls.Add(this.nudPendingSell);
+            this.tpBothSides.Controls.Add(this.cbPendingSell);
+            this.tpBothSides.Controls.Add(this.lblSumPLTab2);
+            this.tpBothSides.Controls.Add(this.lblSpreadTab2);
+            this.tpBothSides.Controls.Add(this.btnBuyTab2);
+            this.tpBothSides.Controls.Add(this.btnSellTab2);
+            this.tpBothSides.Location = new System.Drawing.Point(4, 22);
+            this.tpBothSides.Name = "tpBothSides";
+            this.tpBothSides.Padding = new System.Windows.Forms.Padding(3);
+            this.tpBothSides.Size = new System.Drawing.Size(354, 362);
+            this.tpBothSides.TabIndex = 0;
+            this.tpBothSides.Text = "Both sides";
+            this.tpBothSides.UseVisualStyleBackColor = true;
+            this.tpBothSides.Click += new System.EventHandler(this.tpBothSides_Click);
             // 
             // cmbLotModeBuy
             // 
@@ -1577,8 +1577,8 @@ namespace VeltaLor
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmMainForm_KeyDown);
             this.tcMain.ResumeLayout(false);
             this.cmsTab2.ResumeLayout(false);
-            this.tp2.ResumeLayout(false);
-            this.tp2.PerformLayout();
+            this.tpDefault.ResumeLayout(false);
+            this.tpDefault.PerformLayout();
             this.cmsTab1.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.nudRisk)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.nudMaxSpread)).EndInit();
@@ -1587,8 +1587,8 @@ namespace VeltaLor
             ((System.ComponentModel.ISupportInitialize)(this.nudSL)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.nudLot)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.nudPending)).EndInit();
-            this.tp1.ResumeLayout(false);
-            this.tp1.PerformLayout();
+            this.tpBothSides.ResumeLayout(false);
+            this.tpBothSides.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.nudRiskBuy)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.nudMaxSpreadBuy)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.nudSlippageBuy)).EndInit();

@@ -157,7 +157,7 @@ namespace VeltaLor
         /// </summary>
         /// <param name="sender">Object sender.</param>
         /// <param name="e">EventArgs e.</param>
-        private void tp2_Click(object sender, EventArgs e)
+        private void tpDefault_Click(object sender, EventArgs e)
         {
             this.ActiveControl = null;
         }
@@ -168,7 +168,7 @@ namespace VeltaLor
         /// </summary>
         /// <param name="sender">Object sender.</param>
         /// <param name="e">EventArgs e.</param>
-        private void tp1_Click(object sender, EventArgs e)
+        private void tpBothSides_Click(object sender, EventArgs e)
         {
             this.ActiveControl = null;
         }

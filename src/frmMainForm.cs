@@ -59,8 +59,8 @@ namespace VeltaLor
     public string currentSettingsName = "";
 
     private TabControl tcMain;
-    private TabPage tp1;
-    private TabPage tp2;
+    private TabPage tpBothSides;
+    private TabPage tpDefault;
     private Button btnBuy;
     private Button btnSell;
     private Label lblSpread;

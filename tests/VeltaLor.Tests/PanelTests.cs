@@ -270,7 +270,7 @@ namespace VeltaLor.Tests
                 Assert.True(p.Get(() => p.form.Height) < height);
 
                 // the tab-0 menu shows the Comment row under Max Spread
-                p.Do(() => p.Control<TabPage>("tp2").ContextMenuStrip.Items["tsmiShowComment"].PerformClick());
+                p.Do(() => p.Control<TabPage>("tpDefault").ContextMenuStrip.Items["tsmiShowComment"].PerformClick());
                 Assert.True(p.Get(() => p.Control<CheckBox>("cbComment").Visible));
                 Assert.Equal(p.Get(() => p.Control<CheckBox>("cbMaxSpread").Bottom + 8), p.Get(() => p.Control<CheckBox>("cbComment").Top));
 

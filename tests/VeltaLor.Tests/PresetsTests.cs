@@ -50,7 +50,7 @@ namespace VeltaLor.Tests
                 {
                     p.Control<NumericUpDown>("nudLot").Value = 0.5m;
                     p.Control<NumericUpDown>("nudSL").Value = 50;
-                    p.Control<TabPage>("tp2").ContextMenuStrip.Items["tsmiShowPreview"].PerformClick();
+                    p.Control<TabPage>("tpDefault").ContextMenuStrip.Items["tsmiShowPreview"].PerformClick();
                 });
                 // pending prices above 100 on the Both sides tab, as on a yen pair
                 p.Tick(150.000, 150.020);
