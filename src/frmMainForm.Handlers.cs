@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
-using System.Resources;
 using VeltaLor.Tools;
 
 namespace VeltaLor

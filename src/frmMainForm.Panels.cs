@@ -1,11 +1,6 @@
 using System.Windows.Forms;
 using System.Collections.Generic;
-using System.Management;
-using System.Reflection;
-using System.Security.Cryptography;
 using System;
-using System.Security.Cryptography.X509Certificates;
-using System.Linq;
 
 namespace VeltaLor
 {

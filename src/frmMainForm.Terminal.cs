@@ -3,13 +3,9 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Security.Cryptography;
 using System.Threading;
 using System.Windows.Forms;
-using Microsoft.Win32;
-using System.Management;
 using System.Linq;
-using System.Reflection;
 using X;
 using VeltaLor.Tools;
 #endregion
