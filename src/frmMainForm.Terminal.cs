@@ -349,47 +349,47 @@ namespace VeltaLor {
 
         public string getPartialCloseList() {
             string str = "";
-            string ppc;
+            string mt4Format;
             foreach (PartialClose pc in lPartialClose) {
-                ppc = pc.getMt4StringFormat();
-                if (str != "" && ppc != "") str += ";";
-                str += ppc;
+                mt4Format = pc.getMt4StringFormat();
+                if (str != "" && mt4Format != "") str += ";";
+                str += mt4Format;
             }
             return str;
         }
 
         public void addCompletedPartialClose(int ticket, int newTicket, int level, bool addLevel) {
-            ArrayList ptcl = settingsManager.TicketPartialCloseList;
-            for (int i = 0; i < ptcl.Count; i++) {
-                ArrayList al = (ArrayList)ptcl[i];
-                if ((int)al[0] == ticket) {
-                    al[0] = newTicket;
-                    if (addLevel) al.Add(level);
+            ArrayList ticketList = settingsManager.TicketPartialCloseList;
+            for (int i = 0; i < ticketList.Count; i++) {
+                ArrayList ticketLevels = (ArrayList)ticketList[i];
+                if ((int)ticketLevels[0] == ticket) {
+                    ticketLevels[0] = newTicket;
+                    if (addLevel) ticketLevels.Add(level);
                     settingsManager.Save();
                     return;
                 }
             }
             //add
-            ArrayList al2 = new ArrayList();
-            al2.Add(newTicket);
-            if (addLevel) al2.Add(level);
-            ptcl.Add(al2);
-            settingsManager.TicketPartialCloseList = ptcl;
+            ArrayList newTicketLevels = new ArrayList();
+            newTicketLevels.Add(newTicket);
+            if (addLevel) newTicketLevels.Add(level);
+            ticketList.Add(newTicketLevels);
+            settingsManager.TicketPartialCloseList = ticketList;
             settingsManager.Save();
         }
 
         /// <summary>
-        /// komplect list of PC level for ticket
+        /// completed partial close levels of the ticket
         /// </summary>
         public string getCompletedPartialCloseList(int ticket) {
             string str = "";
-            ArrayList ptcl = settingsManager.TicketPartialCloseList;
-            for (int i = 0; i < ptcl.Count; i++) {
-                ArrayList al = (ArrayList)ptcl[i];
-                if ((int)al[0] == ticket) {
-                    for (int j = 1; j < al.Count; j++) {
+            ArrayList ticketList = settingsManager.TicketPartialCloseList;
+            for (int i = 0; i < ticketList.Count; i++) {
+                ArrayList ticketLevels = (ArrayList)ticketList[i];
+                if ((int)ticketLevels[0] == ticket) {
+                    for (int j = 1; j < ticketLevels.Count; j++) {
                         if (str != "") str += ";";
-                        str += al[j];
+                        str += ticketLevels[j];
                     }
                     return str;
                 }
@@ -399,21 +399,21 @@ namespace VeltaLor {
 
         public string getPartialCloseTicketsList() {
             string str = "";
-            ArrayList ptcl = settingsManager.TicketPartialCloseList;
-            for (int i = 0; i < ptcl.Count; i++) {
-                ArrayList al = (ArrayList)ptcl[i];
+            ArrayList ticketList = settingsManager.TicketPartialCloseList;
+            for (int i = 0; i < ticketList.Count; i++) {
+                ArrayList ticketLevels = (ArrayList)ticketList[i];
                 if (str != "") str += ";";
-                str += al[0];
+                str += ticketLevels[0];
             }
             return str;
         }
 
         public void removeTicketFromPartialCloseList(int ticket) {
-            ArrayList ptcl = settingsManager.TicketPartialCloseList;
-            for (int i = 0; i < ptcl.Count; i++) {
-                ArrayList al = (ArrayList)ptcl[i];
-                if ((int)al[0] == ticket) {
-                    ptcl.RemoveAt(i);
+            ArrayList ticketList = settingsManager.TicketPartialCloseList;
+            for (int i = 0; i < ticketList.Count; i++) {
+                ArrayList ticketLevels = (ArrayList)ticketList[i];
+                if ((int)ticketLevels[0] == ticket) {
+                    ticketList.RemoveAt(i);
                     settingsManager.Save();
                     return;
                 }
