@@ -215,7 +215,7 @@ namespace VeltaLor
         {
             DateTime newDateTime = dt.AddHours(-dt.Hour);
             newDateTime = newDateTime.AddMinutes(-dt.Minute);
-            return newDateTime.AddSeconds(-dt.Second);
+            return newDateTime.AddSeconds(-dt.Second).AddTicks(-(dt.Ticks % TimeSpan.TicksPerSecond));
         }
 
         private void btnSave_Click(object sender, EventArgs e)

@@ -64,7 +64,7 @@ namespace VeltaLor
             set
             {
                 _type = value;
-                this.OnNotifyPropertyChanged("OrderType");                
+                this.OnNotifyPropertyChanged("Type");                
             }
         }
 

@@ -81,7 +81,11 @@ namespace VeltaLor
             }
             else
             {
-                result = MessageBox.Show(this, "You cannot delete Default presets.", "Delete settings", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                result = MessageBox.Show(this, "You cannot delete Default presets. \nDo you want to reset them to the built-in values?", "Delete settings", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                if (result == DialogResult.No)
+                {
+                    return;
+                }
                 this.frmMainForm.settingsManager.AllSettingsList.RemoveAt(this.cmbLoadSettings.SelectedIndex);
                 this.frmMainForm.settingsManager.setDefaultSettings();
                 this.frmMainForm.settingsManager.Save();

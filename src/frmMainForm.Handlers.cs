@@ -191,7 +191,7 @@ namespace VeltaLor
         /// <param name="e">EventArgs e.</param>
         private void aboutToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            new AboutForm() { TopMost = TopMost }.ShowDialog();
+            using (AboutForm about = new AboutForm() { TopMost = TopMost }) about.ShowDialog();
         }
 
         /// <summary>
@@ -344,7 +344,7 @@ namespace VeltaLor
         private void tradeOptionsToolStripMenuItem_Click(object sender, EventArgs e)
         {
 
-            new OptionsForm(this) { TopMost = TopMost }.ShowDialog();
+            using (OptionsForm options = new OptionsForm(this) { TopMost = TopMost }) options.ShowDialog();
         }
 
         /// <summary>
@@ -355,7 +355,7 @@ namespace VeltaLor
         private void presetsToolStripMenuItem_Click(object sender, EventArgs e)
         {
             
-                new Presets(this) { TopMost = TopMost }.ShowDialog();
+                using (Presets presets = new Presets(this) { TopMost = TopMost }) presets.ShowDialog();
             
         }
        
@@ -394,7 +394,7 @@ namespace VeltaLor
         /// <param name="e">EventArgs e.</param>
         private void MenuItemToolsAbout_Click(object sender, EventArgs e)
         {
-            new AboutForm() { TopMost = TopMost }.ShowDialog();
+            using (AboutForm about = new AboutForm() { TopMost = TopMost }) about.ShowDialog();
         }
 
         /// <summary>

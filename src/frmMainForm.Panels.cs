@@ -213,7 +213,7 @@ namespace VeltaLor
 
         private void btnSettings_Click(object sender, EventArgs e)
         {
-            new OptionsForm(this) { TopMost = TopMost }.ShowDialog();
+            using (OptionsForm options = new OptionsForm(this) { TopMost = TopMost }) options.ShowDialog();
         }
 
         private void btnCloseAll_Click(object sender, EventArgs e)
@@ -263,7 +263,7 @@ namespace VeltaLor
 
         private void btnPresets_Click(object sender, EventArgs e)
         {
-            new Presets(this) { TopMost = TopMost }.ShowDialog();
+            using (Presets presets = new Presets(this) { TopMost = TopMost }) presets.ShowDialog();
         }
 
         private void frmMainForm_KeyDown(object sender, KeyEventArgs e)

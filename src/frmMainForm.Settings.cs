@@ -87,7 +87,7 @@ namespace VeltaLor
                             if (cmbPendingTab2.SelectedIndex == 0)
                             {
                                 nudLotSell.Value = nudLotSell.Maximum;
-                                return;
+                                goto buyLot;
                             }
                             TextBoxBase pendingBox = nudPendingSell.Controls[1] as TextBoxBase;
                             int pendingCaret = pendingBox.SelectionStart;
@@ -123,6 +123,7 @@ namespace VeltaLor
                         nudLotSell.Value = Math.Max(Math.Min(Convert.ToDecimal(equity * riskPercent * 0.01 / (fd.getBaseCurrencyTicker(convertCFD) * points * pointValue)), nudLotSell.Maximum), Convert.ToDecimal(minLot));
                     }
                 }
+                buyLot:
                 if (cmbLotModeBuy.SelectedIndex > 0)
                 {
                     TextBoxBase stopLossBox = nudSLBuy.Controls[1] as TextBoxBase;
@@ -263,6 +264,9 @@ namespace VeltaLor
                 graphics.DrawString(bigDigits, bigFont, System.Drawing.Brushes.Black, new Point((int)integerSize.Width - 1 + offsetX, 4));
                 graphics.DrawString(lastDigit, smallFont, System.Drawing.Brushes.Black, new Point((int)(integerSize.Width + bigDigitsSize.Width) - 7 + offsetX, 10));
                 graphics.DrawString(label, labelFont, System.Drawing.Brushes.Black, clientRectangle.Width / 2 - 13 + labelOffset, clientRectangle.Height * 3 / 5);
+                bigFont.Dispose();
+                smallFont.Dispose();
+                labelFont.Dispose();
             }
             return bitmap;
         }

@@ -330,8 +330,10 @@ namespace VeltaLor
     private void SetDisplay()
     {
       Bitmap bmpBuy, bmpSell;
+      Image[] replaced = null;
 
       if (tcMain.SelectedIndex == 0) {
+        replaced = new Image[] { btnBuy.Image, btnSell.Image };
         bmpBuy = new Bitmap(btnBuy.ClientRectangle.Width, btnBuy.ClientRectangle.Height);
         btnBuy.Image = DrawComponentOnBitmap(bmpBuy, fd.ask, "Buy");
         btnBuy.ImageAlign = ContentAlignment.MiddleCenter;
@@ -341,6 +343,7 @@ namespace VeltaLor
         btnSell.ImageAlign = ContentAlignment.MiddleCenter;
       }
       else if (tcMain.SelectedIndex == 1) {
+        replaced = new Image[] { btnBuyTab2.Image, btnSellTab2.Image };
         bmpBuy = new Bitmap(btnBuyTab2.ClientRectangle.Width, btnBuyTab2.ClientRectangle.Height);
         btnBuyTab2.Image = DrawComponentOnBitmap(bmpBuy, fd.ask, "Buy");
         btnBuyTab2.ImageAlign = ContentAlignment.MiddleCenter;
@@ -349,6 +352,8 @@ namespace VeltaLor
         btnSellTab2.Image = DrawComponentOnBitmap(bmpSell, fd.bid, "Sell");
         btnSellTab2.ImageAlign = ContentAlignment.MiddleCenter;
       }
+      // the replaced images are freed on the panel's thread, once no paint of the buttons still draws them
+      if (replaced != null && IsHandleCreated) BeginInvoke((MethodInvoker)delegate { foreach (Image image in replaced) image?.Dispose(); });
     }
   }
 }

@@ -98,21 +98,32 @@ namespace VeltaLor
                 bool editing = Convert.ToString(row.Cells["columnEdit"].Value) == "Confirm";
                 if (editing)
                 {
-                    OrderAction modify = queueAction(row, "sl", Convert.ToDouble(row.Cells["columnStopLoss"].Value));
-                    modify.actions.Add("tp", Convert.ToDouble(row.Cells["columnTakeProfit"].Value));
+                    //a typed SL or TP that is not a number is not sent: the row stays in Confirm until it is corrected
+                    double stopLoss, takeProfit;
+                    if (!cellNumber(row, "columnStopLoss", out stopLoss) || !cellNumber(row, "columnTakeProfit", out takeProfit)) return;
+                    OrderAction modify = queueAction(row, "sl", stopLoss);
+                    modify.actions.Add("tp", takeProfit);
                 }
                 row.Cells["columnEdit"].Value = editing ? "" : "Confirm";
                 row.Cells["columnStopLoss"].ReadOnly = editing;
                 row.Cells["columnTakeProfit"].ReadOnly = editing;
             }
-            else if (column == "columnBreakEvenButton")
-                queueAction(row, "breakeven", Convert.ToDouble(row.Cells["columnBreakEven"].Value));
-            else if (column == "columnPartialClose")
-                queueAction(row, "partialclose", Convert.ToDouble(row.Cells["columnPartialClosePercent"].Value));
+            else if (column == "columnBreakEvenButton" && cellNumber(row, "columnBreakEven", out double points))
+                queueAction(row, "breakeven", points);
+            else if (column == "columnPartialClose" && cellNumber(row, "columnPartialClosePercent", out double percent))
+                queueAction(row, "partialclose", percent);
             else if (column == "columnClose")
                 queueAction(row, "close", 0);
             else if (column == "columnRev")
                 queueAction(row, "reverse", 0);
+        }
+
+        /// <summary>
+        /// The number in a cell of the row; false when its text is not a number
+        /// </summary>
+        private static bool cellNumber(DataGridViewRow row, string column, out double number)
+        {
+            return double.TryParse(Convert.ToString(row.Cells[column].Value), out number);
         }
 
         /// <summary>

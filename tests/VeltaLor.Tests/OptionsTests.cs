@@ -18,7 +18,7 @@ namespace VeltaLor.Tests
                 Find.In<Button>(f, "btnSave").PerformClick();
             });
             p.Menu(p.form.cmsTools, "tradeOptionsToolStripMenuItem");
-            dialog.Wait();
+            Wait.Until(() => dialog.Result.IsDisposed);
         }
 
         [Fact]
@@ -61,7 +61,7 @@ namespace VeltaLor.Tests
                     grid.Rows[0].Cells["percent"].Value = 50;
 
                     Find.In<CheckBox>(f, "cbCloseOrders").Checked = true;
-                    Find.In<DateTimePicker>(f, "dtpCloseOrdersDay").Value = new DateTime(2027, 1, 15);
+                    Find.In<DateTimePicker>(f, "dtpCloseOrdersDay").Value = new DateTime(2027, 1, 15, 9, 45, 10, 250);
                     Find.In<MaskedTextBox>(f, "mtbCloseOrdersHour").Text = "12:30:00";
 
                     MaskedTextBox openBuyHour = Find.In<MaskedTextBox>(f, "mtbOpenBuyHour");
@@ -79,6 +79,7 @@ namespace VeltaLor.Tests
                 Assert.Equal(new object[] { 1.0, -200.0 }, new[] { 0, 1 }.Select(i => p.Export("getGlobalSLValue", i)));
                 Assert.Equal("200:50", p.Export("getPartialCloseList"));
                 Assert.Equal("2027.01.15 12:30:00", p.Export("getTimeToCloseBuySell", 0));
+                Assert.Equal(new DateTime(2027, 1, 15), p.form.timeManagement.closeOrdersDay);   // the day alone, to the tick
                 Assert.Equal("", p.Export("getTimeToCloseBuySell", 1));
             }
         }

@@ -96,6 +96,18 @@ namespace VeltaLor.Tests
                 p.Do(() => grid.Rows[1].Cells["columnBreakEven"].Value = 10);
                 Press(p, grid, 1, "columnBreakEvenButton");
                 Assert.Equal("2;breakeven;10", TakeAction(p));
+
+                // typed text that is not a number is not sent, and an SL/TP edit stays open to be corrected
+                p.Do(() => grid.Rows[1].Cells["columnBreakEven"].Value = "ten");
+                Press(p, grid, 1, "columnBreakEvenButton");
+                Press(p, grid, 1, "columnEdit");
+                p.Do(() => grid.Rows[1].Cells["columnTakeProfit"].Value = "");
+                Press(p, grid, 1, "columnEdit");
+                Assert.Equal("", p.Export("getAction"));
+                Assert.Equal("Confirm", Cell(p, grid, 1, "columnEdit"));
+                p.Do(() => grid.Rows[1].Cells["columnTakeProfit"].Value = "1.09900");
+                Press(p, grid, 1, "columnEdit");
+                Assert.Equal("2;sl;1.1005;tp;1.099", TakeAction(p));
                 Press(p, grid, 1, "columnPartialClose");
                 Assert.Equal("2;partialclose;50", TakeAction(p));
                 Press(p, grid, 1, "columnRev");

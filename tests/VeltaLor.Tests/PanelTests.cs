@@ -57,9 +57,12 @@ namespace VeltaLor.Tests
                 Button buy = p.Control<Button>("btnBuy");
                 p.Tick(1.10000, 1.10020);
                 string before = p.Get(() => Pixels(buy.Image));
+                Image replaced = p.Get(() => buy.Image);
 
                 p.Tick(1.10050, 1.10070, 12.5, 125, 0.3, 2, "10:11:12");
                 Assert.NotEqual(before, p.Get(() => Pixels(buy.Image)));
+                // the image a quote replaces is freed, not left to pile up with every quote
+                Assert.Throws<ArgumentException>(() => replaced.Width);
                 Assert.Equal("20", p.Get(() => p.Control<Label>("lblSpread").Text));
                 Assert.Equal("12.5 (125)", p.Get(() => p.Control<Label>("lblSumPL").Text));
                 Assert.Equal(Color.Green, p.Get(() => p.Control<Label>("lblSumPL").ForeColor));
@@ -227,6 +230,18 @@ namespace VeltaLor.Tests
                 Assert.Equal(1.0, p.Export("getLotSize", 100, 10000.0, 1.0, 0));   // 2 % of 10000 over 100 points at 2
                 Assert.Equal(1.0m, p.Get(() => p.Control<NumericUpDown>("nudLotSell").Value));
                 Assert.Equal(1.0m, p.Get(() => p.Control<NumericUpDown>("nudLotBuy").Value));
+
+                // a Sell pending order in points with the SL as a price takes the largest Sell lot; the Buy lot still follows its SL
+                p.Do(() =>
+                {
+                    p.Control<ComboBox>("cmbSLTab2").SelectedIndex = 1;
+                    p.Control<CheckBox>("cbPendingSell").Checked = true;
+                    p.Control<NumericUpDown>("nudSLBuy").Value = 1.09920m;
+                });
+                p.Tick(1.10000, 1.10020);
+                Assert.Equal(100m, p.Get(() => p.Control<NumericUpDown>("nudLotSell").Value));
+                Assert.Equal(2.0m, p.Get(() => p.Control<NumericUpDown>("nudLotBuy").Value));   // 2 % of 10000 over 100 points
+                p.Do(() => p.Control<ComboBox>("cmbSLTab2").SelectedIndex = 0);   // the SL mode is shared with the next panel
             }
         }
 

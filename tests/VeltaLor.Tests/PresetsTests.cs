@@ -19,7 +19,7 @@ namespace VeltaLor.Tests
                 f.Close();
             });
             p.Menu(p.form.cmsTools, "presetsToolStripMenuItem");
-            dialog.Wait();
+            Wait.Until(() => dialog.Result.IsDisposed);
         }
 
         internal static void Load(Presets f, string name)
@@ -89,19 +89,26 @@ namespace VeltaLor.Tests
                 Presets(p, f => Save(f, "Scalp"));
                 Assert.Contains("already exists", overwrite.Result);
 
-                Task<string> refused = Dialogs.Answer("Ok");
-                Presets(p, f =>
+                // Default can't be deleted: it keeps what was saved in it, unless the user asks for the built-in values
+                Task<string> overwriteDefault = Dialogs.Answer("Yes");
+                Presets(p, f => Save(f, "Default"));
+                Assert.Contains("already exists", overwriteDefault.Result);
+                foreach (string answer in new[] { "No", "Yes" })
                 {
-                    Find.In<ComboBox>(f, "cmbLoadSettings").SelectedItem = "Default";
-                    Find.In<Button>(f, "btnDelete").PerformClick();
-                });
-                Assert.Contains("cannot delete Default", refused.Result);
-                Presets(p, f =>
-                {
-                    Assert.Contains("Default", (System.Collections.Generic.List<string>)Find.In<ComboBox>(f, "cmbLoadSettings").DataSource);
-                    Load(f, "Default");
-                });
-                Assert.Equal(0.1m, p.Get(() => p.Control<NumericUpDown>("nudLot").Value));
+                    Task<string> refused = Dialogs.Answer(answer);
+                    Presets(p, f =>
+                    {
+                        Find.In<ComboBox>(f, "cmbLoadSettings").SelectedItem = "Default";
+                        Find.In<Button>(f, "btnDelete").PerformClick();
+                    });
+                    Assert.Contains("cannot delete Default", refused.Result);
+                    Presets(p, f =>
+                    {
+                        Assert.Contains("Default", (System.Collections.Generic.List<string>)Find.In<ComboBox>(f, "cmbLoadSettings").DataSource);
+                        Load(f, "Default");
+                    });
+                    Assert.Equal(answer == "No" ? 0.5m : 0.1m, p.Get(() => p.Control<NumericUpDown>("nudLot").Value));
+                }
             }
         }
 

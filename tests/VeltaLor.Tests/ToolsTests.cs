@@ -62,7 +62,7 @@ namespace VeltaLor.Tests
                     Find.In<Button>(f, "btnOk").PerformClick();
                 });
                 p.Menu(p.Field<ContextMenuStrip>("cmsHelp"), "aboutToolStripMenuItem");
-                Wait.Until(() => !about.Result.Visible);
+                Wait.Until(() => about.Result.IsDisposed);
                 Assert.Contains("RalsaNix Trade Manager", text);
                 Assert.Contains(typeof(AboutForm).Assembly.GetName().Version.ToString(), text);
             }
