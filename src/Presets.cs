@@ -116,7 +116,6 @@ namespace VeltaLor
                         {
                             return;
                         }
-                        allSettingsList.RemoveAt(index);
                         break;
                     }
                 }
@@ -199,6 +198,11 @@ namespace VeltaLor
                     columnSettings.Add(Convert.ToBoolean(usedColumns[7]));
                     columnSettings.Add(Convert.ToBoolean(usedColumns[8]));
                     columnSettings.Add(Convert.ToBoolean(usedColumns[9]));
+                }
+                //the preset saved over goes once its columns could be read, were it the one in use
+                if (index < allSettingsList.Count)
+                {
+                    allSettingsList.RemoveAt(index);
                 }
                 step++;
                 foreach (ArrayList settings in this.frmMainForm.settingsManager.AllSettingsList)
