@@ -110,15 +110,20 @@ namespace VeltaLor.Tests
                     Assert.Equal(answer == "No" ? 0.5m : 0.1m, p.Get(() => p.Control<NumericUpDown>("nudLot").Value));
                 }
 
-                // another preset is deleted; the one left, in use, is saved over before the order table is opened
-                Task<string> delete = Dialogs.Answer("Yes");
-                Presets(p, f =>
+                // the other presets are deleted; the one left, in use, is saved over (as it is) before the order table is opened
+                string[] others = null;
+                Presets(p, f => others = ((System.Collections.Generic.List<string>)Find.In<ComboBox>(f, "cmbLoadSettings").DataSource).Where(name => name != "Default").ToArray());
+                Assert.Contains("Scalp", others);
+                foreach (string other in others)
                 {
-                    Find.In<ComboBox>(f, "cmbLoadSettings").SelectedItem = "Scalp";
-                    Find.In<Button>(f, "btnDelete").PerformClick();
-                });
-                Assert.Contains("delete Scalp", delete.Result);
-                p.Do(() => p.Control<NumericUpDown>("nudLot").Value = 0.3m);
+                    Task<string> delete = Dialogs.Answer("Yes");
+                    Presets(p, f =>
+                    {
+                        Find.In<ComboBox>(f, "cmbLoadSettings").SelectedItem = other;
+                        Find.In<Button>(f, "btnDelete").PerformClick();
+                    });
+                    Assert.Contains("delete " + other, delete.Result);
+                }
                 Task<string> overwriteInUse = Dialogs.Answer("Yes");
                 Presets(p, f => Save(f, "Default"));
                 Assert.Contains("already exists", overwriteInUse.Result);
@@ -127,7 +132,7 @@ namespace VeltaLor.Tests
                     Assert.Equal(new[] { "Default" }, (System.Collections.Generic.List<string>)Find.In<ComboBox>(f, "cmbLoadSettings").DataSource);
                     Load(f, "Default");
                 });
-                Assert.Equal(0.3m, p.Get(() => p.Control<NumericUpDown>("nudLot").Value));
+                Assert.Equal(0.1m, p.Get(() => p.Control<NumericUpDown>("nudLot").Value));
             }
         }
 
